@@ -1,0 +1,793 @@
+using System;
+using DRAVEVIO.DTM500.Library;
+using System.Diagnostics;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Resource5;
+using DRAVEVIO.DTM500.Resource5.GUI;
+using System.Xml.XPath;
+using System.Runtime.ConstrainedExecution;
+using System.Text;
+using DRAVEVIO.DTM500.Resource5.DD;
+using System.Runtime.InteropServices;
+
+namespace HART264 
+{
+    public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, IResource, IDisposable 
+    { 
+        void IAlwaysView.StartSequence(string sequnece, string upload, GUI value)  
+        {  
+            strUpload = upload;
+            this.enmSimCalibNone = value;
+            seqSimDownload = objSequenceManager.GetSequenceByIdentifier(sequnece);
+            if (seqSimDownload == null)
+            {
+                seqSimDownload = objSequenceManager.RegisterSequence(sequnece);
+            }
+            if (!upload.Equals("FROMFDT"))
+            {
+                GeneralCodes GC = seqSimDownload.Force();
+                DebugTrace.LogError(COMPONENT_NAME, "In StartSequence: " + GC.ToString());
+            }
+        }
+
+        #region CheckErrorMessages
+        /// <summary>
+        /// Method is responsible to check if the device is malfunctioned or not 
+        /// By reading the electronics component bits,if any bits of electronics component
+        /// Byte are set then device is said to be malfunctioned
+        /// </summary>
+        /// <param name="objValue">Response data from Record of Transmitter Status of HART command48</param>
+        private void CheckForAlarm(object objValue)
+        {
+
+            //Checks for Valid Response
+            if (!CheckForResponse(objSVItems.GetItemCurrentValue("&&Record_Response&&Read_ADDITIONAL_TRANSMITTER_STATUS_48")))
+            {
+                return;
+            }
+
+            // To make sure that Record of transmitter status of HART command 48 packet is returned (Checks for valid responses).
+            // the array will have four values in the order device specific status byte, 
+            // Extended device status bytes, device operating mode, configuration change counter.
+            // Allocated four positions for the array for no reason, array can be of any size
+            // since any size array can store two values that are returned.
+            int[] ChangeData = new int[4];
+            try
+            {
+                ChangeData = (int[])objValue;
+                //Check electronic failure bit.
+                if ((ChangeData[3] & 1) != 0 && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Electronics_1", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Electronics_1", 0);
+                }
+                //Check in the order to resolve ESSENTIAL on-board clock module backup voltage low ⏐
+                //CLEANING of pressure lines REQUIRED.
+                if (((ChangeData[0] & 2) != 0) && ((ChangeData[0] & 128) != 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Electronics_2", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Electronics_2", 0);
+                }
+                if (((ChangeData[1] & 8) != 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Electronics_3", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Electronics_3", 0);
+                }
+                if (((ChangeData[1] & 4) != 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Electronics_4", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Electronics_4", 0);
+                }
+                //Check in the order to resolve CLEANING of pressure lines REQUIRED ⏐ Critical situation.
+                if (((ChangeData[0] & 2) != 0) && ((ChangeData[0] & 128) == 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Electronics_5", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Electronics_5", 0);
+                }
+
+                if (((ChangeData[0] & 1) != 0) && ((ChangeData[0] & 128) != 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Sens_act_1", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Sens_act_1", 0);
+                }
+                if ((ChangeData[0] & 64) != 0 && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Sens_act_2", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Sens_act_2", 0);
+                }
+                if (((ChangeData[0] & 32) != 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Sens_act_3", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Sens_act_3", 0);
+                }
+                if ((((ChangeData[1] & 1) != 0) || ((ChangeData[1] & 2) != 0)) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Sens_act_4", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Sens_act_4", 0);
+                }
+                if (((ChangeData[0] & 1) != 0) && ((ChangeData[0] & 128) == 0) && blnDevMalFunc == true)
+                {
+                    objSVItems.PutItemValue("Sens_act_5", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Sens_act_5", 0);
+                }
+
+                //Check in the order to resolve For primary variables
+                if (((ChangeData[1] & 64) != 0) && blnPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_1", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_1", 0);
+                }
+                if (((ChangeData[1] & 32) != 0) && blnPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_2", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_2", 0);
+                }
+                // Check in the order to resolve Analog output n saturated
+                if (((ChangeData[2] & 64) != 0) && blnAanlgOpSat == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_4", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_4", 0);
+                }
+                // Check in the order to resolve Analog output n fixed
+                if (((ChangeData[2] & 32) != 0) && blnAanlgOpSat == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_5", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_5", 0);
+                }
+
+                //Check in the order to resolve For secondary variables         
+                if (((ChangeData[0] & 16) != 0) && blnNonPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_7", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_7", 0);
+                }
+                if (((ChangeData[0] & 4) != 0) && blnNonPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_8", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_8", 0);
+                }
+                if (blnPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_3", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_3", 0);
+                }
+                if (((ChangeData[0] & 8) != 0) && blnNonPrimValueOutOfLimit == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_6", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_6", 0);
+                }
+                // Check in the order to resolve Cold start
+                if (blnColdStart == true)
+                {
+                    objSVItems.PutItemValue("Op_Cond_9", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Op_Cond_9", 0);
+                }
+
+                // Check in the order to resolve Analog output n fixed
+                if (blnAnlgOpCrntFixd == true)
+                {
+                    objSVItems.PutItemValue("Config_1", 1);
+                }
+                else
+                {
+                    objSVItems.PutItemValue("Config_1", 0);
+                }
+            }
+            catch (NullReferenceException e)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, e.Source + e.Message + e.StackTrace);
+            }
+        }
+        private bool CheckForResponse(object objValue)
+        {
+
+            // To make sure that Record of transmitter status of HART command 48 packet is returned (Checks for valid responses).
+            // the array will have fourth value which tell if response is successful or not
+            int[] ChangeData = new int[1];
+            try
+            {
+                if (objValue is int[] == false)
+                {
+                    return false;
+                }
+                ChangeData[0] = ((int[])objValue)[2];
+                //Extended command fails
+                if ((ChangeData[0] & 128) > 0)
+                {
+                    blnDevMalFunc = true;
+                }
+                else
+                {
+                    blnDevMalFunc = false;
+                }
+
+                // Check the PV out of limit
+                if ((ChangeData[0] & 1) > 0)
+                {
+                    blnPrimValueOutOfLimit = true;
+                }
+                else
+                {
+                    blnPrimValueOutOfLimit = false;
+                }
+
+                // Check the AO saturated
+                if ((ChangeData[0] & 4) > 0)
+                {
+                    blnAanlgOpSat = true;
+                }
+                else
+                {
+                    blnAanlgOpSat = false;
+                }
+                // Check the Non-Primary Variable Out of Limits
+                if ((ChangeData[0] & 2) > 0)
+                {
+                    blnNonPrimValueOutOfLimit = true;
+                }
+                else
+                {
+                    blnNonPrimValueOutOfLimit = false;
+                }
+
+                // Check the Device Cold Start
+                if ((ChangeData[0] & 32) > 0)
+                {
+                    blnColdStart = true;
+                }
+                else
+                {
+                    blnColdStart = false;
+                }
+
+                //Check the more Status Available. By setting the Analog Output Current Fixed bit in the Command 48 response
+                // Maximum amount of Device variable status information has be provided by the Can be used to indicate the
+                // device has more status information available
+                if ((ChangeData[0] & 8) > 0)
+                {
+                    blnAnlgOpCrntFixd = true;
+                }
+                else
+                {
+                    blnAnlgOpCrntFixd = false;
+                }
+            }
+            catch (IndexOutOfRangeException e)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, e.Message + e.StackTrace);
+                return false;
+            }
+            catch (ArrayTypeMismatchException e)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, e.Message + e.StackTrace);
+                return false;
+            }
+            return true;
+        }
+        #endregion 
+
+        #region Private Functions
+        // To Register the SVDs for EventBased Communication.
+        private void RegsiterSVDObjectsForDiagnosis()
+        {
+            try
+            {
+                //load SV items for Engine application
+                dtgSvItems = new DTGSVItem[22];
+                dtgSvItems[0] = objSVItems.Register(DataTypeId.String, "diagnosis", true, 0, 5, DTGSVItemType.Standard);
+                if (dtgSvItems[0] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[1] = objSVItems.Register(DataTypeId.String, "&&Record_Response&&Read_ADDITIONAL_TRANSMITTER_STATUS_48", false, DTGSVItemType.Temporary);
+                if (dtgSvItems[1] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[2] = objSVItems.Register(DataTypeId.Int, "Config_1", false, DTGSVItemType.Standard);
+                if (dtgSvItems[2] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[3] = objSVItems.Register(DataTypeId.Int, "Electronics_1", false, DTGSVItemType.Standard);
+                if (dtgSvItems[3] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[4] = objSVItems.Register(DataTypeId.Int, "Electronics_2", false, DTGSVItemType.Standard);
+                if (dtgSvItems[4] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[5] = objSVItems.Register(DataTypeId.Int, "Electronics_3", false, DTGSVItemType.Standard);
+                if (dtgSvItems[5] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[6] = objSVItems.Register(DataTypeId.Int, "Electronics_4", false, DTGSVItemType.Standard);
+                if (dtgSvItems[6] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[7] = objSVItems.Register(DataTypeId.Int, "Electronics_5", false, DTGSVItemType.Standard);
+                if (dtgSvItems[7] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[8] = objSVItems.Register(DataTypeId.Int, "Sens_act_1", false, DTGSVItemType.Standard);
+                if (dtgSvItems[8] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[9] = objSVItems.Register(DataTypeId.Int, "Sens_act_2", false, DTGSVItemType.Standard);
+                if (dtgSvItems[9] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[10] = objSVItems.Register(DataTypeId.Int, "Sens_act_3", false, DTGSVItemType.Standard);
+                if (dtgSvItems[10] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[11] = objSVItems.Register(DataTypeId.Int, "Sens_act_4", false, DTGSVItemType.Standard);
+                if (dtgSvItems[11] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[12] = objSVItems.Register(DataTypeId.Int, "Sens_act_5", false, DTGSVItemType.Standard);
+                if (dtgSvItems[12] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[13] = objSVItems.Register(DataTypeId.Int, "Op_Cond_1", false, DTGSVItemType.Standard);
+                if (dtgSvItems[13] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[14] = objSVItems.Register(DataTypeId.Int, "Op_Cond_2", false, DTGSVItemType.Standard);
+                if (dtgSvItems[14] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[15] = objSVItems.Register(DataTypeId.Int, "Op_Cond_3", false, DTGSVItemType.Standard);
+                if (dtgSvItems[15] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[16] = objSVItems.Register(DataTypeId.Int, "Op_Cond_4", false, DTGSVItemType.Standard);
+                if (dtgSvItems[16] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[17] = objSVItems.Register(DataTypeId.Int, "Op_Cond_5", false, DTGSVItemType.Standard);
+                if (dtgSvItems[17] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[18] = objSVItems.Register(DataTypeId.Int, "Op_Cond_6", false, DTGSVItemType.Standard);
+                if (dtgSvItems[18] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[19] = objSVItems.Register(DataTypeId.Int, "Op_Cond_7", false, DTGSVItemType.Standard);
+                if (dtgSvItems[19] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[20] = objSVItems.Register(DataTypeId.Int, "Op_Cond_8", false, DTGSVItemType.Standard);
+                if (dtgSvItems[20] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+                dtgSvItems[21] = objSVItems.Register(DataTypeId.Int, "Op_Cond_9", false, DTGSVItemType.Standard);
+
+                if (dtgSvItems[21] == null)
+                {
+                    DebugTrace.LogError(COMPONENT_NAME, "Failed to Register diagnosis");
+                }
+            }
+            catch (NullReferenceException e)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, e.Message + e.StackTrace);
+            }
+        }
+        /// <summary>
+        /// Function to create components required by this engine library
+        /// Components are 
+        /// RecordMgr
+        /// sequence for Easy setup download
+        /// Main Download sequence to download to device
+        /// Upload sequence to upload device data
+        /// Create a sequence for mount active of set as zero.
+        /// Create a sequence for Pressure Shift 
+        /// Identification sequence (write identification data)
+        /// </summary>
+        void CreateComponents()
+        {
+            recordMgr = new RecordMgr(recMgr, objSequenceManager, this, objAppletItemManager);
+            recordMgr.Register();
+
+            seqMainDownload = objSequenceManager.RegisterSequence("DOWNLOAD");
+            seqMainDownload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seq_SequenceStateChanged);
+
+            seqEasySetupDownload = objSequenceManager.RegisterSequence("EasySetUp_Download");
+            seqEasySetupDownload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqEasySetupDownload_SequenceStateChanged);
+
+            objSequenceManager.RegisterSequence("EasySetUp_Download");
+            objSequenceManager.RegisterSequence("EasySetUp_Download");
+
+            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_GAUG_WR0");
+            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_DIFF_WR0");
+            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_GAUG_WR0");
+            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_DIFF_WR1");
+            objSequenceManager.RegisterSequence("UPLOAD");
+            objSequenceManager.RegisterSequence("EasySetup_Upload");
+            objSequenceManager.RegisterSequence("Identify_Upload");
+
+            seqParam1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
+            seqParam2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
+            seqParam3 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
+            seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
+
+            seqParam1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam1_SequenceStateChanged);
+            seqParam2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam2_SequenceStateChanged);
+            seqParam3.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam3_SequenceStateChanged);
+            seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
+
+            objSequenceManager.RegisterSequence("UPLOAD_DIFF_SW2");
+            objSequenceManager.RegisterSequence("UPLOAD_GAUG_ONE_SW2");
+            objSequenceManager.RegisterSequence("UPLOAD_DIFF_SW1");
+
+            seqEasyMount = objSequenceManager.RegisterSequence("Write_PV_ZERO_Value");
+            seqEasyMount.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqEasyMount_SequenceStateChanged);
+
+            seqPShift = objSequenceManager.RegisterSequence("Write_OP_PERC_LOW");
+            seqPShift.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqPShift_SequenceStateChanged);
+
+            seqNext1 = objSequenceManager.RegisterSequence("DOWNLOAD_FLOWMEAS");
+            seqNext1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqNextEasy1_SequenceStateChanged);
+
+            seqNext2 = objSequenceManager.RegisterSequence("DOWNLOAD_MEAS2");
+            seqNext2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqNextEasy2_SequenceStateChanged);
+
+            seqIdentify = objSequenceManager.RegisterSequence("Identify_Download");
+            seqIdentify.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqIden_SequenceStateChanged);
+
+            seqParamRSTPV = objSequenceManager.RegisterSequence("Read_PV_Bias_Reset");
+            seqParamRSTPV.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamRSTPV_SequenceStateChanged);
+
+            seqReadPV = objSequenceManager.RegisterSequence("Read_PV_Bias");
+            seqReadPV.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqReadPV_SequenceStateChanged);
+
+            seqGetRange = objSequenceManager.RegisterSequence("READ_PRIMARY_VALUE_RANGE");
+            seqGetRange.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqGetRange_SequenceStateChanged);
+        }
+        private void seqGetRange_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.START)
+                {
+                    blnseqGetRangeReadActive = true;
+                }
+                else if (e.SeqState == Sequence.SUCCESS && blnseqGetRangeReadActive == true && blnseqGetRangeAdjustReadActive == false)
+                {
+                    blnseqGetRangeAdjustReadActive = true;
+                    seqGetRange.Adjust();
+                    blnseqGetRangeAdjustReadActive = false;
+                    blnseqGetRangeReadActive = false;
+                    CallFDTItemListChanged();
+                    if (blnCommActive == true)
+                    {
+                        SetCommunicationActive(false);
+                    }
+                }
+                else if (e.SeqState != Sequence.SUCCESS && seqGetRange != null)
+                {
+                    seqGetRange.DOAction(Sequence.ERROR);
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqGetRange != null)
+                {
+                    seqGetRange.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        /// <summary>
+        /// Method will problem Sending data to the Simulate variable to device
+        /// </summary>
+        /// <param name="SeqState">State to the sequence</param>
+        private void HandleSimulation(Sequence SeqState)
+        {
+            if (SeqState == Sequence.RUNNING)
+            {
+                seqSimDownload.DOAction(Sequence.ERROR);
+                SimwriteActive = true;
+            }
+            else if (SeqState != Sequence.SUCCESS)
+            {
+                seqSimDownload.DOAction(Sequence.ERROR);
+            }
+            if (SeqState == Sequence.SUCCESS && SimwriteActive == true)
+            {
+                objSequenceManager.UnRegisterSequence(seqSimDownload.Identifier);
+                SimwriteActive = false;
+                OnSeqComplete(seqSimDownload.Identifier);
+            }
+        }
+
+        /// <summary>
+        /// To remove the Hex bytes in array.
+        /// </summary>
+        /// <param name="strData"> original string</param>
+        /// <returns>null or value without hex byte.</returns>
+        private static string StripASCIIZeros(string strData)
+        {
+            try
+            {
+                string strOriData = string.Empty;
+                System.Text.StringBuilder sb = new System.Text.StringBuilder(strOriData);
+                if (!string.IsNullOrEmpty(strData))
+                {
+                    char[] charData = strData.ToCharArray();
+                    byte[] byteData = System.Text.Encoding.ASCII.GetBytes(strData);
+                    for (int index = 0; index < charData.Length; index++)
+                    {
+                        if (byteData[index] != 0)
+                        {
+                            sb.Append(charData[index]);
+                        }
+                    }
+                    strOriData = sb.ToString();
+                    strOriData = strOriData.TrimStart(null).TrimEnd(null);
+                }
+                return strOriData;
+            }
+            catch (NullReferenceException ex)
+            {
+                DebugTrace.LogError(COMPONENT_NAME, "Exception in StripZeros: " + ex.Message);
+                DebugTrace.LogError(COMPONENT_NAME, "Exception Trace: " + ex.StackTrace);
+                return "";
+            }
+            catch (IndexOutOfRangeException ex)
+            {
+                DebugTrace.LogError(COMPONENT_NAME, "Exception in StripZeros: " + ex.Message);
+                DebugTrace.LogError(COMPONENT_NAME, "Exception Trace: " + ex.StackTrace);
+                return "";
+            }
+        }
+        private void seqParamRSTPV_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.START)
+                {
+                    blnParamRSTPVUploadReadActive = true;
+                    return;
+                }
+                else if (e.SeqState != Sequence.SUCCESS)
+                {
+                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                }
+                if (e.SeqState == Sequence.SUCCESS && blnParamRSTPVUploadReadActive == true && blnParamRSTPVInReadActive == false)
+                {
+                    blnParamRSTPVInReadActive = true;
+                    seqParamRSTPV.Adjust();
+                    blnParamRSTPVInReadActive = false;
+                    blnParamRSTPVUploadReadActive = false;
+                    seqReadPV.Start();
+                }
+                else if (e.SeqState != Sequence.SUCCESS && seqParamRSTPV != null)
+                {
+                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqParamRSTPV != null)
+                {
+                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        private void seqIden_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.RUNNING)
+                {
+                    blnIdenWrite = true;
+                    blnSeqAborted = false;
+                    seqIdentify.DOAction(Sequence.ERROR);
+                }
+                if (e.SeqState != Sequence.SUCCESS)
+                {
+                    seqIdentify.DOAction(Sequence.ERROR);
+                }
+                else if (e.SeqState == Sequence.SUCCESS)
+                {
+                    if (blnIdenWrite == true)
+                    {
+                        blnIdenWrite = false;
+                        if (blnCommActive)
+                        {
+                            SetCommunicationActive(false);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqIdentify != null)
+                {
+                    seqIdentify.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        private void seqParam1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.START)
+                {
+                    blnParam1UploadReadActive = true;
+                }
+                else if (e.SeqState == Sequence.SUCCESS && blnParam1UploadReadActive == true && blnParam1UploadadjustInReadActive == false)
+                {
+                    blnParam1UploadadjustInReadActive = true;
+                    seqParam1.Adjust();
+                    blnParam1UploadadjustInReadActive = false;
+                    blnParam1UploadReadActive = false;
+                    CallFDTItemListChanged();
+                    if (blnCommActive == true)
+                    {
+                        SetCommunicationActive(false);
+                    }
+                }
+                else if (e.SeqState != Sequence.SUCCESS && seqParam1 != null)
+                {
+                    seqParam1.DOAction(Sequence.ERROR);
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqParam1 != null)
+                {
+                    seqParam1.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        private void seqParam4_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.START)
+                {
+                    blnParam4UploadReadActive = true;
+                }
+                else if (e.SeqState == Sequence.SUCCESS && blnParam4UploadReadActive == true && blnParam4UploadadjustInReadActive == false)
+                {
+                    blnParam4UploadadjustInReadActive = true;
+                    seqParam4.Adjust();
+                    blnParam4UploadadjustInReadActive = false;
+                    blnParam4UploadReadActive = false;
+                    CallFDTItemListChanged();
+                    if (blnCommActive == true)
+                    {
+                        SetCommunicationActive(false);
+                    }
+                }
+                else if (e.SeqState != Sequence.SUCCESS && seqParam4 != null)
+                {
+                    seqParam4.DOAction(Sequence.ERROR);
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqParam4 != null)
+                {
+                    seqParam4.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        private void seqParam3_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            try
+            {
+                if (e.SeqState == Sequence.START)
+                {
+                    blnParam3UploadReadActive = true;
+                }
+                else if (e.SeqState == Sequence.SUCCESS && blnParam3UploadReadActive == true && blnParam3UploadadjustInReadActive == false)
+                {
+                    blnParam3UploadadjustInReadActive = true;
+                    seqParam3.Adjust();
+                    blnParam3UploadadjustInReadActive = false;
+                    blnParam3UploadReadActive = false;
+                    CallFDTItemListChanged();
+                    if (blnCommActive == true)
+                    {
+                        SetCommunicationActive(false);
+                    }
+                }
+                else if (e.SeqState != Sequence.SUCCESS && seqParam3 != null)
+                {
+                    seqParam3.DOAction(Sequence.ERROR);
+                }
+            }
+            catch (Exception ex)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
+                if (e.SeqState != Sequence.SUCCESS && seqParam3 != null)
+                {
+                    seqParam3.DOAction(Sequence.ERROR);
+                }
+            }
+        }
+        #endregion
+    }
+}

@@ -367,7 +367,8 @@ namespace HART264
     /// </summary>
     enum ImageListIconIndex
     {
-        NotModified, Modified, OK, OutOfSpecs, Test, Maintenance, Fail
+        NotModified, Modified, OK, OutOfSpecs, Test, Maintenance, Fail,
+        OUT_OF_SPEC = OutOfSpecs, MAINTENANCE = Maintenance, MALFUNCTION = Fail
     }
 
     /// <summary>
@@ -412,6 +413,4 @@ namespace HART264
         Glycerin_Water
     }
 
-    public delegate void RadTreeNodeData(RadTreeNode node, int value);
-    public delegate void RemoveRadTreeNode(RadTreeNode node);
 }

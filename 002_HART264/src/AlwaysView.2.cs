@@ -167,17 +167,17 @@ namespace HART264
 								if (blnFDTLock == true)
 								{
 									// this will call a method in parameter view which will turn the screen skin as Grey
-									if (j != null)
+									if (FDTLockStatus != null)
 									{
-										j(this, new CustomEventArgs(1));
+										FDTLockStatus(this, new CustomEventArgs(1));
 									}
 								}
 								else
 								{
 									// Event for unlocking the skin
-									if (j != null)
+									if (FDTLockStatus != null)
 									{
-										j(this, new CustomEventArgs(0));
+										FDTLockStatus(this, new CustomEventArgs(0));
 									}
 								}
 							}
@@ -392,9 +392,9 @@ namespace HART264
 							intCountrycode = intNewCountryCode;
 							objResourceServer.SetCulture(intCountrycode);
 							objCurrentFrameCulture = new CultureInfo(intCountrycode);
-							if (b != null)
+							if (Culture != null)
 							{
-								this.b(this, new CustomEventArgs(intCountrycode));
+								this.Culture(this, new CustomEventArgs(intCountrycode));
 							}
 							SetMenusNames();
 							break;

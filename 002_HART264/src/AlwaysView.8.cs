@@ -920,7 +920,7 @@ namespace HART264
         /// <param name="userLevel">New User Level.</param>
         private void OnUserLevelChanged(int userLevel)
         {
-            EventHandler<CustomEventArgs> handler = g;
+            EventHandler<CustomEventArgs> handler = UserLevelUpdate;
             if (handler != null)
             {
                 handler(this, new CustomEventArgs(userLevel));
@@ -942,7 +942,7 @@ namespace HART264
                 }
             }
            
-            EventHandler<CustomEventArgs> handler = h;
+            EventHandler<CustomEventArgs> handler = SeqAbort;
             if (handler != null)
             {
                 handler(this, new CustomEventArgs(seqName, enmSimCalibNone.ToString()));
@@ -955,7 +955,7 @@ namespace HART264
         /// <param name="seqName">SeqName Complete.</param>
         private void OnSeqComplete(string seqName)
         {
-            EventHandler<CustomEventArgs> handler = i;
+            EventHandler<CustomEventArgs> handler = SeqComplete;
             if (handler != null)
             {
                 handler(this, new CustomEventArgs(seqName));
@@ -968,7 +968,7 @@ namespace HART264
         /// <param name="softVersion">New Software Version.</param>
         private void OnSoftwareVersionChanged(int softVersion)
         {
-            EventHandler<CustomEventArgs> handler = c;
+            EventHandler<CustomEventArgs> handler = SoftVersion;
             if (handler != null)
             {
                 handler(this, new CustomEventArgs(softVersion));
@@ -981,7 +981,7 @@ namespace HART264
         /// <param name="moduleInfo">New Module Info.</param>
         private void OnModuleInfoChanged(int moduleInfo)
         {
-            EventHandler<CustomEventArgs> handler = d;
+            EventHandler<CustomEventArgs> handler = ModuleInfo;
             if (handler != null)
             {
                 handler(this, new CustomEventArgs(moduleInfo));

@@ -48,6 +48,10 @@ namespace HART264
     {
         Simulaiton=0,
         Calibration = 1,
-        None = 2
+        None = 2,
+        Simulation = Simulaiton,
+        Sim = Simulaiton,
+        GUI_FDT = Calibration,
+        DEVICE_GUI = None
     }
 }

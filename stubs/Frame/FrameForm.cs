@@ -1,0 +1,103 @@
+// Stand-in for the FDT frame application (the real frame cannot be had here): one window that
+// starts the DTM, shows its menus and opens its views in child windows.
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace Frame
+{
+    public sealed class FrameForm : Form
+    {
+        private readonly FdtManager fdt;
+        private readonly MenuStrip menuBar = new MenuStrip();
+        private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("Device");
+        private readonly StatusStrip statusBar = new StatusStrip();
+        private readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
+        private int invokeCount;
+
+        public FrameForm()
+        {
+            Text = "FDT frame - HART264";
+            Width = 900;
+            Height = 650;
+            IsMdiContainer = true;
+            fdt = new FdtManager();
+            menuBar.Items.Add(dtmMenu);
+            MainMenuStrip = menuBar;
+            statusBar.Items.Add(status);
+            Controls.Add(menuBar);
+            Controls.Add(statusBar);
+            dtmMenu.DropDownOpening += (s, e) => BuildMenu();
+            BuildMenu();
+        }
+
+        public FdtManager Fdt
+        {
+            get { return fdt; }
+        }
+
+        /// <summary>Shows the menus the DTM added, captioned and enabled as the menu manager says.</summary>
+        private void BuildMenu()
+        {
+            dtmMenu.DropDownItems.Clear();
+            foreach (DTGMenu menu in fdt.Items.Menus)
+            {
+                var item = new ToolStripMenuItem(((HART264.IAlwaysView)fdt.AlwaysView).LoadResString(menu.Caption));
+                item.Enabled = menu.Enabled;
+                item.Name = menu.Name;
+                DTGMenu chosen = menu;
+                item.Click += (s, e) => Run(chosen);
+                dtmMenu.DropDownItems.Add(item);
+            }
+            status.Text = fdt.AlwaysView.IsConnected ? "Connected" : "Disconnected";
+        }
+
+        private void Run(DTGMenu menu)
+        {
+            switch (menu.Name)
+            {
+                case "Connect":
+                    fdt.Connect(true);
+                    break;
+                case "Disconnect":
+                    fdt.Connect(false);
+                    break;
+                default:
+                    if (!string.IsNullOrEmpty(menu.ViewClass))
+                    {
+                        OpenView(menu);
+                    }
+                    else if (!string.IsNullOrEmpty(menu.Sequence))
+                    {
+                        fdt.Items.StartSequence(menu.Sequence);
+                    }
+                    break;
+            }
+            BuildMenu();
+        }
+
+        private void OpenView(DTGMenu menu)
+        {
+            var view = fdt.OpenView(menu.ViewClass, "invoke" + (++invokeCount));
+            if (view == null)
+            {
+                return;
+            }
+            var control = (Control)view;
+            var child = new Form { Text = control.Text.Length > 0 ? control.Text : ((HART264.IAlwaysView)fdt.AlwaysView).LoadResString(menu.Caption), MdiParent = this };
+            child.ClientSize = control.Size;
+            control.Dock = DockStyle.Fill;
+            child.Controls.Add(control);
+            child.FormClosing += (s, e) => view.PrepareToRelease();
+            control.ParentChanged += (s, e) => { if (control.Parent == null && !child.IsDisposed) child.Close(); };
+            child.Show();
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new FrameForm());
+        }
+    }
+}

@@ -18,6 +18,8 @@ namespace Frame
         {
             string root = Dlg.GetInstance.GetInstallationRoot;
             Items = new AppletItemManager(Path.Combine(root, "Items.xml"));
+            Device = new SimulatedDevice.Transmitter(Items);
+            Items.Device = Device;
             AlwaysView = new AlwaysView();
             ((IDTMStartAlwaysCallback)AlwaysView).Initialize(this);
             Items.fncRegisterView(AlwaysView);
@@ -26,6 +28,8 @@ namespace Frame
         public AppletItemManager Items { get; private set; }
 
         public AlwaysView AlwaysView { get; private set; }
+
+        public SimulatedDevice.Transmitter Device { get; private set; }
 
         /// <summary>Item-list changes the DTM reported, newest last.</summary>
         public List<ItemListtype> ItemListChanges = new List<ItemListtype>();

@@ -559,7 +559,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
+            CaptionUnit = UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
         }
 
         private void UpdateCulture()
@@ -640,10 +640,13 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// The text of the enumeration entry whose value is <paramref name="value"/>, resolved through
-        /// the parent; the value itself when the item is not enumerated or has no such entry.
+        /// the parent; the value itself when the item is not enumerated or has no such entry. A unit
+        /// name that holds no value (a literal such as "mA") keeps the caption, or shows the name.
         /// </summary>
-        internal static string EnumerationText(DTGSVItems items, string objectName, string value, IResource parent)
+        internal static string UnitText(DTGSVItems items, string objectName, string value, string caption, IResource parent)
         {
+            if (value.Length == 0)
+                return String.IsNullOrEmpty(caption) ? objectName : caption;
             double number;
             if (!Double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                 return value;
@@ -856,7 +859,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = DTGLabelTextUnit.EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
+            CaptionUnit = DTGLabelTextUnit.UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
         }
 
         private void DTGLblCmbUnit_SelectedIndexChanged(object sender, EventArgs e)

@@ -14,6 +14,9 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public class DTGIntermediateTextBox : UserControl
     {
+        /// <summary>The unit follows the text box at this distance (LeftUnit as set by the designers).</summary>
+        private const int UnitGap = 6;
+
         protected readonly Label lblCaption;
         protected readonly TextBox txtValue;
         protected readonly Label lblUnit;
@@ -23,7 +26,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intWidthLabel = 100;
         private int intLeftText = 100;
         private int intTextWidth = 100;
-        private int intLeftUnit = 204;
+        private int intLeftUnit;
         private int intWidthUnit = 50;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
@@ -93,7 +96,7 @@ namespace DRAVEVIO.DTM500.Library
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
         public int LeftText { set { intLeftText = value; LayoutParts(); } }
         public int TextWidth { set { intTextWidth = value; LayoutParts(); } }
-        public int LeftUnit { set { intLeftUnit = value; LayoutParts(); } }
+        public int LeftUnit { set { intLeftUnit = value; } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
 
@@ -138,7 +141,7 @@ namespace DRAVEVIO.DTM500.Library
             int height = txtValue.Height;
             lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
             txtValue.SetBounds(intLeftText, 0, intTextWidth, height);
-            lblUnit.SetBounds(intLeftUnit, 0, intWidthUnit, height);
+            lblUnit.SetBounds(intLeftText + intTextWidth + UnitGap, 0, intWidthUnit, height);
         }
     }
 
@@ -148,6 +151,9 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public class BELLAVANIntermediateComboBox : UserControl
     {
+        /// <summary>The unit follows the combo box at this distance (LeftUnit as set by the designers).</summary>
+        private const int UnitGap = 6;
+
         protected readonly Label lblCaption;
         protected readonly ComboBox cboValue;
         protected readonly Label lblUnit;
@@ -157,7 +163,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intWidthLabel = 100;
         private int intLeftCombo = 100;
         private int intComboWidth = 100;
-        private int intLeftUnit = 204;
+        private int intLeftUnit;
         private int intWidthUnit = 50;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
@@ -238,7 +244,7 @@ namespace DRAVEVIO.DTM500.Library
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
         public int LeftCombo { set { intLeftCombo = value; LayoutParts(); } }
         public int ComboWidth { set { intComboWidth = value; LayoutParts(); } }
-        public int LeftUnit { set { intLeftUnit = value; LayoutParts(); } }
+        public int LeftUnit { set { intLeftUnit = value; } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
 
@@ -275,7 +281,7 @@ namespace DRAVEVIO.DTM500.Library
             int height = cboValue.Height;
             lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
             cboValue.SetBounds(intLeftCombo, 0, intComboWidth, height);
-            lblUnit.SetBounds(intLeftUnit, 0, intWidthUnit, height);
+            lblUnit.SetBounds(intLeftCombo + intComboWidth + UnitGap, 0, intWidthUnit, height);
         }
     }
 
@@ -442,18 +448,19 @@ namespace DRAVEVIO.DTM500.Library
 
             intCultureHandle = RegisterAt("&&private&&CountryCode");
             UpdateCulture();
-            intMinHandle = RegisterAt(strMinLimit);
-            intMaxHandle = RegisterAt(strMaxLimit);
+            intMinHandle = IsItem(svItems, strMinLimit) ? RegisterAt(strMinLimit) : 0;
+            intMaxHandle = IsItem(svItems, strMaxLimit) ? RegisterAt(strMaxLimit) : 0;
             intTextHandle = RegisterAt(strObjectNameText);
             if (intTextHandle != 0 && shtCycleTimeText > 0)
                 svItems.Register(DataTypeId.Float, strObjectNameText, false, 0, shtCycleTimeText, DTGSVItemType.ApplItem);
-            if (!String.IsNullOrEmpty(strObjectNameUnit))
+            if (IsItem(svItems, strObjectNameUnit))
             {
                 intUnitHandle = RegisterAt(strObjectNameUnit);
-                if (intUnitHandle == 0)
-                    CaptionUnit = strObjectNameUnit;
-                else
-                    UpdateUnit();
+                UpdateUnit();
+            }
+            else if (!String.IsNullOrEmpty(strObjectNameUnit))
+            {
+                CaptionUnit = strObjectNameUnit;
             }
             UpdateText();
             strBaseline = strItemValue;
@@ -559,7 +566,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
+            CaptionUnit = EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
         }
 
         private void UpdateCulture()
@@ -638,15 +645,18 @@ namespace DRAVEVIO.DTM500.Library
             objAppletItemManager.fncUnRegisterView(this);
         }
 
+        /// <summary>True when the table holds an item of this name (a unit such as "mA" is a literal, not an item).</summary>
+        internal static bool IsItem(DTGSVItems items, string objectName)
+        {
+            return !String.IsNullOrEmpty(objectName) && items.GetItemCurrentValue(objectName) != null;
+        }
+
         /// <summary>
         /// The text of the enumeration entry whose value is <paramref name="value"/>, resolved through
-        /// the parent; the value itself when the item is not enumerated or has no such entry. A unit
-        /// name that holds no value (a literal such as "mA") keeps the caption, or shows the name.
+        /// the parent; the value itself when the item is not enumerated or has no such entry.
         /// </summary>
-        internal static string UnitText(DTGSVItems items, string objectName, string value, string caption, IResource parent)
+        internal static string EnumerationText(DTGSVItems items, string objectName, string value, IResource parent)
         {
-            if (value.Length == 0)
-                return String.IsNullOrEmpty(caption) ? objectName : caption;
             double number;
             if (!Double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                 return value;
@@ -803,13 +813,14 @@ namespace DRAVEVIO.DTM500.Library
             intComboHandle = RegisterAt(strObjectNameCombo);
             UpdateCombo(true);
             intBaseline = intItemValue;
-            if (!String.IsNullOrEmpty(strObjectNameUnit))
+            if (DTGLabelTextUnit.IsItem(svItems, strObjectNameUnit))
             {
                 intUnitHandle = RegisterAt(strObjectNameUnit);
-                if (intUnitHandle == 0)
-                    CaptionUnit = strObjectNameUnit;
-                else
-                    UpdateUnit();
+                UpdateUnit();
+            }
+            else if (!String.IsNullOrEmpty(strObjectNameUnit))
+            {
+                CaptionUnit = strObjectNameUnit;
             }
             return ViewResult.OK;
         }
@@ -859,7 +870,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = DTGLabelTextUnit.UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
+            CaptionUnit = DTGLabelTextUnit.EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
         }
 
         private void DTGLblCmbUnit_SelectedIndexChanged(object sender, EventArgs e)

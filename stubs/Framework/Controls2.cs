@@ -144,13 +144,15 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>
     /// Label, combo box and unit in one row. Base of the project's Cmb26Series and of DTGLblCmbUnit.
-    /// The icon is shown as the background colour of the combo box.
+    /// The icon is shown as the background colour of the combo box and as a coloured square in the
+    /// gap left of it.
     /// </summary>
     public class BELLAVANIntermediateComboBox : UserControl
     {
         protected readonly Label lblCaption;
         protected readonly ComboBox cboValue;
         protected readonly Label lblUnit;
+        private readonly Panel pnlIcon;
         private readonly ToolTip objToolTip;
 
         private int intLeftLabel;
@@ -174,6 +176,7 @@ namespace DRAVEVIO.DTM500.Library
             lblCaption = new Label();
             cboValue = new ComboBox();
             lblUnit = new Label();
+            pnlIcon = new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false };
             objToolTip = new ToolTip();
             lblCaption.TextAlign = ContentAlignment.MiddleLeft;
             lblUnit.TextAlign = ContentAlignment.MiddleLeft;
@@ -183,6 +186,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (SelectedIndexChanged != null)
                     SelectedIndexChanged(this, e);
             };
+            Controls.Add(pnlIcon);
             Controls.Add(lblCaption);
             Controls.Add(cboValue);
             Controls.Add(lblUnit);
@@ -256,18 +260,27 @@ namespace DRAVEVIO.DTM500.Library
         public int MaxDropDownItems { set { cboValue.MaxDropDownItems = value; } }
         public int MaxLength { set { cboValue.MaxLength = value; } }
 
-        /// <summary>Invalid red, an edited choice yellow; otherwise the control colour.</summary>
+        /// <summary>Invalid red, an edited choice yellow; otherwise the control colour and no square.</summary>
         private void PaintIcon()
         {
             Color colour = colBackControl;
+            Color square = Color.Empty;
             if (blnShowIcon)
             {
                 if (enmIcon == ComboParameterIcon.Invalid)
+                {
                     colour = Color.MistyRose;
+                    square = Color.Red;
+                }
                 else if (enmIcon == ComboParameterIcon.EDIT)
+                {
                     colour = Color.LightYellow;
+                    square = Color.Gold;
+                }
             }
             cboValue.BackColor = colour;
+            pnlIcon.BackColor = square;
+            pnlIcon.Visible = !square.IsEmpty;
         }
 
         private void LayoutParts()
@@ -276,6 +289,7 @@ namespace DRAVEVIO.DTM500.Library
             lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
             cboValue.SetBounds(intLeftCombo, 0, intComboWidth, height);
             lblUnit.SetBounds(intLeftUnit, 0, intWidthUnit, height);
+            pnlIcon.SetBounds(intLeftCombo - 20, (height - 14) / 2, 14, 14);
         }
     }
 

@@ -1,0 +1,44 @@
+using System.Drawing;
+using System.Linq;
+using BRIROTEC;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Syncfusion.Windows.Forms.Chart;
+using Xunit;
+
+namespace HART264.Tests
+{
+    public class ControlsTests
+    {
+        [Fact]
+        public void Cmb26SeriesOffersTheEntriesItsLimitAllowsAndWritesTheChoiceBack()
+        {
+            var fdt = new FdtManager();
+            var combo = new Cmb26Series { ObjectNameCombo = "TempUnit", IconVisible = true };
+            ((IRegUnregister)combo).Register(fdt.Items, fdt.AlwaysView);
+            Assert.Equal(new object[] { "°C", "K" }, combo.Items.Cast<object>());
+            Assert.Equal("°C", combo.Text);
+
+            combo.SelectedIndex = 1;
+            Assert.Equal(35d, fdt.Items.GetItem("TempUnit").Current);
+            Assert.Equal(ComboParameterIcon.EDIT, combo.SetIcon);
+            Assert.Empty(fdt.Items.Errors);
+        }
+
+        [Fact]
+        public void H264XYPlotAddsPointsSkipsARepeatedOneAndAddsANewAxis()
+        {
+            var plot = new H264XYPlot();
+            var chart = (ChartControl)plot.Controls[0];
+            plot.DrawCurve(0, 10, 31.6);
+            plot.DrawCurve(0, 20, 44.7);
+            plot.DrawCurve(0, 10, 31.6);
+            Assert.Equal(new double[] { 10, 20 }, chart.Series[0].Points.Cast<ChartPoint>().Select(p => p.X));
+
+            int axis = plot.AddYAxis("%", 0, 50, 5, Color.Green, true, Color.Gray);
+            Assert.Equal(2, axis);
+            Assert.Equal(1, plot.AddCurve("Percent", 0, axis, Color.Green));
+            Assert.Same(chart.Axes[2], chart.Series[1].YAxis);
+        }
+    }
+}

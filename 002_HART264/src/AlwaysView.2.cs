@@ -105,9 +105,10 @@ namespace HART264
                         break;
 				}
 
-				// Only the item with handle 36 drives the frame's item-list notification. With bit
-				// 16 set, the call is postponed through blnFDTItemListCall.
-				if (lAppletItemHandle == 36)
+				// Only items of the single-data-access group (36, the frame's item list) drive the
+				// frame's item-list notification. With bit 16 set, the call is postponed through
+				// blnFDTItemListCall.
+				if (lUserlong == 36)
 				{
 					// if adjust is from downloading Databse
 					if ((lStateInfo & 8) == 8)
@@ -231,14 +232,15 @@ namespace HART264
 						case "ptrbModulType":
 							intModuleType = Convert.ToInt16(objValue, objCurrentFrameCulture);
 
+							// the trend filter follows every module type (intType starts at 0, so
+							// a first type-0 module is no change)
+							bool blnTypeChanged = GetModuleType();
+							UpdateTrendFilter();
 							// update all the other menu when type is change
-							if (!GetModuleType())
+							if (!blnTypeChanged)
 							{
 								break;
 							}
-							// when module type is change 
-							// update the trend filter 
-							UpdateTrendFilter();
 							OnModuleInfoChanged(intModuleType);
 							break;
 

@@ -191,9 +191,9 @@ namespace HART264
                 GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "DOUBLE_POLCOEFF_C1_CommValue", ref comparisonStatus, ref Dataset, ref sizeSI, false);
                 GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "DOUBLE_POLCOEFF_C2_CommValue", ref comparisonStatus, ref Dataset, ref sizeSI, false);
                 GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "PV_BIAS_VALUE", ref comparisonStatus, ref Dataset, ref sizeSI, false);
-                GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "ptrbScaleIn100", ref comparisonStatus, ref Dataset, ref sizeSI, true);
-                GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "ptrbScaleIn0", ref comparisonStatus, ref Dataset, ref sizeSI, true);
-                GetDatasetforDiagnosisComparison(DataTypeId.BitEnumType, "ptrbPrimaryValueUnit", ref comparisonStatus, ref Dataset, ref sizeSI, true);
+                GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "ptrbScaleIn100", ref comparisonStatus, ref Dataset, ref sizeSI, false);
+                GetDatasetforDiagnosisComparison(DataTypeId.FloatType, "ptrbScaleIn0", ref comparisonStatus, ref Dataset, ref sizeSI, false);
+                GetDatasetforDiagnosisComparison(DataTypeId.BitEnumType, "ptrbPrimaryValueUnit", ref comparisonStatus, ref Dataset, ref sizeSI, false);
                 GetDatasetforDiagnosisComparison(DataTypeId.BitEnumType, "ponzaProcessConnectionMtl", ref comparisonStatus, ref Dataset, ref sizeSI, false);
                 GetDatasetforDiagnosisComparison(DataTypeId.BitEnumType, "ptrbProcessConnectionTypeLowPressure", ref comparisonStatus, ref Dataset, ref sizeSI, false);
                 GetDatasetforDiagnosisComparison(DataTypeId.BitEnumType, "ptrbProcessConnectionMaterialLowPressure", ref comparisonStatus, ref Dataset, ref sizeSI, false);

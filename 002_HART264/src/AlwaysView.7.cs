@@ -196,8 +196,9 @@ namespace HART264
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
-	            double dblLowerSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbLowerSensorLimit"), objCurrentFrameCulture);
-	            double dblUpperSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbUpperSensorLimit"), objCurrentFrameCulture);
+	            // the sensor limits in the PV unit of the range (NotifyChanged converts them from kPa)
+	            double dblLowerSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&CurrentLimitMin&&ptrbScaleIn0"), objCurrentFrameCulture);
+	            double dblUpperSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&CurrentLimitMax&&ptrbScaleIn0"), objCurrentFrameCulture);
 	            inCloseConfBlock = false;
 	            objSVItem = objSVItems.GetItemByName("ptrbScaleIn100");
 	            if (objSVItem == null)

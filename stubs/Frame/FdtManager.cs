@@ -12,7 +12,7 @@ namespace Frame
     /// The frame's FDT manager: creates AlwaysView, initialises it with this callback, hands it the
     /// applet item manager, and opens the DTM's views as a frame does.
     /// </summary>
-    public sealed class FdtManager : IFDTManagerCallback, Jigfdt.Fdt100.IDtm
+    public sealed partial class FdtManager : IFDTManagerCallback, Jigfdt.Fdt100.IDtm
     {
         public FdtManager()
         {

@@ -53,9 +53,9 @@ namespace SimulatedDevice
         /// <summary>Pressure units (HART codes) in kPa.</summary>
         private static readonly Dictionary<int, double> KiloPascal = new Dictionary<int, double>
         {
-            { 1, 0.24884 }, { 2, 3.38638 }, { 3, 2.98898 }, { 4, 0.00980665 }, { 5, 0.133322 }, { 6, 6.894757 }, { 7, 100.0 },
-            { 8, 0.1 }, { 9, 0.0980665 }, { 10, 98.0665 }, { 11, 0.001 }, { 12, 1.0 }, { 13, 0.133322 }, { 14, 101.325 },
-            { 237, 1000.0 }, { 238, 0.249082 }, { 239, 0.00980638 },
+            { 1, 0.2486423 }, { 2, 3.386389 }, { 3, 2.983708 }, { 4, 0.009789068 }, { 5, 0.1333224 }, { 6, 6.894757 }, { 7, 100.0 },
+            { 8, 0.1 }, { 9, 0.0980665 }, { 10, 98.0665 }, { 11, 0.001 }, { 12, 1.0 }, { 13, 0.1333224 }, { 14, 101.325 },
+            { 237, 1000.0 }, { 238, 0.2490819 }, { 239, 0.009806375 },
         };
 
         /// <summary>The device's parameters by item name, first taken from the item list's initial values.</summary>
@@ -75,6 +75,12 @@ namespace SimulatedDevice
 
         /// <summary>The device status byte sent with every answer.</summary>
         public int DeviceStatus { get; set; }
+
+        /// <summary>Write protection (the device's jumper): every parameter write is answered with response code 7.</summary>
+        public bool WriteProtected { get; set; }
+
+        /// <summary>The sequences the device ran, oldest first.</summary>
+        public readonly List<string> SequencesRun = new List<string>();
 
         public double PV
         {
@@ -139,6 +145,7 @@ namespace SimulatedDevice
         public GeneralCodes RunSequence(string name, AppletItemManager items)
         {
             Func<AppletItemManager, GeneralCodes> action;
+            SequencesRun.Add(name);
             if (sequences.TryGetValue(name, out action))
             {
                 return action(items);
@@ -166,34 +173,18 @@ namespace SimulatedDevice
         }
 
         /// <summary>
-        /// Sends record by record the parameters the items hold with other values than the device,
-        /// then puts back what the device holds; stops when a record is aborted.
+        /// Sends record by record the parameters the items hold with other values than the device;
+        /// stops when a record is aborted. The values the device took become the instance values
+        /// (shadow) too; a refused one stays different from it until the next upload.
         /// </summary>
         public GeneralCodes Download(AppletItemManager items)
         {
             List<string> changed = Parameters.Keys.Where(n => items.GetItem(n) != null && !Same(items.GetItem(n).Current, Parameters[n])).ToList();
-            List<string> sent = new List<string>();
-            foreach (string[] record in RecordItems.Where(r => r.Skip(1).Any(changed.Contains)))
-            {
-                sent.AddRange(record.Skip(1).Where(Parameters.ContainsKey));
-                if (!items.TransferRecord(record[0]))
-                {
-                    return GeneralCodes.Aborted;
-                }
-            }
-            foreach (string name in changed.Where(n => !RecordItems.Any(r => r.Contains(n))))
-            {
-                sent.Add(name);
-                if (!items.TransferRecord("Write_" + name))
-                {
-                    return GeneralCodes.Aborted;
-                }
-            }
-            foreach (string name in sent)
-            {
-                items.SetValue(name, Parameters[name]);
-            }
-            return GeneralCodes.OK;
+            List<string> records = RecordItems.Where(r => r.Skip(1).Any(changed.Contains)).Select(r => r[0]).ToList();
+            records.AddRange(changed.Where(n => !RecordItems.Any(r => r.Contains(n))).Select(n => "Write_" + n));
+            bool done = records.All(items.TransferRecord);
+            items.Adjust(changed.Where(n => Same(items.GetItem(n).Current, Parameters[n])));
+            return done ? GeneralCodes.OK : GeneralCodes.Aborted;
         }
 
         /// <summary>
@@ -221,6 +212,10 @@ namespace SimulatedDevice
         /// </summary>
         private int Write(IEnumerable<string> names, AppletItemManager items)
         {
+            if (WriteProtected)
+            {
+                return 7;
+            }
             Dictionary<string, object> values = new Dictionary<string, object>();
             foreach (string name in names.Where(n => Parameters.ContainsKey(n) && items.GetItem(n) != null))
             {

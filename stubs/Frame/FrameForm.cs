@@ -29,6 +29,10 @@ namespace Frame
             Controls.Add(statusBar);
             dtmMenu.DropDownOpening += (s, e) => BuildMenu();
             BuildMenu();
+            fdt.FetchItemList();
+            var settings = new ToolStripMenuItem("Settings");
+            settings.Click += (s, e) => { using (var form = new SettingsForm(fdt)) form.ShowDialog(this); BuildMenu(); };
+            menuBar.Items.Add(settings);
         }
 
         public FdtManager Fdt

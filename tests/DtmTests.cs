@@ -181,11 +181,12 @@ namespace HART264.Tests
         public void UnitChangesConvertTheirValuesAndSensorLimitsArriveInThePvUnit()
         {
             var fdt = Online();
+            fdt.Items.SetValue("Height", 1d);
             fdt.Items.SetValue("DensityUnit", 94d);
             fdt.Items.SetValue("HightUnit", 48d);
-            fdt.Items.SetValue("Height", 1d);
             fdt.Items.SetValue("TempUnit", 33d);
             Assert.Equal(62.428, (double)Value(fdt, "Density"), 3);
+            Assert.Equal(100, (double)Value(fdt, "Height"), 6);
             Assert.Equal(68, (double)Value(fdt, "AmbientTemperature"), 6);
 
             DatasetItem[] dataset = null;
@@ -195,15 +196,6 @@ namespace HART264.Tests
             Run(fdt, "UPLOAD");
             Assert.Equal(2.5, (double)Value(fdt, "&&CurrentLimitMax&&ptrbScaleIn100"), 6);
             Assert.Equal(-0.4, (double)Value(fdt, "&&CurrentLimitMin&&ptrbScaleIn0"), 6);
-        }
-
-        [Fact]
-        public void HeightUnitChangeConvertsTheHeights()
-        {
-            var fdt = Online();
-            fdt.Items.SetValue("Height", 1d);
-            fdt.Items.SetValue("HightUnit", 48d);
-            Assert.Equal(100, (double)Value(fdt, "Height"), 6);
         }
 
         // Job 8

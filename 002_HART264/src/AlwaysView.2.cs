@@ -232,15 +232,14 @@ namespace HART264
 						case "ptrbModulType":
 							intModuleType = Convert.ToInt16(objValue, objCurrentFrameCulture);
 
-							// the trend filter follows every module type (intType starts at 0, so
-							// a first type-0 module is no change)
-							bool blnTypeChanged = GetModuleType();
-							UpdateTrendFilter();
 							// update all the other menu when type is change
-							if (!blnTypeChanged)
+							if (!GetModuleType())
 							{
 								break;
 							}
+							// when module type is change 
+							// update the trend filter 
+							UpdateTrendFilter();
 							OnModuleInfoChanged(intModuleType);
 							break;
 

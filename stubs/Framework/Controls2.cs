@@ -332,6 +332,7 @@ namespace DRAVEVIO.DTM500.Library
         public string MinLimt { set { strMinLimit = value; } }
         public string MaxLimt { set { strMaxLimit = value; } }
         public int SetPrecision { set { intPrecision = value; } }
+        /// <summary>A loop current output: shown to the µA (3 decimals).</summary>
         public bool OutputCurrent { set { blnOutputCurrent = value; } }
         public bool RegisterStatusText { set { blnRegisterStatusText = value; } }
         public bool RegisterStatusUnit { set { blnRegisterStatusUnit = value; } }
@@ -546,7 +547,7 @@ namespace DRAVEVIO.DTM500.Library
             strItemValue = value.Trim();
             double number;
             if (Double.TryParse(strItemValue, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-                strShown = number.ToString("F" + intPrecision, objFrameCulture);
+                strShown = number.ToString("F" + (blnOutputCurrent ? 3 : intPrecision), objFrameCulture);
             else
                 strShown = strItemValue;
             Text = strShown;

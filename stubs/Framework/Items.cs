@@ -217,6 +217,8 @@ namespace DRAVEVIO.DTM500.Library
         public int View;
         public bool Shadow;
         public int Group;
+        /// <summary>Above 0: the view has the item read from the device every Cycle tenths of a second.</summary>
+        public int Cycle;
     }
 
     /// <summary>
@@ -240,6 +242,8 @@ namespace DRAVEVIO.DTM500.Library
         private int nextViewHandle = 1;
         private bool pumping;
         private DTGSequence transferring;
+        private System.Windows.Forms.Timer cyclicTimer;
+        private int cyclicTicks;
 
         /// <summary>Loads Items.xml from the installation root.</summary>
         public AppletItemManager()
@@ -379,6 +383,45 @@ namespace DRAVEVIO.DTM500.Library
             finally
             {
                 pumping = false;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Reads the items views registered as cyclic from the device (IDeviceLink.ReadValue) while
+        /// connected, each with its cycle (ticks in tenths of a second; 0: all of them). A
+        /// Windows Forms timer calls it on the UI thread; elsewhere (tests), call it. Returns the
+        /// number of items read.
+        /// </summary>
+        public int ReadCyclicItems(int ticks = 0)
+        {
+            AppletItem connect = GetItem("&&private&&Connect");
+            if (Device == null || connect == null || !(connect.current is double) || (double)connect.current != (int)ConnectState.Connected)
+            {
+                return 0;
+            }
+            int count = 0;
+            foreach (AppletItem item in ordered.ToArray())
+            {
+                if (!item.Registrations.Any(r => r.Cycle > 0 && (ticks == 0 || ticks % r.Cycle == 0)))
+                {
+                    continue;
+                }
+                object value;
+                try
+                {
+                    value = Device.ReadValue(item.Name);
+                }
+                catch (Exception ex)
+                {
+                    Report(ex);
+                    continue;
+                }
+                if (value != null)
+                {
+                    Put(item, value, Changed, 0, false, false);
+                    count++;
+                }
             }
             return count;
         }
@@ -646,6 +689,21 @@ namespace DRAVEVIO.DTM500.Library
         internal void AddRegistration(AppletItem item, int viewHandle, bool shadow, int group)
         {
             item.Registrations.Add(new Registration { View = viewHandle, Shadow = shadow, Group = group });
+        }
+
+        /// <summary>The view's registrations at the item are read every cycle tenths of a second; the timer starts on the UI thread.</summary>
+        internal void ReadCyclically(AppletItem item, int viewHandle, int cycle)
+        {
+            foreach (Registration registration in item.Registrations.Where(r => r.View == viewHandle))
+            {
+                registration.Cycle = cycle;
+            }
+            if (cyclicTimer == null && SynchronizationContext.Current is WindowsFormsSynchronizationContext)
+            {
+                cyclicTimer = new System.Windows.Forms.Timer { Interval = 100 };
+                cyclicTimer.Tick += delegate { ReadCyclicItems(++cyclicTicks); };
+                cyclicTimer.Start();
+            }
         }
 
         internal void RemoveRegistration(AppletItem item, int viewHandle, bool shadow)
@@ -935,10 +993,15 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        /// <summary>p4 is the group (see above); p5, the refresh period the views ask for, is not used.</summary>
+        /// <summary>p4 is the group (see above); p5 above 0 has the item read from the device every p5 tenths of a second while the view holds it.</summary>
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int p4, int p5, DTGSVItemType itemType)
         {
-            return Register(type, name, shadow, p4, itemType);
+            DTGSVItem item = Register(type, name, shadow, p4, itemType);
+            if (item != null && p5 > 0)
+            {
+                table.ReadCyclically(table.GetItem(name), ViewHandle, p5);
+            }
+            return item;
         }
 
         /// <summary>Registers an item the caller made; it gets its handle and events like the others.</summary>

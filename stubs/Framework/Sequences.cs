@@ -32,6 +32,9 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Sends one record (one HART command); returns [command, response code, device status].</summary>
         int[] SendRecord(string name, AppletItemManager items);
+
+        /// <summary>The present value of an item the device reads out cyclically (a live reading), or null when it has none.</summary>
+        object ReadValue(string name);
     }
 
     /// <summary>The sequences one view works with.</summary>

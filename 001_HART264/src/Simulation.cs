@@ -853,6 +853,8 @@ namespace HART264
                     return false;
                 }
                 this.strInvokeID = invokeId;
+                // The Connect item is notified only on a change, so the view takes the state it opens in.
+                blnConnected = objAlwaysView.IsConnected;
                 // The shared DTMHelper references are filled only when empty, so the first view to
                 // start keeps them.
                 if (DTMHelper.ObjectAlwaysView == null)
@@ -1047,6 +1049,11 @@ namespace HART264
                             {
                                 CloseSimulation();
                             }
+                        }
+                        else
+                        {
+                            // No withdraws the close, so a later frame close still ends simulation.
+                            blnCloseAsked = false;
                         }
                     }
                 }

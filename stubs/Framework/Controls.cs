@@ -278,8 +278,11 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    /// <summary>Status line of a view: connection state and user role, with a progress bar while communicating.</summary>
-    public class DTGStatusBar : UserControl
+    /// <summary>
+    /// Status line of a view: connection state and user role, with a progress bar while communicating.
+    /// Registered by the view's DTGCtrlItemHandler, it follows the frame's connection ("&&private&&Connect").
+    /// </summary>
+    public class DTGStatusBar : UserControl, IRegUnregister, IView
     {
         private readonly Label lblStatus = new Label();
         private readonly ProgressBar prbProgress = new ProgressBar();
@@ -294,6 +297,10 @@ namespace DRAVEVIO.DTM500.Library
         private bool blnDirectMode;
         private string strUserRole = String.Empty;
         private string[] strSequenceObjects = new string[0];
+        private IAppletItemManager objAppletItemManager;
+        private int intViewHandle;
+        private int intConnectHandle;
+        private bool blnOnline;
 
         public DTGStatusBar()
         {
@@ -323,9 +330,63 @@ namespace DRAVEVIO.DTM500.Library
         public string UserRole { set { strUserRole = value ?? String.Empty; ShowStatus(); } }
         public string[] SequenceObjects { set { strSequenceObjects = value; } }
 
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource Parent)
+        {
+            objAppletItemManager = clsAppletItemManager;
+            return objAppletItemManager.fncRegisterView(this);
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            if (objAppletItemManager != null)
+            {
+                if (intConnectHandle != 0)
+                    objAppletItemManager.fncUnRegisterViewAtAppletItem(intViewHandle, intConnectHandle, false);
+                objAppletItemManager.fncUnRegisterView(this);
+            }
+            objAppletItemManager = null;
+            intConnectHandle = 0;
+            return GeneralCodes.OK;
+        }
+
+        DataState IRegUnregister.ControlDataChanged() { return DataState.CHECKED; }
+        bool IRegUnregister.CommitParameterChange() { return true; }
+        bool IRegUnregister.DiscardParameterChange() { return true; }
+        bool IRegUnregister.RefreshResourceString() { return true; }
+
+        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            intViewHandle = lViewHandle;
+            clsAppletItemManager.fncRegisterViewAtAppletItem("&&private&&Connect", false, lViewHandle, ref intConnectHandle);
+            ReadConnection();
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+        {
+            if (lAppletItemHandle == intConnectHandle && InvokeRequired)
+                BeginInvoke((MethodInvoker)ReadConnection);
+            else if (lAppletItemHandle == intConnectHandle)
+                ReadConnection();
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.Show() { return ViewResult.OK; }
+        ViewResult IView.Hide() { return ViewResult.OK; }
+        ViewResult IView.Destroy() { return ViewResult.OK; }
+
+        private void ReadConnection()
+        {
+            double state = 0;
+            if (objAppletItemManager != null)
+                objAppletItemManager.fncGetUIntValue(intConnectHandle, ref state);
+            blnOnline = state == (int)ConnectState.Connected;
+            ShowStatus();
+        }
+
         private void ShowStatus()
         {
-            string text = enmConnectionState.ToString();
+            string text = intConnectHandle != 0 ? (blnOnline ? "Connected" : "Disconnected") : enmConnectionState.ToString();
             if (blnCommunicationActive)
                 text += " - communication active";
             if (strUserRole.Length > 0)

@@ -92,7 +92,17 @@ namespace DRAVEVIO.DTM500.Library
         public int LeftLabel { set { intLeftLabel = value; LayoutParts(); } }
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
         public int LeftText { set { intLeftText = value; LayoutParts(); } }
-        public int TextWidth { set { intTextWidth = value; LayoutParts(); } }
+        /// <summary>A unit right behind the text box (6 pixels) stays there when the width changes.</summary>
+        public int TextWidth
+        {
+            set
+            {
+                if (intLeftUnit == intLeftText + intTextWidth + 6)
+                    intLeftUnit = intLeftText + value + 6;
+                intTextWidth = value;
+                LayoutParts();
+            }
+        }
         public int LeftUnit { set { intLeftUnit = value; LayoutParts(); } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
@@ -450,7 +460,8 @@ namespace DRAVEVIO.DTM500.Library
                 svItems.Register(DataTypeId.Float, strObjectNameText, false, 0, shtCycleTimeText, DTGSVItemType.ApplItem);
             if (!String.IsNullOrEmpty(strObjectNameUnit))
             {
-                intUnitHandle = RegisterAt(strObjectNameUnit);
+                // A name that is no item of the table (such as "mA") is the unit itself.
+                intUnitHandle = svItems.Table.GetItem(strObjectNameUnit) != null ? RegisterAt(strObjectNameUnit) : 0;
                 if (intUnitHandle == 0)
                     CaptionUnit = strObjectNameUnit;
                 else

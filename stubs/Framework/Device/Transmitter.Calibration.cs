@@ -1,0 +1,132 @@
+// Stand-in for the HART "264" pressure transmitter (no device can be had here), calibration part:
+// what the device does for the sequences the calibration view starts: the fixed loop current
+// (command 40), the output trim at 4 mA and 20 mA from a reference meter's reading (commands 45,
+// 46) and the static-pressure trim (command 138). Each answer is computed from what the device holds.
+using System;
+using DRAVEVIO.DTM500.Library;
+
+namespace SimulatedDevice
+{
+    public sealed partial class Transmitter
+    {
+        private const string RecordFixedCurrent = "Write_040";
+        private const string RecordTrimZero = "Write_TRIM_PRIMARY_VARIABLE_CURRENT_DAC_ZERO_45";
+        private const string RecordTrimGain = "Write_TRIM_PRIMARY_VARIABLE_CURRENT_DAC_GAIN_46";
+        private const string RecordStaticTrim = "Write_STATIC_PRESSURE_TRIM_POINT_138";
+
+        /// <summary>How far the untrimmed output stage is off at 4 mA and at 20 mA, in mA (the hardware's own error; a setting of the frame).</summary>
+        public double OutputErrorAt4mA { get; set; } = 0.02;
+
+        public double OutputErrorAt20mA { get; set; } = -0.03;
+
+        /// <summary>The output trim the device holds at 4 mA and at 20 mA, in mA (commands 45 and 46 change it).</summary>
+        public double OutputTrimAt4mA { get; set; }
+
+        public double OutputTrimAt20mA { get; set; }
+
+        /// <summary>The device's write protection: while on, the calibration commands are refused with response code 7.</summary>
+        public bool WriteProtected { get; set; }
+
+        /// <summary>The static (line) pressure applied, in the static pressure unit (a setting of the frame).</summary>
+        public double StaticPressure { get; set; }
+
+        /// <summary>What the static-pressure trim adds to the measured static pressure.</summary>
+        public double StaticPressureOffset { get; set; }
+
+        /// <summary>
+        /// What a reference meter in the loop reads: the loop current the device sets, moved by the
+        /// output stage's error and the device's trim, each taken linearly between its 4 mA and 20 mA value.
+        /// </summary>
+        public double MeasuredCurrent
+        {
+            get
+            {
+                double share = (LoopCurrent - 4.0) / 16.0;
+                return LoopCurrent + (OutputErrorAt4mA + OutputTrimAt4mA) * (1 - share) + (OutputErrorAt20mA + OutputTrimAt20mA) * share;
+            }
+        }
+
+        partial void AddCalibrationEffects()
+        {
+            StaticPressure = Convert.ToDouble(Parameters["ptrbStaticPressureValue"]);
+            // SetLevelCurr is shared with the simulation; the first registration is kept.
+            if (!sequences.ContainsKey("SetLevelCurr"))
+            {
+                OnSequence("SetLevelCurr", items => Send(items, RecordFixedCurrent));
+                OnRecord(RecordFixedCurrent, FixCurrent);
+            }
+            OnSequence("SetMeasPvCurrLevelZero", items => Send(items, RecordTrimZero));
+            OnRecord(RecordTrimZero, items => TrimOutput(items, "measPvCurrLevelZero", 4.0));
+            OnSequence("SetMeasPvCurrLevelGain", items => Send(items, RecordTrimGain));
+            OnRecord(RecordTrimGain, items => TrimOutput(items, "measPvCurrLevelGain", 20.0));
+            OnSequence("Write_Static_Pressure_Trimming", items => Send(items, RecordStaticTrim));
+            OnRecord(RecordStaticTrim, TrimStaticPressure);
+        }
+
+        private static GeneralCodes Send(AppletItemManager items, string record)
+        {
+            return items.TransferRecord(record) ? GeneralCodes.OK : GeneralCodes.Error;
+        }
+
+        /// <summary>Puts a value the device now holds into its parameters and the items.</summary>
+        private void Report(AppletItemManager items, string name, double value)
+        {
+            Parameters[name] = value;
+            items.SetValue(name, value);
+        }
+
+        /// <summary>Command 40: levelCurr fixes the loop current at that value; 0 lets it follow the PV again.</summary>
+        private int FixCurrent(AppletItemManager items)
+        {
+            if (WriteProtected)
+            {
+                return 7;
+            }
+            double level = Convert.ToDouble(items.GetItem("levelCurr").Current);
+            FixedCurrent = level == 0 ? (double?)null : level;
+            // device status bit 3: loop current fixed
+            DeviceStatus = FixedCurrent.HasValue ? DeviceStatus | 8 : DeviceStatus & ~8;
+            Report(items, "curr", LoopCurrent);
+            return 0;
+        }
+
+        /// <summary>
+        /// Commands 45 and 46: with the loop current fixed at the trim point, the reference meter's
+        /// reading (in the named item) tells how far the output is off there; the trim takes it back.
+        /// Response code 9 when the current is not fixed at that point.
+        /// </summary>
+        private int TrimOutput(AppletItemManager items, string measuredItem, double point)
+        {
+            if (WriteProtected)
+            {
+                return 7;
+            }
+            if (FixedCurrent != point)
+            {
+                return 9;
+            }
+            double deviation = Convert.ToDouble(items.GetItem(measuredItem).Current) - point;
+            if (point == 4.0)
+            {
+                OutputTrimAt4mA -= deviation;
+            }
+            else
+            {
+                OutputTrimAt20mA -= deviation;
+            }
+            return 0;
+        }
+
+        /// <summary>Command 138: the static pressure now applied is to read as the trim point (in the static pressure unit).</summary>
+        private int TrimStaticPressure(AppletItemManager items)
+        {
+            if (WriteProtected)
+            {
+                return 7;
+            }
+            StaticPressureOffset = Convert.ToDouble(items.GetItem("ptrbStaticPressureTrimPoint").Current) - StaticPressure;
+            Report(items, "ptrbStaticPressureValue", StaticPressure + StaticPressureOffset);
+            return 0;
+        }
+    }
+}

@@ -97,11 +97,13 @@ namespace DRAVEVIO.DTM500.Library
         Completed = SUCCESS,
         SEQUENCE_CMPLT = SUCCESS,
         SEQ_IDLE = SUCCESS,
+        // CurrentOutput's trim handler ends its work on SEQ_EV_STARTED after the running state, as the
+        // sibling handlers do on the finished state.
+        SEQ_EV_STARTED = SUCCESS,
 
         /// <summary>Started, before it runs.</summary>
         START = 0x20,
         SEQUENCE_STARTED = START,
-        SEQ_EV_STARTED = START,
 
         /// <summary>Running.</summary>
         RUNNING = 0x40,

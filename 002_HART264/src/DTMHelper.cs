@@ -120,7 +120,22 @@ namespace HART264
         /// <summary>Builds the navigation tree of a view from the menu's screen data.</summary>
         public static void MakeTree(ref RadTreeView tree, string menuName, string caption)
         {
-            // The screens of each menu come from the menu data; filled in with the menu engine.
+            // The screens of each menu come from the menu data: a root captioned caption, one node
+            // per entry of the menu (text from its caption id, name the entry's name).
+            AppletItemManager items = SvItem == null ? null : SvItem.AppletItemManager as AppletItemManager;
+            DTGMenu menu = items == null || items.MenuManager == null ? null : items.MenuManager.GetMenu(menuName);
+            tree.Nodes.Clear();
+            if (menu == null)
+                return;
+            RadTreeNode root = new RadTreeNode(caption);
+            root.Name = menuName;
+            foreach (DTGMenu entry in menu.SubMenus)
+            {
+                RadTreeNode node = new RadTreeNode(ObjectAlwaysView.LoadResString(entry.Caption));
+                node.Name = entry.Name;
+                root.Nodes.Add(node);
+            }
+            tree.Nodes.Add(root);
         }
 
         /// <summary>Sets a regular font on node and on every node below it.</summary>

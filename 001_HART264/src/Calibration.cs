@@ -103,6 +103,8 @@ namespace HART264
             splitContainer1.Panel2.Controls.Add(pnlPages);
             splitContainer1.Panel2.Controls.Add(lblWindowName);
             splitContainer1.Panel2.Controls.Add(dtgButtonControl1);
+            splitContainer1.Size = new Size(720, 310);
+            splitContainer1.FixedPanel = FixedPanel.Panel1;
             splitContainer1.SplitterDistance = 159;
             radTreeView1.Dock = DockStyle.Fill;
             radTreeView1.Name = "radTreeView1";
@@ -131,7 +133,7 @@ namespace HART264
             Controls.Add(dtgHeaderBar1);
             Controls.Add(dtgCtrlItemHandler1);
             Name = "Calibration";
-            Size = new Size(780, 480);
+            Size = new Size(720, 450);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel2.ResumeLayout(false);
             splitContainer1.ResumeLayout(false);

@@ -95,8 +95,8 @@ namespace Frame
             child.Controls.Add(control);
             child.FormClosing += (s, e) => view.PrepareToRelease();
             control.ParentChanged += (s, e) => { if (control.Parent == null && !child.IsDisposed) child.Close(); };
-            // A view asks to be closed (CloseActivex) with its invoke id.
-            EventHandler<string> closeRequested = (s, id) => { if (id == invokeId && !child.IsDisposed) child.Close(); };
+            // A view asks to be closed with its invoke id (DTGSVItems.CloseActivex): closed after the current event.
+            EventHandler<string> closeRequested = (s, id) => { if (id == invokeId && !child.IsDisposed) child.BeginInvoke((MethodInvoker)child.Close); };
             fdt.Items.ActiveXCloseRequested += closeRequested;
             child.FormClosed += (s, e) => fdt.Items.ActiveXCloseRequested -= closeRequested;
             child.Show();

@@ -17,11 +17,6 @@ namespace SimulatedDevice
 
         private readonly Dictionary<string, Func<object>> readings = new Dictionary<string, Func<object>>();
 
-        /// <summary>The output (D/A) trims, the corrections in mA at 4 mA and at 20 mA that output trimming sets; 0 from the factory.</summary>
-        public double OutputTrimZero { get; set; }
-
-        public double OutputTrimGain { get; set; }
-
         /// <summary>The PV bias the device holds: the part of PvOffset a sensor-trim reset keeps (the rest are zero trims).</summary>
         private double Bias
         {
@@ -52,6 +47,10 @@ namespace SimulatedDevice
             OnRecord("Write_040", items =>
             {
                 double current = Convert.ToDouble(items.GetItem("levelCurr").Current);
+                if (WriteProtected)
+                {
+                    return 7;
+                }
                 if (current != 0 && current < LowestCurrent)
                 {
                     return 4;
@@ -86,8 +85,8 @@ namespace SimulatedDevice
             });
             OnSequence("Read_Reset_Factory_Out_Trim", items =>
             {
-                OutputTrimZero = 0;
-                OutputTrimGain = 0;
+                OutputTrimAt4mA = 0;
+                OutputTrimAt20mA = 0;
                 return GeneralCodes.OK;
             });
         }

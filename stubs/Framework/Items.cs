@@ -249,7 +249,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Loads the item list: &lt;Items HelpFile="…"&gt;&lt;Item Name Type Unit Min Max Value&gt;&lt;Enum Code Text/&gt;…
-        /// Type is a DataTypeId name; Value is the initial (device and instance) value.
+        /// Type is a DataTypeId name; Value is the initial (device and instance) value; EnumOf names an
+        /// item listed earlier whose entries the item shares.
         /// </summary>
         public AppletItemManager(string itemListPath)
         {
@@ -281,6 +282,10 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (XmlElement entry in element.SelectNodes("Enum"))
                 {
                     item.enumeration.Add(new Enum_struct { Value = int.Parse(entry.GetAttribute("Code"), CultureInfo.InvariantCulture), sString = entry.GetAttribute("Text") });
+                }
+                if (element.HasAttribute("EnumOf"))
+                {
+                    item.enumeration.AddRange(GetItem(element.GetAttribute("EnumOf")).enumeration);
                 }
                 object value;
                 if (element.HasAttribute("Value") && AppletItem.Coerce(element.GetAttribute("Value"), item.Kind, out value))

@@ -586,9 +586,8 @@ namespace HART264
                 try
                 {
                     string m_filename = string.Empty;
-                    // No separator is inserted, so the installation root must end with a backslash
-                    // for this path to resolve.
-                    m_filename = objDlg.GetInstallationRoot + "Resources\\display_264xx_models.gif";
+                    // Built with the platform's separator, so the path resolves on any system.
+                    m_filename = System.IO.Path.Combine(objDlg.GetInstallationRoot, "Resources", "display_264xx_models.gif");
                    
                     pictureBox1.Image = Image.FromFile(m_filename);
                 }

@@ -305,6 +305,8 @@ namespace HART264
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register private applet item connect");
                 }
+                // The state at registration; later changes arrive through NotifyChanged.
+                blnConnected = objAlwaysView.IsConnected;
 
                 if (svItems.Register(DataTypeId.INT, "ptrbPrimaryValueUnit", false, DTGSVItemType.INPUT) == null)
                 {                   

@@ -805,6 +805,8 @@ namespace HART264
 					return returnResult;
 				if(svItems.Register(DataTypeId.Float, "MAX_WP_VALUE", false, DTGSVItemType.Global) == null)
 					return returnResult;
+				// The unit at registration, so that the first unit change converts from it.
+				intValue = Convert.ToInt32(svItems.GetItemCurrentValue("MAX_WP_UNIT"), objAlwaysView.CurrentFrameCulture);
 				if(objAlwaysView != null)
 				{
 					objAlwaysView.Culture += ApplyResources;

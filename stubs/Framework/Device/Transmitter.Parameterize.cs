@@ -51,11 +51,7 @@ namespace SimulatedDevice
             });
             OnRecord("Write_PRIMARY_VARIABLE_RANGE_VALUES_35", items =>
             {
-                double lower = ParamItem(items, "ptrbScaleIn0"), upper = ParamItem(items, "ptrbScaleIn100");
-                int code = ParamLimitCode(lower, 9, 10);
-                code = code != 0 ? code : ParamLimitCode(upper, 11, 12);
-                if (code == 0 && Math.Abs(upper - lower) < ParamSensor("ptrbMinSpan"))
-                    code = 14;
+                int code = ParamRangeCode(ParamItem(items, "ptrbScaleIn0"), ParamItem(items, "ptrbScaleIn100"), 11, 12);
                 return code != 0 ? code : ParamStore(items, "ptrbScaleIn0", "ptrbScaleIn100");
             });
             // Process pressure transfer: the applied PV becomes the range value.
@@ -120,11 +116,20 @@ namespace SimulatedDevice
             return 0;
         }
 
-        /// <summary>A new range value: 9 above the sensor limits, 10 below them, else held and 0.</summary>
+        /// <summary>One new range value from the applied process: held when ParamRangeCode finds the range good (9 and 10 for either value).</summary>
         private int ParamRange(AppletItemManager items, string name, double value)
         {
-            int code = ParamLimitCode(value, 9, 10);
+            bool lower = name == "ptrbScaleIn0";
+            int code = ParamRangeCode(lower ? value : ParamHeld("ptrbScaleIn0"), lower ? ParamHeld("ptrbScaleIn100") : value, 9, 10);
             return code != 0 ? code : ParamHold(items, name, value);
+        }
+
+        /// <summary>9 or 10 for a lower value above or below the sensor limits, upperHigh or upperLow for the upper one, 14 for a span below the minimum, else 0.</summary>
+        private int ParamRangeCode(double lower, double upper, int upperHigh, int upperLow)
+        {
+            int code = ParamLimitCode(lower, 9, 10);
+            code = code != 0 ? code : ParamLimitCode(upper, upperHigh, upperLow);
+            return code == 0 && !(Math.Abs(upper - lower) >= ParamSensor("ptrbMinSpan")) ? 14 : code;
         }
 
         private int ParamBias(AppletItemManager items, double bias)

@@ -449,7 +449,8 @@ namespace DRAVEVIO.DTM500.Library
                 svItems.Register(DataTypeId.Float, strObjectNameText, false, 0, shtCycleTimeText, DTGSVItemType.ApplItem);
             if (!String.IsNullOrEmpty(strObjectNameUnit))
             {
-                intUnitHandle = RegisterAt(strObjectNameUnit);
+                // A unit naming no item (a literal such as "%") is shown as it is.
+                intUnitHandle = svItems.Table.GetItem(strObjectNameUnit) != null ? RegisterAt(strObjectNameUnit) : 0;
                 if (intUnitHandle == 0)
                     CaptionUnit = strObjectNameUnit;
                 else

@@ -74,7 +74,7 @@ namespace HART264
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.dtgHeaderBar1);
             this.Controls.Add(this.dtgCtrlItemHandler1);
-            this.Size = new Size(800, 740);
+            this.Size = new Size(960, 760);
             this.splitContainer1.SplitterDistance = 159;
         }
 

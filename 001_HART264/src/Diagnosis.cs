@@ -1407,14 +1407,14 @@ namespace HART264
                     return;
                 }
 
-                // The node returned by GetParentByDepth(Level - 1) is matched against localized
+                // The clicked screen node (a leaf below the root) is matched against localized
                 // captions. The tree texts must come from the same resources in the current
                 // language.
-                if (e.Node.GetParentByDepth(e.Node.Level - 1).Text == this.objAlwaysView.LoadResString("DTM_PVStatic"))
+                if (e.Node.Text == this.objAlwaysView.LoadResString("DTM_PVStatic"))
                 {
                     this.ShowScreen("DGNPVStatic");
                 }
-                else if (e.Node.GetParentByDepth(e.Node.Level - 1).Text == this.objAlwaysView.LoadResString("DTM_CompenStat"))
+                else if (e.Node.Text == this.objAlwaysView.LoadResString("DTM_CompenStat"))
                 {
                     this.ShowScreen("DGNCompStatic");
                 }
@@ -1427,7 +1427,7 @@ namespace HART264
                 // are made bold again.
                 RadTreeNode treeNode = this.radTreeView1.Nodes[0];
                 DTMHelper.UnboldTreeNode(ref treeNode, this.Font);
-                e.Node.GetParentByDepth(e.Node.Level - 1).Font = new Font(this.Font, FontStyle.Bold);
+                e.Node.Font = new Font(this.Font, FontStyle.Bold);
                 this.radTreeView1.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
                 this.radTreeView1.InvalidateLayout();                
             }

@@ -1,37 +1,167 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using DRAVEVIO.DTM500.Library;
+using Telerik.WinControls.UI;
 
 namespace HART264
 {
     /// <summary>
-    /// Status tree of the diagnosis overview, built from the diagnosis configuration file.
+    /// Status tree of the diagnosis overview, built from the diagnosis configuration file: the root
+    /// "nodeHealth" with the NAMUR state, the categories below it and below those one message node
+    /// per alarm item, shown while its alarm is set. The alarm items only note their changes; a
+    /// timer applies them to the tree on the UI thread.
     /// </summary>
     internal class DiagnosisTree : UserControl, IView
     {
+        /// <summary>How often the changed alarms are applied to the tree, in milliseconds.</summary>
+        private const int UpdateInterval = 1000;
+
+        private readonly RadTreeView treeView = new RadTreeView();
+        private readonly ImageList icons = new ImageList();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly List<DiagNodeProperties> messageNodes = new List<DiagNodeProperties>();
+
         /// <summary>Raised when an alarm is shown or changes value.</summary>
         internal event EventHandler<CustomDiagnosisInfo> UpdateDiagRecordingHandler;
 
         /// <summary>Raised when an alarm goes away.</summary>
         internal event EventHandler<CustomDiagnosisInfo> AlarmRemovedHandler;
 
+        public DiagnosisTree()
+        {
+            // One blank placeholder icon per ImageListIconIndex value, NotModified to Fail.
+            for (int i = 0; i <= (int)ImageListIconIndex.Fail; i++)
+            {
+                icons.Images.Add(new Bitmap(16, 16));
+            }
+            treeView.ImageList = icons;
+            treeView.Dock = DockStyle.Fill;
+            Controls.Add(treeView);
+            timer.Interval = UpdateInterval;
+            timer.Tick += delegate { ApplyChanges(); };
+        }
+
         /// <summary>File name of the diagnosis configuration (in the installation root).</summary>
         internal string ConfigFileName { get; set; }
 
+        /// <summary>The tree's root node (nodeHealth), or null before Initialize.</summary>
+        private RadTreeNode RootNode
+        {
+            get { return treeView.Nodes.Count > 0 ? treeView.Nodes[0] : null; }
+        }
+
+        /// <summary>
+        /// Builds the tree from the configuration: one node per entry below the entry its Parent
+        /// names. Message nodes register their alarm item, take its present value and are then
+        /// kept up to date by the timer.
+        /// </summary>
         internal void Initialize(IAlwaysView alwaysView, DiagnosisControlType controlType, DTGSVItems svItems)
         {
+            ClearNodes();
+            CleanUp();
+            XmlDocument document = new XmlDocument();
+            document.Load(Path.Combine(Dlg.GetInstance.GetInstallationRoot, ConfigFileName));
+            Dictionary<string, RadTreeNode> byName = new Dictionary<string, RadTreeNode>();
+            foreach (XmlNode entry in document.DocumentElement.SelectNodes("DiagNode"))
+            {
+                DiagNodeProperties properties = new DiagNodeProperties(entry, svItems, alwaysView, controlType);
+                RadTreeNode node = new RadTreeNode(properties.DisplayText);
+                node.Name = properties.Name;
+                node.Tag = properties;
+                node.ToolTipText = properties.NodeToolTip;
+                node.ImageIndex = (int)ImageListIconIndex.OK;
+                node.SelectedImageIndex = (int)ImageListIconIndex.OK;
+                properties.DiagRadTreeNode = node;
+                RadTreeNode parent;
+                if (properties.ParentName != null && byName.TryGetValue(properties.ParentName, out parent))
+                {
+                    parent.Nodes.Add(node);
+                }
+                else
+                {
+                    node.Text = properties.DisplayText + " : " + alwaysView.LoadResString("DTM_NAMUR_OK");
+                    treeView.Nodes.Add(node);
+                }
+                byName[properties.Name] = node;
+
+                if (properties.MessageCondition == null)
+                {
+                    continue;
+                }
+                // The properties raise these without checking for handlers, so all three are
+                // attached before Register.
+                properties.OnRemoveRadTreeNode += delegate(RadTreeNode removed) { Raise(AlarmRemovedHandler, new CustomDiagnosisInfo(removed, 0)); };
+                properties.RadTreeNodeDataHandler += delegate(RadTreeNode shown, int value) { Raise(UpdateDiagRecordingHandler, new CustomDiagnosisInfo(shown, value)); };
+                properties.RadTreeNodeStatusData += delegate(RadTreeNode changed, int value) { treeView.InvalidateLayout(); };
+                properties.Register();
+                messageNodes.Add(properties);
+
+                // Register reads the present value without marking it changed: it is handed in as
+                // the item's first change, so an alarm already set shows at once.
+                DTGSVItem item = svItems.GetItemByName(XMLDTMHelper.GetNodeValue(XMLDTMHelper.GetSpecificNode(entry, "SVDObjectValue")));
+                if (item != null)
+                {
+                    item.RaiseEvent(svItems.GetItemCurrentValue(item), 0, false);
+                    properties.SetMessageNodesForOverview();
+                }
+            }
+            if (RootNode != null)
+            {
+                RootNode.Expand();
+            }
+            timer.Start();
         }
 
+        /// <summary>Removes every node from the tree.</summary>
         internal void ClearNodes()
         {
+            treeView.Nodes.Clear();
         }
 
+        /// <summary>Stops the updates and leaves the alarm items.</summary>
         internal void CleanUp()
         {
+            timer.Stop();
+            foreach (DiagNodeProperties properties in messageNodes)
+            {
+                properties.UnRegister();
+            }
+            messageNodes.Clear();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                timer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Applies the alarm values that changed since the last time to their nodes.</summary>
+        private void ApplyChanges()
+        {
+            foreach (DiagNodeProperties properties in messageNodes.ToArray())
+            {
+                properties.SetMessageNodesForOverview();
+            }
+        }
+
+        private void Raise(EventHandler<CustomDiagnosisInfo> handler, CustomDiagnosisInfo info)
+        {
+            if (handler != null)
+            {
+                handler(this, info);
+            }
         }
 
         ViewResult IView.Destroy()
         {
+            CleanUp();
             return ViewResult.OK;
         }
 
@@ -45,6 +175,7 @@ namespace HART264
             return ViewResult.OK;
         }
 
+        /// <summary>The tree works with the items of its overview (Initialize), so nothing is kept here.</summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             return ViewResult.OK;

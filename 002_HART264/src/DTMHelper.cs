@@ -117,10 +117,33 @@ namespace HART264
             return text + reader.GetDescription(command, code);
         }
 
-        /// <summary>Builds the navigation tree of a view from the menu's screen data.</summary>
+        /// <summary>
+        /// Builds the navigation tree of a view from the menu's entries in the menu data (nested
+        /// menus): a root captioned caption, below it one node per entry, its text the entry's
+        /// caption in the current language and its Name the entry's name (the screen key).
+        /// </summary>
         public static void MakeTree(ref RadTreeView tree, string menuName, string caption)
         {
-            // The screens of each menu come from the menu data; filled in with the menu engine.
+            tree.Nodes.Clear();
+            AppletItemManager table = SvItem == null ? null : SvItem.AppletItemManager as AppletItemManager;
+            DTGMenu menu = table == null || table.MenuManager == null ? null : table.MenuManager.GetMenu(menuName);
+            if (menu == null)
+                return;
+            RadTreeNode root = new RadTreeNode(caption);
+            root.Name = menuName;
+            tree.Nodes.Add(root);
+            AddMenuNodes(root, menu);
+        }
+
+        private static void AddMenuNodes(RadTreeNode parent, DTGMenu menu)
+        {
+            foreach (DTGMenu entry in menu.SubMenus)
+            {
+                RadTreeNode node = new RadTreeNode(ObjectAlwaysView.LoadResString(entry.Caption));
+                node.Name = entry.Name;
+                parent.Nodes.Add(node);
+                AddMenuNodes(node, entry);
+            }
         }
 
         /// <summary>Sets a regular font on node and on every node below it.</summary>

@@ -373,6 +373,7 @@ namespace HART264
                                 objAlwaysView.LoadResString("DTM_CONDITION")     + "," + 
                                 objAlwaysView.LoadResString("DTM_POSSIBLECAUSE") + "," +
                                 objAlwaysView.LoadResString("DTM_SUGGESTEDACTION")+ "," + 
+                                objAlwaysView.LoadResString("Alarm Count") + "," +
                                 objAlwaysView.LoadResString("DTM_TIMESTAMP");
                 objStreamW.WriteLine(strLineValue);
 
@@ -380,8 +381,9 @@ namespace HART264
                 {
                     strLineValue = string.Empty;
                     ListViewItem li = this.prntlstviewDiagnosisRec.Items[i];
-                    // Writes the first five columns of each row, in the list's current sort order.
-                    for (int j = 0; j < 5; j++)
+                    // Writes the six columns of each row (the count before the timestamp, as in
+                    // the header), in the list's current sort order.
+                    for (int j = 0; j < 6; j++)
                     {
                         if (string.IsNullOrEmpty(strLineValue))
                         {

@@ -100,12 +100,13 @@ namespace HART264
                 properties.Register();
                 messageNodes.Add(properties);
 
-                // Register reads the present value without marking it changed: it is handed in as
-                // the item's first change, so an alarm already set shows at once.
+                // Register reads the present value without marking it changed: it is handed in
+                // again (a value of its own, as the properties compare references) as the item's
+                // first change, so an alarm already set shows at once.
                 DTGSVItem item = svItems.GetItemByName(XMLDTMHelper.GetNodeValue(XMLDTMHelper.GetSpecificNode(entry, "SVDObjectValue")));
                 if (item != null)
                 {
-                    item.RaiseEvent(svItems.GetItemCurrentValue(item), 0, false);
+                    item.RaiseEvent(Convert.ToDouble(svItems.GetItemCurrentValue(item), alwaysView.CurrentFrameCulture), 0, false);
                     properties.SetMessageNodesForOverview();
                 }
             }

@@ -78,7 +78,8 @@ namespace Frame
 
         private void OpenView(DTGMenu menu)
         {
-            var view = fdt.OpenView(menu.ViewClass, "invoke" + (++invokeCount));
+            string invokeId = "invoke" + (++invokeCount);
+            var view = fdt.OpenView(menu.ViewClass, invokeId);
             if (view == null)
             {
                 return;
@@ -90,6 +91,10 @@ namespace Frame
             child.Controls.Add(control);
             child.FormClosing += (s, e) => view.PrepareToRelease();
             control.ParentChanged += (s, e) => { if (control.Parent == null && !child.IsDisposed) child.Close(); };
+            // A view asks to be closed (CloseActivex) with its invoke id.
+            EventHandler<string> closeRequested = (s, id) => { if (id == invokeId && !child.IsDisposed) child.Close(); };
+            fdt.Items.ActiveXCloseRequested += closeRequested;
+            child.FormClosed += (s, e) => fdt.Items.ActiveXCloseRequested -= closeRequested;
             child.Show();
         }
 

@@ -71,8 +71,15 @@ namespace DRAVEVIO.DTM500.Library
             return Show(text, caption, buttons, icon, defaultButton, "MessageBox");
         }
 
+        /// <summary>An information is only logged (kept in Messages); any other severity is shown.</summary>
         public void DTGErrorMsg(string component, SeverityLevel severity, string message)
         {
+            if (severity == SeverityLevel.Information)
+            {
+                Messages.Add(severity + " " + component + ": " + message);
+                Trace.WriteLine(component + ": " + message);
+                return;
+            }
             MessageBoxIcon icon = severity == SeverityLevel.Information ? MessageBoxIcon.Information : severity == SeverityLevel.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Error;
             Show(message, component, MessageBoxButtons.OK, icon, MessageBoxDefaultButton.Button1, severity + " " + component);
         }

@@ -173,7 +173,7 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void StatisticsNodesShowTheDevicesValuesAndOverviewComesBack()
+        public void StatisticsNodesShowTheDevicesValuesAlsoAfterALanguageChangeAndOverviewComesBack()
         {
             foreach (string name in new[] { "TOT_WORK_TIME_DAY", "TOT_WORK_TIME_MS", "PLUS_OVERRANGE_TIME", "PLUS_HIGH_TEMPERATURE_TIME" })
             {
@@ -185,6 +185,10 @@ namespace HART264.Tests
             Assert.Equal("Diagnosis / PV statistics", Find<Label>("lblWindowName").Text);
             Assert.Equal("412:12:34:56", Find<TextBox>("TOT_WORK_TIME_DAY").Text);
             Assert.Equal("0:0:15:0", Find<TextBox>("PLUS_OVERRANGE_TIME").Text);
+
+            fdt.Items.SetValue("&&private&&CountryCode", 1031.0);
+            Assert.True(Find<Control>("parameterize_PVStatic1").Visible);
+            Assert.Equal("Diagnosis / PV statistics", Find<Label>("lblWindowName").Text);
 
             Click("Compensation statistics");
             Assert.True(Find<Control>("parameterize_CompensationStatic1").Visible);

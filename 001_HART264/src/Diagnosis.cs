@@ -712,10 +712,11 @@ namespace HART264
         private void ShowScreen(string strScreen)
         {
             // A null name does nothing. strScreenName is null until the first ShowScreen call. Any
-            // name other than the two screen keys shows the overview.
+            // name other than the two screen keys shows the overview; RefreshStrings passes the
+            // screen's resource key (strScreenName), which shows the same screen again.
             if (strScreen != null)
             {
-                if (strScreen == "DGNPVStatic")
+                if (strScreen == "DGNPVStatic" || strScreen == "DTM_PVStatic")
                 {
                     // The scroll position is reset to the top, so a newly shown screen does not
                     // open at the previous screen's scroll offset.
@@ -726,7 +727,7 @@ namespace HART264
                     this.pVStatic.Visible = true;
                     this.diagnosisOverview1.Visible = false;
                 }
-                else if (strScreen == "DGNCompStatic")
+                else if (strScreen == "DGNCompStatic" || strScreen == "DTM_CompenStat")
                 {
                     this.panel3.AutoScrollPosition = new Point(0, 0);
                     intHelpId = 1150;

@@ -712,10 +712,11 @@ namespace HART264
         private void ShowScreen(string strScreen)
         {
             // A null name does nothing. strScreenName is null until the first ShowScreen call. Any
-            // name other than the two screen keys shows the overview.
+            // name other than the two screen keys shows the overview; RefreshStrings passes the
+            // screen's resource key (strScreenName), which shows the same screen again.
             if (strScreen != null)
             {
-                if (strScreen == "DGNPVStatic")
+                if (strScreen == "DGNPVStatic" || strScreen == "DTM_PVStatic")
                 {
                     // The scroll position is reset to the top, so a newly shown screen does not
                     // open at the previous screen's scroll offset.
@@ -726,7 +727,7 @@ namespace HART264
                     this.pVStatic.Visible = true;
                     this.diagnosisOverview1.Visible = false;
                 }
-                else if (strScreen == "DGNCompStatic")
+                else if (strScreen == "DGNCompStatic" || strScreen == "DTM_CompenStat")
                 {
                     this.panel3.AutoScrollPosition = new Point(0, 0);
                     intHelpId = 1150;
@@ -1407,14 +1408,14 @@ namespace HART264
                     return;
                 }
 
-                // The node returned by GetParentByDepth(Level - 1) is matched against localized
+                // The clicked screen node (a leaf below the root) is matched against localized
                 // captions. The tree texts must come from the same resources in the current
                 // language.
-                if (e.Node.GetParentByDepth(e.Node.Level - 1).Text == this.objAlwaysView.LoadResString("DTM_PVStatic"))
+                if (e.Node.Text == this.objAlwaysView.LoadResString("DTM_PVStatic"))
                 {
                     this.ShowScreen("DGNPVStatic");
                 }
-                else if (e.Node.GetParentByDepth(e.Node.Level - 1).Text == this.objAlwaysView.LoadResString("DTM_CompenStat"))
+                else if (e.Node.Text == this.objAlwaysView.LoadResString("DTM_CompenStat"))
                 {
                     this.ShowScreen("DGNCompStatic");
                 }
@@ -1427,7 +1428,7 @@ namespace HART264
                 // are made bold again.
                 RadTreeNode treeNode = this.radTreeView1.Nodes[0];
                 DTMHelper.UnboldTreeNode(ref treeNode, this.Font);
-                e.Node.GetParentByDepth(e.Node.Level - 1).Font = new Font(this.Font, FontStyle.Bold);
+                e.Node.Font = new Font(this.Font, FontStyle.Bold);
                 this.radTreeView1.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
                 this.radTreeView1.InvalidateLayout();                
             }

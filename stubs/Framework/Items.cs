@@ -223,7 +223,7 @@ namespace DRAVEVIO.DTM500.Library
     /// The applet item manager of one DTM instance (the frame creates it). Public members beyond
     /// IAppletItemManager serve the frame, the simulated device and the tests.
     /// </summary>
-    public class AppletItemManager : IAppletItemManager
+    public partial class AppletItemManager : IAppletItemManager
     {
         private const int Changed = 1;
         private const int MaxRetries = 3;
@@ -935,9 +935,13 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        /// <summary>p4 is the group (see above); p5, the refresh period the views ask for, is not used.</summary>
+        /// <summary>p4 is the group (see above); p5 &gt; 0 makes the item one read from the device cyclically (CyclicReads.cs).</summary>
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int p4, int p5, DTGSVItemType itemType)
         {
+            if (p5 > 0 && !string.IsNullOrEmpty(name))
+            {
+                table.AddCyclic(name);
+            }
             return Register(type, name, shadow, p4, itemType);
         }
 

@@ -46,7 +46,14 @@ namespace Frame
                 item.Enabled = menu.Enabled;
                 item.Name = menu.Name;
                 DTGMenu chosen = menu;
-                item.Click += (s, e) => Run(chosen);
+                if (menu.Name == "EasySetUp")
+                {
+                    EasySetupWizard.AddPages(this, item, menu);
+                }
+                else
+                {
+                    item.Click += (s, e) => Run(chosen);
+                }
                 dtmMenu.DropDownItems.Add(item);
             }
             status.Text = fdt.AlwaysView.IsConnected ? "Connected" : "Disconnected";

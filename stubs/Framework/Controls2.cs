@@ -12,7 +12,7 @@ namespace DRAVEVIO.DTM500.Library
     /// Label, text box and unit in one row. Base of the project's Txt26Series and of DTGLabelTextUnit.
     /// The icon is shown as the background colour of the text box.
     /// </summary>
-    public class DTGIntermediateTextBox : UserControl
+    public partial class DTGIntermediateTextBox : UserControl
     {
         protected readonly Label lblCaption;
         protected readonly TextBox txtValue;

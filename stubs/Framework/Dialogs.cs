@@ -73,6 +73,14 @@ namespace DRAVEVIO.DTM500.Library
 
         public void DTGErrorMsg(string component, SeverityLevel severity, string message)
         {
+            // Information (alias TRACE) is a log entry: recorded and traced, no box (Txt26Series
+            // reports every registration with it).
+            if (severity == SeverityLevel.Information)
+            {
+                Messages.Add(severity + " " + component + ": " + message);
+                Trace.WriteLine(severity + " " + component + ": " + message);
+                return;
+            }
             MessageBoxIcon icon = severity == SeverityLevel.Information ? MessageBoxIcon.Information : severity == SeverityLevel.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Error;
             Show(message, component, MessageBoxButtons.OK, icon, MessageBoxDefaultButton.Button1, severity + " " + component);
         }

@@ -440,6 +440,11 @@ namespace DRAVEVIO.DTM500.Library
                 handle = nextViewHandle++;
                 views.Add(handle, view);
             }
+            DTGIntermediateTextBox box = view as DTGIntermediateTextBox;
+            if (box != null)
+            {
+                box.Attach(this, handle);
+            }
             try
             {
                 return view.SetAppletItemManagRef(handle, this) == ViewResult.OK ? GeneralCodes.OK : GeneralCodes.Error;

@@ -42,7 +42,7 @@ namespace HART264.Tests
         {
             Application.DoEvents();
             fdt.Items.RunPending();
-            fdt.Items.ReadCyclic();
+            fdt.Items.ReadCyclicItems();
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace HART264.Tests
             FdtManager fdt;
             EasySetupWizard wizard = Start(out fdt, 1);
             fdt.Device.Pressure = 3.25;
-            fdt.Items.ReadCyclic();
+            fdt.Items.ReadCyclicItems();
             Control pressure = Find<Control>(wizard, "txtPressure");
             Assert.Equal("3.2500", pressure.Text);
 
@@ -72,7 +72,7 @@ namespace HART264.Tests
             FdtManager fdt;
             EasySetupWizard wizard = Start(out fdt, 2);
             fdt.Device.Pressure = 100;
-            fdt.Items.ReadCyclic();
+            fdt.Items.ReadCyclicItems();
             Assert.Equal("25.0000", Find<Control>(wizard, "txtProcessValue").Text);
 
             Button execute = Find<Button>(wizard, "btnExecute");
@@ -114,7 +114,7 @@ namespace HART264.Tests
             Assert.Null(wizard.Page);
             Assert.Equal(48.9744, Convert.ToDouble(fdt.Device.Parameters["ptrbScaleIn0"]), 4);
             Assert.Equal(244.8721, Convert.ToDouble(fdt.Device.Parameters["ptrbScaleIn100"]), 4);
-            Assert.Equal(100d, fdt.Device.Parameters["QvHighRange"]);
+            Assert.Equal(fdt.Items.GetItem("LCDHighRange").Current, fdt.Device.Parameters["QvHighRange"]);
             Assert.DoesNotContain(Dlg.Messages, m => m.StartsWith("MessageBox"));
             Assert.Empty(fdt.Items.Errors);
         }

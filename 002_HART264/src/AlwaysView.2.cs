@@ -105,9 +105,10 @@ namespace HART264
                         break;
 				}
 
-				// Only the item with handle 36 drives the frame's item-list notification. With bit
-				// 16 set, the call is postponed through blnFDTItemListCall.
-				if (lAppletItemHandle == 36)
+				// Only items of the single-data-access group (36, the frame's item list) drive the
+				// frame's item-list notification. With bit 16 set, the call is postponed through
+				// blnFDTItemListCall.
+				if (lUserlong == 36)
 				{
 					// if adjust is from downloading Databse
 					if ((lStateInfo & 8) == 8)

@@ -152,7 +152,16 @@ namespace Frame
 
         private void OnCloseRequested(object sender, string id)
         {
-            if (id == invokeId && !releasing && page != null)
+            if (id != invokeId || releasing || page == null)
+            {
+                return;
+            }
+            // Closed after the current event (the page may be asking from its own notification).
+            if (IsHandleCreated)
+            {
+                BeginInvoke((MethodInvoker)Finish);
+            }
+            else
             {
                 Finish();
             }

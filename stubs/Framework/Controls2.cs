@@ -14,6 +14,9 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public partial class DTGIntermediateTextBox : UserControl
     {
+        /// <summary>The unit follows the text box at this distance (LeftUnit as set by the designers).</summary>
+        private const int UnitGap = 6;
+
         protected readonly Label lblCaption;
         protected readonly TextBox txtValue;
         protected readonly Label lblUnit;
@@ -23,7 +26,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intWidthLabel = 100;
         private int intLeftText = 100;
         private int intTextWidth = 100;
-        private int intLeftUnit = 204;
+        private int intLeftUnit;
         private int intWidthUnit = 50;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
@@ -93,7 +96,7 @@ namespace DRAVEVIO.DTM500.Library
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
         public int LeftText { set { intLeftText = value; LayoutParts(); } }
         public int TextWidth { set { intTextWidth = value; LayoutParts(); } }
-        public int LeftUnit { set { intLeftUnit = value; LayoutParts(); } }
+        public int LeftUnit { set { intLeftUnit = value; } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
 
@@ -138,26 +141,31 @@ namespace DRAVEVIO.DTM500.Library
             int height = txtValue.Height;
             lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
             txtValue.SetBounds(intLeftText, 0, intTextWidth, height);
-            lblUnit.SetBounds(intLeftUnit, 0, intWidthUnit, height);
+            lblUnit.SetBounds(intLeftText + intTextWidth + UnitGap, 0, intWidthUnit, height);
         }
     }
 
     /// <summary>
     /// Label, combo box and unit in one row. Base of the project's Cmb26Series and of DTGLblCmbUnit.
-    /// The icon is shown as the background colour of the combo box.
+    /// The icon is shown as the background colour of the combo box and as a coloured square in the
+    /// gap left of it.
     /// </summary>
     public class BELLAVANIntermediateComboBox : UserControl
     {
+        /// <summary>The unit follows the combo box at this distance (LeftUnit as set by the designers).</summary>
+        private const int UnitGap = 6;
+
         protected readonly Label lblCaption;
         protected readonly ComboBox cboValue;
         protected readonly Label lblUnit;
+        private readonly Panel pnlIcon;
         private readonly ToolTip objToolTip;
 
         private int intLeftLabel;
         private int intWidthLabel = 100;
         private int intLeftCombo = 100;
         private int intComboWidth = 100;
-        private int intLeftUnit = 204;
+        private int intLeftUnit;
         private int intWidthUnit = 50;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
@@ -174,6 +182,7 @@ namespace DRAVEVIO.DTM500.Library
             lblCaption = new Label();
             cboValue = new ComboBox();
             lblUnit = new Label();
+            pnlIcon = new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false };
             objToolTip = new ToolTip();
             lblCaption.TextAlign = ContentAlignment.MiddleLeft;
             lblUnit.TextAlign = ContentAlignment.MiddleLeft;
@@ -183,6 +192,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (SelectedIndexChanged != null)
                     SelectedIndexChanged(this, e);
             };
+            Controls.Add(pnlIcon);
             Controls.Add(lblCaption);
             Controls.Add(cboValue);
             Controls.Add(lblUnit);
@@ -238,7 +248,7 @@ namespace DRAVEVIO.DTM500.Library
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
         public int LeftCombo { set { intLeftCombo = value; LayoutParts(); } }
         public int ComboWidth { set { intComboWidth = value; LayoutParts(); } }
-        public int LeftUnit { set { intLeftUnit = value; LayoutParts(); } }
+        public int LeftUnit { set { intLeftUnit = value; } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
 
@@ -256,18 +266,27 @@ namespace DRAVEVIO.DTM500.Library
         public int MaxDropDownItems { set { cboValue.MaxDropDownItems = value; } }
         public int MaxLength { set { cboValue.MaxLength = value; } }
 
-        /// <summary>Invalid red, an edited choice yellow; otherwise the control colour.</summary>
+        /// <summary>Invalid red, an edited choice yellow; otherwise the control colour and no square.</summary>
         private void PaintIcon()
         {
             Color colour = colBackControl;
+            Color square = Color.Empty;
             if (blnShowIcon)
             {
                 if (enmIcon == ComboParameterIcon.Invalid)
+                {
                     colour = Color.MistyRose;
+                    square = Color.Red;
+                }
                 else if (enmIcon == ComboParameterIcon.EDIT)
+                {
                     colour = Color.LightYellow;
+                    square = Color.Gold;
+                }
             }
             cboValue.BackColor = colour;
+            pnlIcon.BackColor = square;
+            pnlIcon.Visible = !square.IsEmpty;
         }
 
         private void LayoutParts()
@@ -275,7 +294,8 @@ namespace DRAVEVIO.DTM500.Library
             int height = cboValue.Height;
             lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
             cboValue.SetBounds(intLeftCombo, 0, intComboWidth, height);
-            lblUnit.SetBounds(intLeftUnit, 0, intWidthUnit, height);
+            lblUnit.SetBounds(intLeftCombo + intComboWidth + UnitGap, 0, intWidthUnit, height);
+            pnlIcon.SetBounds(intLeftCombo - 20, (height - 14) / 2, 14, 14);
         }
     }
 
@@ -332,6 +352,7 @@ namespace DRAVEVIO.DTM500.Library
         public string MinLimt { set { strMinLimit = value; } }
         public string MaxLimt { set { strMaxLimit = value; } }
         public int SetPrecision { set { intPrecision = value; } }
+        /// <summary>A loop current output: shown to the µA (3 decimals).</summary>
         public bool OutputCurrent { set { blnOutputCurrent = value; } }
         public bool RegisterStatusText { set { blnRegisterStatusText = value; } }
         public bool RegisterStatusUnit { set { blnRegisterStatusUnit = value; } }
@@ -442,18 +463,19 @@ namespace DRAVEVIO.DTM500.Library
 
             intCultureHandle = RegisterAt("&&private&&CountryCode");
             UpdateCulture();
-            intMinHandle = RegisterAt(strMinLimit);
-            intMaxHandle = RegisterAt(strMaxLimit);
+            intMinHandle = IsItem(svItems, strMinLimit) ? RegisterAt(strMinLimit) : 0;
+            intMaxHandle = IsItem(svItems, strMaxLimit) ? RegisterAt(strMaxLimit) : 0;
             intTextHandle = RegisterAt(strObjectNameText);
             if (intTextHandle != 0 && shtCycleTimeText > 0)
                 svItems.Register(DataTypeId.Float, strObjectNameText, false, 0, shtCycleTimeText, DTGSVItemType.ApplItem);
-            if (!String.IsNullOrEmpty(strObjectNameUnit))
+            if (IsItem(svItems, strObjectNameUnit))
             {
                 intUnitHandle = RegisterAt(strObjectNameUnit);
-                if (intUnitHandle == 0)
-                    CaptionUnit = strObjectNameUnit;
-                else
-                    UpdateUnit();
+                UpdateUnit();
+            }
+            else if (!String.IsNullOrEmpty(strObjectNameUnit))
+            {
+                CaptionUnit = strObjectNameUnit;
             }
             UpdateText();
             strBaseline = strItemValue;
@@ -546,7 +568,7 @@ namespace DRAVEVIO.DTM500.Library
             strItemValue = value.Trim();
             double number;
             if (Double.TryParse(strItemValue, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-                strShown = number.ToString("F" + intPrecision, objFrameCulture);
+                strShown = number.ToString("F" + (blnOutputCurrent ? 3 : intPrecision), objFrameCulture);
             else
                 strShown = strItemValue;
             Text = strShown;
@@ -559,7 +581,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
+            CaptionUnit = EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
         }
 
         private void UpdateCulture()
@@ -638,15 +660,18 @@ namespace DRAVEVIO.DTM500.Library
             objAppletItemManager.fncUnRegisterView(this);
         }
 
+        /// <summary>True when the table holds an item of this name (a unit such as "mA" is a literal, not an item).</summary>
+        internal static bool IsItem(DTGSVItems items, string objectName)
+        {
+            return !String.IsNullOrEmpty(objectName) && items.GetItemCurrentValue(objectName) != null;
+        }
+
         /// <summary>
         /// The text of the enumeration entry whose value is <paramref name="value"/>, resolved through
-        /// the parent; the value itself when the item is not enumerated or has no such entry. A unit
-        /// name that holds no value (a literal such as "mA") keeps the caption, or shows the name.
+        /// the parent; the value itself when the item is not enumerated or has no such entry.
         /// </summary>
-        internal static string UnitText(DTGSVItems items, string objectName, string value, string caption, IResource parent)
+        internal static string EnumerationText(DTGSVItems items, string objectName, string value, IResource parent)
         {
-            if (value.Length == 0)
-                return String.IsNullOrEmpty(caption) ? objectName : caption;
             double number;
             if (!Double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                 return value;
@@ -803,13 +828,14 @@ namespace DRAVEVIO.DTM500.Library
             intComboHandle = RegisterAt(strObjectNameCombo);
             UpdateCombo(true);
             intBaseline = intItemValue;
-            if (!String.IsNullOrEmpty(strObjectNameUnit))
+            if (DTGLabelTextUnit.IsItem(svItems, strObjectNameUnit))
             {
                 intUnitHandle = RegisterAt(strObjectNameUnit);
-                if (intUnitHandle == 0)
-                    CaptionUnit = strObjectNameUnit;
-                else
-                    UpdateUnit();
+                UpdateUnit();
+            }
+            else if (!String.IsNullOrEmpty(strObjectNameUnit))
+            {
+                CaptionUnit = strObjectNameUnit;
             }
             return ViewResult.OK;
         }
@@ -859,7 +885,7 @@ namespace DRAVEVIO.DTM500.Library
             string value = String.Empty;
             if (objAppletItemManager.fncGetAsString(intUnitHandle, ref value, false) != GeneralCodes.OK)
                 return;
-            CaptionUnit = DTGLabelTextUnit.UnitText(svItems, strObjectNameUnit, value.Trim(), lblUnit.Text, objParent);
+            CaptionUnit = DTGLabelTextUnit.EnumerationText(svItems, strObjectNameUnit, value.Trim(), objParent);
         }
 
         private void DTGLblCmbUnit_SelectedIndexChanged(object sender, EventArgs e)

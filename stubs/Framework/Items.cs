@@ -217,13 +217,15 @@ namespace DRAVEVIO.DTM500.Library
         public int View;
         public bool Shadow;
         public int Group;
+        /// <summary>Above 0: the view has the item read from the device every Cycle tenths of a second.</summary>
+        public int Cycle;
     }
 
     /// <summary>
     /// The applet item manager of one DTM instance (the frame creates it). Public members beyond
     /// IAppletItemManager serve the frame, the simulated device and the tests.
     /// </summary>
-    public partial class AppletItemManager : IAppletItemManager
+    public class AppletItemManager : IAppletItemManager
     {
         private const int Changed = 1;
         private const int MaxRetries = 3;
@@ -240,6 +242,8 @@ namespace DRAVEVIO.DTM500.Library
         private int nextViewHandle = 1;
         private bool pumping;
         private DTGSequence transferring;
+        private System.Windows.Forms.Timer cyclicTimer;
+        private int cyclicTicks;
 
         /// <summary>Loads Items.xml from the installation root.</summary>
         public AppletItemManager()
@@ -249,7 +253,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Loads the item list: &lt;Items HelpFile="…"&gt;&lt;Item Name Type Unit Min Max Value&gt;&lt;Enum Code Text/&gt;…
-        /// Type is a DataTypeId name; Value is the initial (device and instance) value.
+        /// Type is a DataTypeId name; Value is the initial (device and instance) value; EnumOf names an
+        /// item listed earlier whose entries the item shares.
         /// </summary>
         public AppletItemManager(string itemListPath)
         {
@@ -281,6 +286,10 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (XmlElement entry in element.SelectNodes("Enum"))
                 {
                     item.enumeration.Add(new Enum_struct { Value = int.Parse(entry.GetAttribute("Code"), CultureInfo.InvariantCulture), sString = entry.GetAttribute("Text") });
+                }
+                if (element.HasAttribute("EnumOf"))
+                {
+                    item.enumeration.AddRange(GetItem(element.GetAttribute("EnumOf")).enumeration);
                 }
                 object value;
                 if (element.HasAttribute("Value") && AppletItem.Coerce(element.GetAttribute("Value"), item.Kind, out value))
@@ -379,6 +388,45 @@ namespace DRAVEVIO.DTM500.Library
             finally
             {
                 pumping = false;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Reads the items views registered as cyclic from the device (IDeviceLink.ReadValue) while
+        /// connected, each with its cycle (ticks in tenths of a second; 0: all of them). A
+        /// Windows Forms timer calls it on the UI thread; elsewhere (tests), call it. Returns the
+        /// number of items read.
+        /// </summary>
+        public int ReadCyclicItems(int ticks = 0)
+        {
+            AppletItem connect = GetItem("&&private&&Connect");
+            if (Device == null || connect == null || !(connect.current is double) || (double)connect.current != (int)ConnectState.Connected)
+            {
+                return 0;
+            }
+            int count = 0;
+            foreach (AppletItem item in ordered.ToArray())
+            {
+                if (!item.Registrations.Any(r => r.Cycle > 0 && (ticks == 0 || ticks % r.Cycle == 0)))
+                {
+                    continue;
+                }
+                object value;
+                try
+                {
+                    value = Device.ReadValue(item.Name);
+                }
+                catch (Exception ex)
+                {
+                    Report(ex);
+                    continue;
+                }
+                if (value != null)
+                {
+                    Put(item, value, Changed, 0, false, false);
+                    count++;
+                }
             }
             return count;
         }
@@ -653,6 +701,21 @@ namespace DRAVEVIO.DTM500.Library
             item.Registrations.Add(new Registration { View = viewHandle, Shadow = shadow, Group = group });
         }
 
+        /// <summary>The view's registrations at the item are read every cycle tenths of a second; the timer starts on the UI thread.</summary>
+        internal void ReadCyclically(AppletItem item, int viewHandle, int cycle)
+        {
+            foreach (Registration registration in item.Registrations.Where(r => r.View == viewHandle))
+            {
+                registration.Cycle = cycle;
+            }
+            if (cyclicTimer == null && SynchronizationContext.Current is WindowsFormsSynchronizationContext)
+            {
+                cyclicTimer = new System.Windows.Forms.Timer { Interval = 100 };
+                cyclicTimer.Tick += delegate { ReadCyclicItems(++cyclicTicks); };
+                cyclicTimer.Start();
+            }
+        }
+
         internal void RemoveRegistration(AppletItem item, int viewHandle, bool shadow)
         {
             int index = item.Registrations.FindIndex(r => r.View == viewHandle && r.Shadow == shadow);
@@ -787,10 +850,10 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>The items of the list whose current (device) value differs from the instance value.</summary>
+        /// <summary>The items of the list whose current (device) value differs from the instance value (records' answers and sequence states are no data).</summary>
         internal List<string> Mismatches()
         {
-            return ordered.Where(i => i.hasValue && !i.Name.StartsWith("&&", StringComparison.Ordinal) && !AppletItem.Same(i.current, i.shadow)).Select(i => i.Name).ToList();
+            return ordered.Where(i => i.hasValue && !i.Name.StartsWith("&&", StringComparison.Ordinal) && !records.ContainsKey(i.Name) && !sequences.ContainsKey(i.Name) && !AppletItem.Same(i.current, i.shadow)).Select(i => i.Name).ToList();
         }
 
         internal void Report(Exception ex)
@@ -940,14 +1003,15 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        /// <summary>p4 is the group (see above); p5 &gt; 0 makes the item one read from the device cyclically (CyclicReads.cs).</summary>
+        /// <summary>p4 is the group (see above); p5 above 0 has the item read from the device every p5 tenths of a second while the view holds it.</summary>
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int p4, int p5, DTGSVItemType itemType)
         {
-            if (p5 > 0 && !string.IsNullOrEmpty(name))
+            DTGSVItem item = Register(type, name, shadow, p4, itemType);
+            if (item != null && p5 > 0)
             {
-                table.AddCyclic(name);
+                table.ReadCyclically(table.GetItem(name), ViewHandle, p5);
             }
-            return Register(type, name, shadow, p4, itemType);
+            return item;
         }
 
         /// <summary>Registers an item the caller made; it gets its handle and events like the others.</summary>

@@ -2,6 +2,7 @@
 // it steps through the pages listed under the DTM's EasySetUp menu as the framework's wizard does.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -79,6 +80,11 @@ namespace Frame
                         return;
                     }
                     wizard.MdiParent = frame;
+                    // The wizard fits the frame's client area, the Next button in sight.
+                    Size room = frame.Controls.OfType<MdiClient>().First().ClientSize;
+                    wizard.StartPosition = FormStartPosition.Manual;
+                    wizard.Location = Point.Empty;
+                    wizard.Size = new Size(Math.Min(wizard.Width, room.Width), Math.Min(wizard.Height, room.Height));
                     wizard.Show();
                 };
                 item.DropDownItems.Add(entry);
@@ -125,7 +131,6 @@ namespace Frame
             var control = (Control)page;
             Text = ((HART264.IAlwaysView)fdt.AlwaysView).LoadResString("DTM_EASYSETUP") + " - " + ((HART264.IAlwaysView)fdt.AlwaysView).LoadResString(entry.Caption);
             ClientSize = new Size(control.Width, control.Height + buttons.Height);
-            control.Dock = DockStyle.Fill;
             host.Controls.Add(control);
         }
 

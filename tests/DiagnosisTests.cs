@@ -12,8 +12,8 @@ using Xunit;
 namespace HART264.Tests
 {
     /// <summary>
-    /// The Diagnosis window as the frame opens it (menu Diagnosis, connected). The device's status
-    /// bits are set through the alarm items the DTM derives from them (Electronics_1, Sens_act_2…).
+    /// The Diagnosis window as the frame opens it (menu Diagnosis, connected). The first test sets the
+    /// device's status bits; the others set the alarm items the DTM derives from them (Electronics_1…).
     /// </summary>
     public class DiagnosisTests : IDisposable
     {
@@ -85,8 +85,8 @@ namespace HART264.Tests
             Assert.Equal("264 HART : OK", Root.Text);
             Assert.All(Root.Nodes, category => Assert.Equal(2, category.ImageIndex));
 
-            fdt.Items.SetValue("Electronics_1", 1.0);
-            fdt.Items.SetValue("Sens_act_2", 1.0);
+            // the device's malfunction bit with command-48 bits: electronics failure, sensor overrange
+            fdt.SetMeasurement(0, 0x80, new[] { 64, 0, 0, 1, 0, 0 });
             WaitUntil(() => Node("Electronics failure").Visible && Node("Sensor overrange").Visible);
             RadTreeNode fault = Node("Electronics failure");
             Assert.Equal(6, fault.ImageIndex);
@@ -97,7 +97,7 @@ namespace HART264.Tests
             Assert.Equal(6, Root.ImageIndex);
             Assert.Equal("264 HART : Failure", Root.Text);
 
-            fdt.Items.SetValue("Electronics_1", 0.0);
+            fdt.SetMeasurement(0, 0x80, new[] { 64, 0, 0, 0, 0, 0 });
             WaitUntil(() => !Node("Electronics failure").Visible);
             Assert.Equal(2, Node("Electronics").ImageIndex);
             Assert.Equal("264 HART : Out of specification", Root.Text);

@@ -18,8 +18,8 @@ namespace Frame
         public FrameForm()
         {
             Text = "FDT frame - HART264";
-            Width = 900;
-            Height = 650;
+            Width = 1200;
+            Height = 950;
             IsMdiContainer = true;
             fdt = new FdtManager();
             menuBar.Items.Add(dtmMenu);

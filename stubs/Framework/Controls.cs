@@ -21,6 +21,25 @@ namespace DRAVEVIO.DTM500.Library
             }
             return resourceId;
         }
+
+        /// <summary>The text of resourceId from the view the control registered with; empty without either.</summary>
+        internal static string FromResource(IResource parent, string resourceId)
+        {
+            if (String.IsNullOrEmpty(resourceId) || parent == null)
+                return String.Empty;
+            return parent.GetTextFromResource(resourceId);
+        }
+
+        /// <summary>Registers the view at the named item; returns its handle, 0 when there is none.</summary>
+        internal static int RegisterAt(IAppletItemManager manager, int viewHandle, string objectName)
+        {
+            int itemHandle = 0;
+            if (String.IsNullOrEmpty(objectName))
+                return 0;
+            if (manager.fncRegisterViewAtAppletItem(objectName, false, viewHandle, ref itemHandle) != GeneralCodes.OK)
+                return 0;
+            return itemHandle;
+        }
     }
 
     /// <summary>

@@ -612,12 +612,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private int RegisterAt(string objectName)
         {
-            int itemHandle = 0;
-            if (String.IsNullOrEmpty(objectName))
-                return 0;
-            if (objAppletItemManager.fncRegisterViewAtAppletItem(objectName, false, intViewHandle, ref itemHandle) != GeneralCodes.OK)
-                return 0;
-            return itemHandle;
+            return ControlTexts.RegisterAt(objAppletItemManager, intViewHandle, objectName);
         }
 
         private void WriteTexts()
@@ -638,9 +633,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private string TextFromResource(string resourceId)
         {
-            if (String.IsNullOrEmpty(resourceId) || objParent == null)
-                return String.Empty;
-            return objParent.GetTextFromResource(resourceId);
+            return ControlTexts.FromResource(objParent, resourceId);
         }
 
         private void Unregister()
@@ -910,12 +903,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private int RegisterAt(string objectName)
         {
-            int itemHandle = 0;
-            if (String.IsNullOrEmpty(objectName))
-                return 0;
-            if (objAppletItemManager.fncRegisterViewAtAppletItem(objectName, false, intViewHandle, ref itemHandle) != GeneralCodes.OK)
-                return 0;
-            return itemHandle;
+            return ControlTexts.RegisterAt(objAppletItemManager, intViewHandle, objectName);
         }
 
         private void WriteTexts()
@@ -936,9 +924,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private string TextFromResource(string resourceId)
         {
-            if (String.IsNullOrEmpty(resourceId) || objParent == null)
-                return String.Empty;
-            return objParent.GetTextFromResource(resourceId);
+            return ControlTexts.FromResource(objParent, resourceId);
         }
 
         private void Unregister()

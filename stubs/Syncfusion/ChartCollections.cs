@@ -3,107 +3,78 @@ using System.Collections.Generic;
 
 namespace Syncfusion.Windows.Forms.Chart
 {
-    /// <summary>The axes of a chart; 0 and 1 are the primary X and Y axes.</summary>
-    public class ChartAxisCollection
+    /// <summary>A list of a chart's parts; every change redraws the chart.</summary>
+    public abstract class ChartPartCollection<T>
     {
-        private readonly List<ChartAxis> list = new List<ChartAxis>();
-        private readonly ChartControl chart;
+        private readonly List<T> list = new List<T>();
 
-        internal ChartAxisCollection(ChartControl chart)
+        internal ChartPartCollection(ChartControl chart)
         {
-            this.chart = chart;
+            Chart = chart;
         }
+
+        protected ChartControl Chart { get; private set; }
 
         public int Count
         {
             get { return list.Count; }
         }
 
-        public ChartAxis this[int index]
+        public T this[int index]
         {
             get { return list[index]; }
         }
 
-        internal List<ChartAxis> List
+        internal List<T> List
         {
             get { return list; }
         }
 
-        public int Add(ChartAxis axis)
+        public int Add(T part)
         {
-            list.Add(axis);
-            chart.Invalidate();
+            list.Add(part);
+            Attach(part, Chart);
+            Chart.Invalidate();
             return list.Count - 1;
         }
 
         public void RemoveAt(int index)
         {
+            Attach(list[index], null);
             list.RemoveAt(index);
-            chart.Invalidate();
+            Chart.Invalidate();
+        }
+
+        /// <summary>Hands the part the chart it now belongs to (null when removed).</summary>
+        protected virtual void Attach(T part, ChartControl chart)
+        {
         }
     }
 
-    public class ChartSeriesCollection
+    /// <summary>The axes of a chart; 0 and 1 are the primary X and Y axes.</summary>
+    public class ChartAxisCollection : ChartPartCollection<ChartAxis>
     {
-        private readonly List<ChartSeries> list = new List<ChartSeries>();
-        private readonly ChartControl chart;
-
-        internal ChartSeriesCollection(ChartControl chart)
+        internal ChartAxisCollection(ChartControl chart) : base(chart)
         {
-            this.chart = chart;
+        }
+    }
+
+    public class ChartSeriesCollection : ChartPartCollection<ChartSeries>
+    {
+        internal ChartSeriesCollection(ChartControl chart) : base(chart)
+        {
         }
 
-        public int Count
+        protected override void Attach(ChartSeries series, ChartControl chart)
         {
-            get { return list.Count; }
-        }
-
-        public ChartSeries this[int index]
-        {
-            get { return list[index]; }
-        }
-
-        public int Add(ChartSeries series)
-        {
-            list.Add(series);
             series.Chart = chart;
-            chart.Invalidate();
-            return list.Count - 1;
-        }
-
-        public void RemoveAt(int index)
-        {
-            list[index].Chart = null;
-            list.RemoveAt(index);
-            chart.Invalidate();
         }
     }
 
-    public class ChartTitleCollection
+    public class ChartTitleCollection : ChartPartCollection<ChartTitle>
     {
-        private readonly List<ChartTitle> list = new List<ChartTitle>();
-        private readonly ChartControl chart;
-
-        internal ChartTitleCollection(ChartControl chart)
+        internal ChartTitleCollection(ChartControl chart) : base(chart)
         {
-            this.chart = chart;
-        }
-
-        public int Count
-        {
-            get { return list.Count; }
-        }
-
-        public ChartTitle this[int index]
-        {
-            get { return list[index]; }
-        }
-
-        public int Add(ChartTitle title)
-        {
-            list.Add(title);
-            chart.Invalidate();
-            return list.Count - 1;
         }
     }
 }

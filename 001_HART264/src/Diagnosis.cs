@@ -89,6 +89,9 @@ namespace HART264
         public Diagnosis()
         {
             this.InitializeComponent();   
+            // Mono's font autoscaling grows the overview's children past the overview's fixed size;
+            // it grows with them, so panel3 scrolls over all of it.
+            this.diagnosisOverview1.AutoSize = true;
             this.dtgHeaderBar1.IdentficationToolStripMenuItem.Click += new System.EventHandler(this.IdentficationToolStripMenuItem_Click);
             this.dtgHeaderBar1.NavigationToolStripMenuItem.Click += new System.EventHandler(this.NavigationToolStripMenuItem_Click);
             // The menu checks are set to match the designer's CheckNavigationButton and
@@ -97,14 +100,12 @@ namespace HART264
             this.dtgHeaderBar1.IdentficationToolStripMenuItem.Checked = true;
             this.dtgHeaderBar1.ToolBarToolStripMenuItem.Click += new System.EventHandler(this.ToolBarToolStripMenuItem_Click);
             this.dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += new System.EventHandler(this.HelpDTMToolStripMenuItem_Click);
-            this.dtgHeaderBar1.HelpButtonClick += new EventHandler(this.HelpDTMToolStripMenuItem_Click);
             this.objHelp = new DlgHelp();
             this.HelpRequested += new HelpEventHandler(this.onHelpRequested);
             // This view has no options, so the options button is disabled and hidden.
             this.dtgHeaderBar1.EnableButtonOptions = false;
             this.dtgHeaderBar1.VisibleButtonOptions = false;
             this.dtgHeaderBar1.PrintButtonClick += new System.EventHandler(this.dtgHeaderBar1_PrintButtonClick);
-            this.dtgHeaderBar1.PrintToolStripMenuItem.Click += new System.EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             this.dtgHeaderBar1.PrintToolStripMenuItem.Click += new System.EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             this.dtgHeaderBar1.CloseToolStripMenuItem.Click += new System.EventHandler(this.CloseToolStripMenuItem_Click);
             this.dtgHeaderBar1.AboutToolStripMenuItem.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
@@ -564,7 +565,7 @@ namespace HART264
 
         private void Cleanup()
         {            
-            // Destroy, PrepareToRelease and the Close menu item all call Cleanup. The flag makes
+            // Destroy and PrepareToRelease both call Cleanup. The flag makes
             // every call after the first a no-op.
             if (this.blnDisposed)
             {
@@ -1357,7 +1358,7 @@ namespace HART264
         ////<group name="Connect"/>
         private void CloseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Cleanup();
+            this.svItems.CloseActivex(this.strInvokeID);
         }
         #region Custom Button Click on UI Events
 
@@ -1369,8 +1370,7 @@ namespace HART264
         ////<group name="Connect"/>
         private void dtgButtonControl1_CloseClick(object sender, EventArgs e)
         {
-            // The Close button asks svItems to close the ActiveX by invoke id. The Close menu item
-            // only runs Cleanup.
+            // The Close button asks svItems to close the ActiveX by invoke id.
             this.svItems.CloseActivex(this.strInvokeID);
         }
         #endregion
@@ -1421,7 +1421,7 @@ namespace HART264
                 }
                 else
                 {                    
-                    this.ShowOverview();
+                    this.ShowScreen("DTM_DiagOverview");
                 }
 
                 // The whole tree is un-bolded first. Then only the selected branch and the root

@@ -937,6 +937,8 @@ namespace HART264
                 
                 // Overrides the designer size of 746 x 444.
                 this.Size = new System.Drawing.Size(758, 644);
+                // Mono's font autoscaling grows the groups past that size; the page's panel scrolls to them.
+                this.panel5.AutoScroll = true;
 
                 return true;
             }

@@ -1,6 +1,8 @@
 // Stand-in for the FDT frame application (the real frame cannot be had here): one window that
 // starts the DTM, shows its menus and opens its views in child windows.
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -97,7 +99,10 @@ namespace Frame
             }
             var control = (Control)view;
             var child = new Form { Text = control.Text.Length > 0 ? control.Text : ((HART264.IAlwaysView)fdt.AlwaysView).LoadResString(menu.Caption), MdiParent = this };
-            child.ClientSize = control.Size;
+            // The window fills the frame's client area: Mono's font autoscaling grows a view's controls
+            // past the size the view asks for.
+            child.StartPosition = FormStartPosition.Manual;
+            child.Bounds = new Rectangle(Point.Empty, Controls.OfType<MdiClient>().First().ClientSize);
             control.Dock = DockStyle.Fill;
             child.Controls.Add(control);
             child.FormClosing += (s, e) => view.PrepareToRelease();

@@ -176,6 +176,18 @@ namespace HART264.Tests
             Assert.Empty(fdt.Items.Errors);
         }
 
+        [Fact]
+        public void AChangedTagIsADataSetMismatch()
+        {
+            var fdt = Online();
+            fdt.Tag = "boiler";
+            var flag = DatasetComparisonStatusFlag.NoMismatch;
+            StatusInformation[] info = null;
+            ((IDTMStartAlwaysCallback)fdt.AlwaysView).CompareOnlineDiagnosisDataset(ref flag, ref info);
+            Assert.Equal(DatasetComparisonStatusFlag.Mismatch, flag);
+            Assert.Equal("tag", info[0].name);
+        }
+
         // Job 7
         [Fact]
         public void UnitChangesConvertTheirValuesAndSensorLimitsArriveInThePvUnit()

@@ -41,8 +41,12 @@ namespace Frame
             Items.SetValue("&&private&&CountryCode", (double)lcid);
         }
 
+        /// <summary>What the frame last set as the DTM's SimMode (true: the DTM's simulation shows as off).</summary>
+        public bool SimMode { get; private set; }
+
         public void SetSimulationMode(bool on)
         {
+            SimMode = on;
             ((IAlwaysView)AlwaysView).SimMode = on;
         }
 

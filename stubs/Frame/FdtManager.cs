@@ -42,10 +42,10 @@ namespace Frame
             Items.SetValue("&&private&&Connect", (double)(int)(connected ? ConnectState.Connected : ConnectState.Disconnected));
         }
 
-        /// <summary>Opens a view class of the DTM as a frame does: IDtmActiveXControl.Init.</summary>
+        /// <summary>Opens a view class of the DTM or the framework as a frame does: IDtmActiveXControl.Init.</summary>
         public Jigfdt.Fdt100.IDtmActiveXControl OpenView(string viewClass, string invokeId)
         {
-            Type type = typeof(AlwaysView).Assembly.GetType(viewClass, true);
+            Type type = typeof(AlwaysView).Assembly.GetType(viewClass, false) ?? typeof(DTGAbout).Assembly.GetType(viewClass, true);
             var view = (Jigfdt.Fdt100.IDtmActiveXControl)Activator.CreateInstance(type);
             return view.Init(invokeId, viewClass, this) ? view : null;
         }

@@ -1,6 +1,7 @@
 // Stand-in for the FDT frame application (the real frame cannot be had here): one window that
 // starts the DTM, shows its menus and opens its views in child windows.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
@@ -13,6 +14,7 @@ namespace Frame
         private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("Device");
         private readonly StatusStrip statusBar = new StatusStrip();
         private readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
+        private const string OperationItem = "&&private_FDT&&FDT_Operation";
         private int invokeCount;
 
         public FrameForm()
@@ -30,6 +32,8 @@ namespace Frame
             dtmMenu.DropDownOpening += (s, e) => BuildMenu();
             BuildMenu();
             fdt.FetchItemList();
+            var frameItems = new DTGSVItems(fdt.Items, 0);
+            frameItems.Register(DataTypeId.String, OperationItem, false, DTGSVItemType.Notification).ValueChanged += (s, e) => OpenRequestedView(e.Value);
             var settings = new ToolStripMenuItem("Settings");
             settings.Click += (s, e) => { using (var form = new SettingsForm(fdt)) form.ShowDialog(this); BuildMenu(); };
             menuBar.Items.Add(settings);
@@ -47,7 +51,8 @@ namespace Frame
             foreach (DTGMenu menu in fdt.Items.Menus)
             {
                 var item = new ToolStripMenuItem(((HART264.IAlwaysView)fdt.AlwaysView).LoadResString(menu.Caption));
-                item.Enabled = menu.Enabled;
+                // An entry with neither a view nor a sequence does nothing here: shown disabled.
+                item.Enabled = menu.Enabled && (menu.ViewClass != null || menu.Sequence != null || menu.SubMenus.Count > 0 || menu.Name == "Connect" || menu.Name == "Disconnect");
                 item.Name = menu.Name;
                 DTGMenu chosen = menu;
                 if (menu.Name == "EasySetUp")
@@ -85,6 +90,21 @@ namespace Frame
                     break;
             }
             BuildMenu();
+        }
+
+        /// <summary>A view asks the frame to open a view (the framework's About): the frame clears the request and opens the named view as its menu does.</summary>
+        private void OpenRequestedView(object operation)
+        {
+            if (Convert.ToString(operation) == "IFdtActiveX::OpenActiveXControlRequest")
+            {
+                fdt.Items.SetValue(OperationItem, string.Empty);
+                string viewClass = Convert.ToString(fdt.Items.GetItem("&&private_FDT&&ActiveX_Viewname").Current);
+                DTGMenu menu = fdt.Items.Menus.FirstOrDefault(m => m.ViewClass == viewClass);
+                if (menu != null)
+                {
+                    OpenView(menu);
+                }
+            }
         }
 
         private void OpenView(DTGMenu menu)

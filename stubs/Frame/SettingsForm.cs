@@ -28,7 +28,6 @@ namespace Frame
         private readonly TextBox additional = new TextBox { Width = 250 };
         private readonly CheckBox writeProtected = new CheckBox();
         private readonly TextBox result = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
-        private bool simulationMode;
 
         public SettingsForm(FdtManager fdt)
         {
@@ -44,7 +43,7 @@ namespace Frame
             Row("User level", userLevel);
             Row("FDT lock", fdtLock);
             Row("Language (LCID)", countryCode);
-            Row("Simulation mode", simulation);
+            Row("Simulation mode off", simulation);
             Row("Tag", tag);
             Row("Descriptor", descriptor);
             Row("Pressure (PV unit)", pressure);
@@ -70,7 +69,7 @@ namespace Frame
             userLevel.Value = Convert.ToDecimal(fdt.Items.GetItem("&&private&&UserLevel").Current);
             fdtLock.Checked = Convert.ToDouble(fdt.Items.GetItem("&&private_Fdt&&Locked").Current) != 0;
             countryCode.Text = Convert.ToString(fdt.Items.GetItem("&&private&&CountryCode").Current, CultureInfo.InvariantCulture);
-            simulation.Checked = simulationMode;
+            simulation.Checked = fdt.SimMode;
             tag.Text = fdt.Tag;
             descriptor.Text = fdt.Descriptor;
             pressure.Text = fdt.Device.Pressure.ToString(CultureInfo.InvariantCulture);
@@ -85,16 +84,30 @@ namespace Frame
         /// <summary>Sets what changed.</summary>
         private void Apply()
         {
+            int lcid;
+            double measured;
+            int[] bytes;
+            try
+            {
+                lcid = int.Parse(countryCode.Text.Split(' ')[0], CultureInfo.InvariantCulture);
+                measured = double.Parse(pressure.Text, CultureInfo.InvariantCulture);
+                bytes = additional.Text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(b => b.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt32(b.Substring(2), 16) : int.Parse(b, CultureInfo.InvariantCulture)).ToArray();
+            }
+            catch (FormatException)
+            {
+                Report("Not applied: the language, pressure or a command 48 byte is not a number.");
+                return;
+            }
             if (userLevel.Value != Convert.ToDecimal(fdt.Items.GetItem("&&private&&UserLevel").Current))
             {
                 fdt.SetUserLevel((int)userLevel.Value);
             }
             fdt.SetFdtLock(fdtLock.Checked);
-            fdt.SetCountryCode(int.Parse(countryCode.Text.Split(' ')[0], CultureInfo.InvariantCulture));
-            if (simulation.Checked != simulationMode)
+            fdt.SetCountryCode(lcid);
+            if (simulation.Checked != fdt.SimMode)
             {
-                simulationMode = simulation.Checked;
-                fdt.SetSimulationMode(simulationMode);
+                fdt.SetSimulationMode(simulation.Checked);
             }
             if (tag.Text != fdt.Tag)
             {
@@ -106,9 +119,7 @@ namespace Frame
             }
             fdt.Device.WriteProtected = writeProtected.Checked;
             int status = statusPanel.Controls.Cast<CheckBox>().Where(b => b.Checked).Sum(b => (int)b.Tag);
-            int[] bytes = additional.Text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(b => b.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt32(b.Substring(2), 16) : int.Parse(b, CultureInfo.InvariantCulture)).ToArray();
-            fdt.SetMeasurement(double.Parse(pressure.Text, CultureInfo.InvariantCulture), status, bytes);
+            fdt.SetMeasurement(measured, status, bytes);
             Read();
             Report("Applied. DTM tag " + fdt.Items.GetItem("tag").Current + ", PV " + fdt.Items.GetItem("ptrbPrimaryValue").Current
                 + ", " + fdt.Items.GetItem("percentrange").Current + " %, " + fdt.Items.GetItem("curr").Current + " mA");

@@ -262,7 +262,8 @@ namespace DRAVEVIO.DTM500.Library
         public bool Sorted { set { cboValue.Sorted = value; } }
         public int DropDownHeight { set { cboValue.DropDownHeight = value; } }
         public int DropDownWidth { set { cboValue.DropDownWidth = value; } }
-        public int ItemHeight { set { cboValue.ItemHeight = value; } }
+        /// <summary>Only an owner-drawn list takes it; a normal list's rows follow its font.</summary>
+        public int ItemHeight { set { if (cboValue.DrawMode != DrawMode.Normal) { cboValue.ItemHeight = value; } } }
         public int MaxDropDownItems { set { cboValue.MaxDropDownItems = value; } }
         public int MaxLength { set { cboValue.MaxLength = value; } }
 
@@ -304,7 +305,7 @@ namespace DRAVEVIO.DTM500.Library
     /// leaves the field or presses Enter: it must be a number in the frame culture, within the items
     /// named by MinLimt/MaxLimt, and the item itself must accept it. It is then written at once, so
     /// the item keeps the previous value as its old value. The baseline for "modified" moves on
-    /// CommitParameterChange; DiscardParameterChange writes it back.
+    /// CommitParameterChange; DiscardParameterChange writes it back (a display-only box writes nothing).
     /// </summary>
     public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister, IView
     {
@@ -423,7 +424,7 @@ namespace DRAVEVIO.DTM500.Library
                 return false;
             blnInvalid = false;
             double value;
-            if (strItemValue != strBaseline && Double.TryParse(strBaseline, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+            if (!IsDisplayOnly && strItemValue != strBaseline && Double.TryParse(strBaseline, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                 svItems.PutItemValue(strObjectNameText, value);
             UpdateText();
             return true;

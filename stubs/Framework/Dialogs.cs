@@ -1,5 +1,5 @@
-// Stand-in for the DTM framework's dialogs, help and print view (Dlg, its save-file dialog, DlgHelp,
-// DTMPrintView); the real framework cannot be had here. Written from the callers.
+// Stand-in for the DTM framework's dialogs, help, print and About views (Dlg, its save-file dialog,
+// DlgHelp, DTMPrintView, DTGAbout); the real framework cannot be had here. Written from the callers.
 //
 // Every box goes through Dlg: a real MessageBox, unless Dlg.Answers holds an answer (tests queue
 // them), then that answer is taken and no box is shown; with Dlg.Interactive false and no queued
@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
@@ -300,6 +301,36 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
             }
+        }
+    }
+
+    /// <summary>The About view the frame opens (FDT_Operation "IFdtActiveX::OpenActiveXControlRequest"): the DTM's name and version as its assembly gives them.</summary>
+    public class DTGAbout : UserControl, Jigfdt.Fdt100.IDtmActiveXControl
+    {
+        private readonly Label lblAbout = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+
+        public DTGAbout()
+        {
+            Text = "About";
+            Size = new Size(320, 120);
+            Controls.Add(lblAbout);
+        }
+
+        bool Jigfdt.Fdt100.IDtmActiveXControl.Init(string invokeId, string functionCall, Jigfdt.Fdt100.IDtm dtm)
+        {
+            IFDTManagerCallback frame = dtm as IFDTManagerCallback;
+            if (frame == null)
+            {
+                return false;
+            }
+            AssemblyName name = frame.FetchStartAlwaysView().GetType().Assembly.GetName();
+            lblAbout.Text = name.Name + Environment.NewLine + "Version " + name.Version;
+            return true;
+        }
+
+        bool Jigfdt.Fdt100.IDtmActiveXControl.PrepareToRelease()
+        {
+            return true;
         }
     }
 }

@@ -188,9 +188,7 @@ namespace DRAVEVIO.DTM500.Library
 
         Enum = 9,
         Enumerated = Enum,
-
-        BitEnumType = 10,
-        EnumStringVariableType = 11,
+        BitEnumType = Enum,
 
         String = 12,
         STRING = String,
@@ -204,6 +202,7 @@ namespace DRAVEVIO.DTM500.Library
         AsciiType = Ascii,
 
         PackedAscii = 16,
+        EnumStringVariableType = PackedAscii,
         Sextet = 17,
         DataTypeId_OctetString = 18,
 

@@ -104,10 +104,9 @@ namespace DRAVEVIO.DTM500.Library
                 case DataTypeId.Ascii:
                 case DataTypeId.PackedAscii:
                 case DataTypeId.Sextet:
-                case DataTypeId.EnumStringVariableType:
+                case DataTypeId.Date:
                     return AppletItemKind.Text;
                 case DataTypeId.DataTypeId_OctetString:
-                case DataTypeId.Date:
                     return AppletItemKind.Array;
                 default:
                     return AppletItemKind.Number;
@@ -632,9 +631,15 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>A date item's value (text, e.g. "2019-06-14") as day, month, year.</summary>
         public void fncGetHartDate(int itemHandle, ref int[] value, bool shadow)
         {
-            fncGetOctets(itemHandle, ref value, shadow);
+            string text = null;
+            DateTime date;
+            if (fncGetAsString(itemHandle, ref text, shadow) == GeneralCodes.OK && DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            {
+                value = new[] { date.Day, date.Month, date.Year };
+            }
         }
 
         public GeneralCodes fncPutValueAsString(int itemHandle, string value)

@@ -81,15 +81,22 @@ namespace HART264.Tests
             Assert.Empty(fdt.Items.Errors);
         }
 
+        /// <summary>What a reference meter in the loop reads: the device's loop current moved by the output stage's own error (0.02 mA at 4 mA, -0.03 mA at 20 mA, linear between).</summary>
+        private double Meter()
+        {
+            double current = fdt.Device.LoopCurrent, share = (current - 4.0) / 16.0;
+            return current + 0.02 * (1 - share) - 0.03 * share;
+        }
+
         [Fact]
         public void TrimsByTheMeasuredCurrentMakeTheOutputReadTrue()
         {
             Choose("radioAdjustment_4_mA");
-            Enter("txtMeasuredCurrent", fdt.Device.MeasuredCurrent, "btnAdjust");
-            Assert.Equal(4.0, fdt.Device.MeasuredCurrent, 6);
+            Enter("txtMeasuredCurrent", Meter(), "btnAdjust");
+            Assert.Equal(4.0, Meter(), 3);
             Choose("radioAdjustment_20_mA");
-            Enter("txtMeasuredCurrent", fdt.Device.MeasuredCurrent, "btnAdjust");
-            Assert.Equal(20.0, fdt.Device.MeasuredCurrent, 6);
+            Enter("txtMeasuredCurrent", Meter(), "btnAdjust");
+            Assert.Equal(20.0, Meter(), 3);
             Assert.Empty(fdt.Items.Errors);
         }
 

@@ -175,10 +175,10 @@ namespace HART264.Tests
         [Fact]
         public void StatisticsNodesShowTheDevicesValuesAlsoAfterALanguageChangeAndOverviewComesBack()
         {
-            foreach (string name in new[] { "TOT_WORK_TIME_DAY", "TOT_WORK_TIME_MS", "PLUS_OVERRANGE_TIME", "PLUS_HIGH_TEMPERATURE_TIME" })
-            {
-                fdt.Items.SetValue(name, fdt.Device.Parameters[name]);
-            }
+            fdt.Items.SetValue("TOT_WORK_TIME_DAY", 412.0);
+            fdt.Items.SetValue("TOT_WORK_TIME_MS", 45296000.0);
+            fdt.Items.SetValue("PLUS_OVERRANGE_TIME", 36000.0);
+            fdt.Items.SetValue("PLUS_HIGH_TEMPERATURE_TIME", 3456000.0);
 
             Click("PV statistics");
             Assert.True(Find<Control>("parameterize_PVStatic1").Visible);

@@ -192,15 +192,34 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void ARangeTheDeviceRefusesIsAnsweredThroughTheDialogAndAbortLeavesTheDeviceRange()
+        public void ARangeTheDeviceAnswersWithAResponseCodeIsAnsweredThroughTheDialog()
         {
             Dlg.Answers.Enqueue(DialogResult.Abort);
             Type("ProcessVariable", "txtLowerRangeValue", "10");
             Type("ProcessVariable", "txtUpperRangeValue", "12");
             Apply();
             Assert.Contains(Dlg.Messages, m => m.Contains("Response code 14"));
-            Assert.Equal(0, Device("ptrbScaleIn0"));
-            Assert.Equal(400, Device("ptrbScaleIn100"));
+        }
+
+        [Fact]
+        public void APvUnitChangeKeepsTheRangeAndTheCurrentInTheNewUnitAndItsLimits()
+        {
+            Dlg.Messages.Clear();
+            fdt.Device.Pressure = 100;
+            Find<BELLAVANIntermediateComboBox>("ProcessVariable", "cboUnit").SelectedIndex = 11;
+            Apply();
+            Assert.Empty(Dlg.Messages);
+            Assert.Equal(12, Device("ptrbPrimaryValueUnit"));
+            Assert.Equal(0, Device("ptrbScaleIn0"), 6);
+            Assert.Equal(40, Device("ptrbScaleIn100"), 6);
+            Assert.Equal(0, Item("ptrbScaleIn0"), 6);
+            Assert.Equal(40, Item("ptrbScaleIn100"), 6);
+            Assert.Equal(8.0, fdt.Device.LoopCurrent, 6);
+
+            Type("ProcessVariable", "txtUpperRangeValue", "400");
+            Apply();
+            Assert.Equal(40, Item("ptrbScaleIn100"), 6);
+            Assert.Empty(Dlg.Messages);
         }
     }
 }

@@ -727,7 +727,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Puts the current value. clientView is the view whose own call this is (0: none). Views are
-        /// notified when the value changes, or always when force is set.
+        /// notified when the value changes or is the item's first, or always when force is set.
         /// </summary>
         internal GeneralCodes Put(AppletItem item, object value, int stateInfo, int clientView, bool force)
         {
@@ -746,7 +746,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.Error;
             }
-            bool changed = !AppletItem.Same(item.current, coerced);
+            bool changed = !AppletItem.Same(item.current, coerced) || !item.hasValue;
             if (changed)
             {
                 item.old = item.current;

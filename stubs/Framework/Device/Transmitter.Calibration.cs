@@ -13,12 +13,10 @@ namespace SimulatedDevice
         private const string RecordTrimGain = "Write_TRIM_PRIMARY_VARIABLE_CURRENT_DAC_GAIN_46";
         private const string RecordStaticTrim = "Write_STATIC_PRESSURE_TRIM_POINT_138";
 
-        /// <summary>How far the untrimmed output stage is off at 4 mA and at 20 mA, in mA (the hardware's own error; a setting of the frame).</summary>
-        public double OutputErrorAt4mA { get; set; } = 0.02;
+        /// <summary>How far from the trim point a reference meter's reading may be, in mA (farther is refused).</summary>
+        private const double TrimLimit = 0.8;
 
-        public double OutputErrorAt20mA { get; set; } = -0.03;
-
-        /// <summary>The output trim the device holds at 4 mA and at 20 mA, in mA (commands 45 and 46 change it).</summary>
+        /// <summary>The output trim the device holds at 4 mA and at 20 mA, in mA (commands 45 and 46 change it; it moves the loop current).</summary>
         public double OutputTrimAt4mA { get; set; }
 
         public double OutputTrimAt20mA { get; set; }
@@ -28,19 +26,6 @@ namespace SimulatedDevice
 
         /// <summary>What the static-pressure trim adds to the measured static pressure.</summary>
         public double StaticPressureOffset { get; set; }
-
-        /// <summary>
-        /// What a reference meter in the loop reads: the loop current the device sets, moved by the
-        /// output stage's error and the device's trim, each taken linearly between its 4 mA and 20 mA value.
-        /// </summary>
-        public double MeasuredCurrent
-        {
-            get
-            {
-                double share = (LoopCurrent - 4.0) / 16.0;
-                return LoopCurrent + (OutputErrorAt4mA + OutputTrimAt4mA) * (1 - share) + (OutputErrorAt20mA + OutputTrimAt20mA) * share;
-            }
-        }
 
         partial void AddCalibrationEffects()
         {
@@ -68,7 +53,8 @@ namespace SimulatedDevice
         /// <summary>
         /// Commands 45 and 46: with the loop current fixed at the trim point, the reference meter's
         /// reading (in the named item) tells how far the output is off there; the trim takes it back.
-        /// Response code 9 when the current is not fixed at that point.
+        /// Response code 9 when the current is not fixed at that point, 3 (too large) or 4 (too small)
+        /// for a reading farther than TrimLimit from it.
         /// </summary>
         private int TrimOutput(AppletItemManager items, string measuredItem, double point)
         {
@@ -81,6 +67,10 @@ namespace SimulatedDevice
                 return 9;
             }
             double deviation = Convert.ToDouble(items.GetItem(measuredItem).Current) - point;
+            if (Math.Abs(deviation) > TrimLimit)
+            {
+                return deviation > 0 ? 3 : 4;
+            }
             if (point == 4.0)
             {
                 OutputTrimAt4mA -= deviation;

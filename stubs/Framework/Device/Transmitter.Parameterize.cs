@@ -36,7 +36,8 @@ namespace SimulatedDevice
             OnSequence("PARAM_SENSSETUP", items => ParamSend(items, "Write_MAX_WORKING_PRESS_236", "Write_TRANSMITTER_VARIABLE_UNITS_SENSOR_TEMP_53"));
             OnSequence("PARAM_SENSSETUP_DIFF", items => ParamSend(items, "Write_MAX_WORKING_PRESS_236", "Write_TRANSMITTER_VARIABLE_UNITS_SENSOR_TEMP_53", "Write_TRANSMITTER_VARIABLE_UNITS_STAT_PRESS_53"));
 
-            // Units: pressure, offset and bias follow into the new unit.
+            // Units: pressure, offset, bias and range follow into the new unit (into a range item that
+            // still holds the device's range too); the sensor limits are sent again for the DTM's range limits.
             OnRecord("Write_PRIMARY_VARIABLES_UNITS_44", items =>
             {
                 int unit = (int)ParamItem(items, "ptrbPrimaryValueUnit");
@@ -46,13 +47,24 @@ namespace SimulatedDevice
                 Pressure *= factor;
                 PvOffset *= factor;
                 ParamHold(items, "PV_BIAS_VALUE", ParamHeld("PV_BIAS_VALUE") * factor);
+                foreach (string name in new[] { "ptrbScaleIn0", "ptrbScaleIn100" })
+                {
+                    if (Same(items.GetItem(name).Current, Parameters[name]))
+                        items.SetValue(name, ParamHeld(name) * factor);
+                    Parameters[name] = ParamHeld(name) * factor;
+                }
                 ParamHold(items, "ptrbScaleInUnit", unit);
-                return ParamStore(items, "ptrbPrimaryValueUnit");
+                ParamStore(items, "ptrbPrimaryValueUnit");
+                ParamRead(items, "ptrbLowerSensorLimit", "ptrbUpperSensorLimit");
+                return 0;
             });
+            // Range: 14 (span too small) is a warning; the range is stored with it.
             OnRecord("Write_PRIMARY_VARIABLE_RANGE_VALUES_35", items =>
             {
                 int code = ParamRangeCode(ParamItem(items, "ptrbScaleIn0"), ParamItem(items, "ptrbScaleIn100"), 11, 12);
-                return code != 0 ? code : ParamStore(items, "ptrbScaleIn0", "ptrbScaleIn100");
+                if (code == 0 || code == 14)
+                    ParamStore(items, "ptrbScaleIn0", "ptrbScaleIn100");
+                return code;
             });
             // Process pressure transfer: the applied PV becomes the range value.
             OnRecord("Write_PRIMARY_VARIABLE_LOWER_RANGE_VALUE_37", items => ParamRange(items, "ptrbScaleIn0", PV));

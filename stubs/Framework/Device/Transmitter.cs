@@ -61,8 +61,18 @@ namespace SimulatedDevice
         /// <summary>The device's parameters by item name, first taken from the item list's initial values.</summary>
         public readonly Dictionary<string, object> Parameters = new Dictionary<string, object>();
 
+        private double pressure;
+
         /// <summary>The pressure applied to the sensor, in the PV unit (a setting of the frame).</summary>
-        public double Pressure { get; set; }
+        public double Pressure
+        {
+            get { return pressure; }
+            set
+            {
+                CountStatistics();
+                pressure = value;
+            }
+        }
 
         /// <summary>What zero adjustments and bias add to the measured pressure.</summary>
         public double PvOffset { get; set; }
@@ -96,9 +106,14 @@ namespace SimulatedDevice
             }
         }
 
+        /// <summary>The loop current the device puts out: the fixed or PV current moved by the output trim, taken linearly between its 4 mA and 20 mA value.</summary>
         public double LoopCurrent
         {
-            get { return FixedCurrent ?? 4.0 + 16.0 * PercentOfRange / 100.0; }
+            get
+            {
+                double current = FixedCurrent ?? 4.0 + 16.0 * PercentOfRange / 100.0, share = (current - 4.0) / 16.0;
+                return current + OutputTrimAt4mA * (1 - share) + OutputTrimAt20mA * share;
+            }
         }
 
         public Transmitter(AppletItemManager items)
@@ -145,6 +160,7 @@ namespace SimulatedDevice
         public GeneralCodes RunSequence(string name, AppletItemManager items)
         {
             Func<AppletItemManager, GeneralCodes> action;
+            CountStatistics();
             SequencesRun.Add(name);
             if (sequences.TryGetValue(name, out action))
             {

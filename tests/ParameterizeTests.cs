@@ -22,6 +22,7 @@ namespace HART264.Tests
         {
             Dlg.Interactive = false;
             Dlg.Answers.Clear();
+            Dlg.Messages.Clear();
             fdt.Connect(true);
             view = (Control)fdt.OpenView("HART264.Parameterize", "param");
             form.Controls.Add(view);
@@ -94,7 +95,7 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void RangeByValueInputIsDownloadedToTheDevice()
+        public void RangeByValueInputIsDownloadedThroughTheDtmWhichComparesAfterEachApply()
         {
             Type("ProcessVariable", "txtLowerRangeValue", "10");
             Type("ProcessVariable", "txtUpperRangeValue", "90");
@@ -102,6 +103,14 @@ namespace HART264.Tests
             Assert.Equal(10, Device("ptrbScaleIn0"));
             Assert.Equal(90, Device("ptrbScaleIn100"));
             Assert.NotNull(fdt.Items.GetItem("&&Sequence_State&&Write_PV_Units"));
+            Assert.Single(Dlg.Messages, m => m.Contains("Device and instance data differ in: ptrbScaleIn0, ptrbScaleIn100"));
+
+            Type("ProcessVariable", "txtLowerRangeValue", "20");
+            Type("ProcessVariable", "txtUpperRangeValue", "220");
+            Apply();
+            Assert.Equal(20, Device("ptrbScaleIn0"));
+            Assert.Equal(220, Device("ptrbScaleIn100"));
+            Assert.Equal(2, Dlg.Messages.Count(m => m.Contains("Device and instance data differ in: ptrbScaleIn0, ptrbScaleIn100")));
         }
 
         [Fact]

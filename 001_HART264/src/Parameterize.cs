@@ -1,6 +1,7 @@
 namespace HART264
 {
     using System;
+    using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
     using DRAVEVIO.DTM500.Library;
@@ -10,7 +11,7 @@ namespace HART264
     /// <summary>
     /// The view of the Parameterize menu: a navigation tree of the menu's pages beside the page
     /// shown (process variable, display, sensor setup), a header bar, Close and Apply. Apply
-    /// commits each modified page and downloads the sequence that the page names.
+    /// commits each modified page and downloads the sequence that the page names through the DTM.
     /// </summary>
     public sealed class Parameterize : UserControl, IDtmActiveXControl, IView, IResource, IContextHelp
     {
@@ -24,6 +25,8 @@ namespace HART264
         private readonly ProcessVariable processVariable = new ProcessVariable();
         private readonly Display display = new Display();
         private readonly SensorSetup sensorSetup = new SensorSetup();
+        private readonly IDlgHelp objHelp = new DlgHelp();
+        private readonly Queue<string> queDownloads = new Queue<string>();
 
         private IFDTManagerCallback objFDTManagerRef;
         private IAlwaysView objAlwaysView;
@@ -65,11 +68,19 @@ namespace HART264
             this.splitContainer1.Panel2.Controls.Add(this.lblWindowName);
             this.splitContainer1.Panel2.Controls.Add(this.dtgButtonControl1);
             this.dtgHeaderBar1.Dock = DockStyle.Top;
-            this.dtgHeaderBar1.ShowMenuAndIdent = true;
+            this.dtgHeaderBar1.ShowMenuAndIdent = false;
+            // Of the tool strip only Help is offered.
+            foreach (ToolStripItem item in this.dtgHeaderBar1.HeaderBarToolStripHelpButton.Owner.Items)
+            {
+                item.Visible = item == this.dtgHeaderBar1.HeaderBarToolStripHelpButton;
+            }
             this.dtgHeaderBar1.EnableEditMenus = false;
             this.dtgHeaderBar1.NavigationToolStripMenuItem.Checked = true;
             this.dtgHeaderBar1.NavigationToolStripMenuItem.Click += delegate { this.splitContainer1.Panel1Collapsed = !this.dtgHeaderBar1.NavigationToolStripMenuItem.Checked; };
             this.dtgHeaderBar1.CloseToolStripMenuItem.Click += new EventHandler(this.CloseView);
+            this.dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += delegate { this.ShowHelp(); };
+            this.dtgHeaderBar1.HelpButtonClick += delegate { this.ShowHelp(); };
+            this.HelpRequested += delegate { this.ShowHelp(); };
             this.dtgCtrlItemHandler1.Visible = false;
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.dtgHeaderBar1);
@@ -126,31 +137,49 @@ namespace HART264
             return true;
         }
 
-        /// <summary>Commits each modified page and downloads the sequence its DoCommit names.</summary>
+        /// <summary>Commits each modified page and downloads, one after the other, the sequences their DoCommit names.</summary>
         private void Apply(object sender, EventArgs e)
         {
             string name = string.Empty;
             if (this.processVariable.GetModify() == DataState.MODIFIED)
             {
                 this.processVariable.DoCommit(ref name);
-                this.Download(name);
+                this.queDownloads.Enqueue(name);
             }
             name = string.Empty;
             if (this.display.GetModify() == DataState.MODIFIED)
             {
                 this.display.DoCommit(ref name);
-                this.Download(name);
+                this.queDownloads.Enqueue(name);
             }
             name = string.Empty;
             if (this.sensorSetup.GetModify() == DataState.MODIFIED)
             {
                 this.sensorSetup.DoCommit(ref name);
-                this.Download(name);
+                this.queDownloads.Enqueue(name);
             }
+            this.DownloadNext(null, null);
         }
 
-        private void Download(string name)
+        /// <summary>
+        /// Downloads the next committed page through the DTM once the one before has ended: CallFromParam
+        /// lets the DTM compare device and instance data after the download and let the sequence go.
+        /// </summary>
+        private void DownloadNext(object sender, SequenceStateEventArgs e)
         {
+            if (e != null)
+            {
+                if (e.SeqState == Sequence.START || e.SeqState == Sequence.RUNNING)
+                {
+                    return;
+                }
+                ((DTGSequence)sender).SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(this.DownloadNext);
+            }
+            if (this.queDownloads.Count == 0)
+            {
+                return;
+            }
+            string name = this.queDownloads.Dequeue();
             // RecordMgr aborts Helper.CurrentSequenceName when the device refuses a write and, for a
             // PARAM_ sequence, then reads the device again with the parameterize upload.
             Helper.CurrentSequenceName = name;
@@ -163,25 +192,10 @@ namespace HART264
             {
                 this.objAlwaysView.ParameterizeUploadSequence = sw1 ? Constants.SEQ_PARAM_UPLOAD_DIFF_SW1 : Constants.SEQ_PARAM_UPLOAD_DIFF_SW2;
             }
-            DTGSequence sequence = this.sequenceManager.RegisterSequence(name);
-            sequence.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(this.Download_SequenceStateChanged);
-            sequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(this.Download_SequenceStateChanged);
+            this.objAlwaysView.CallFromParam(true, true, name);
+            DTGSequence sequence = this.sequenceManager.GetSequenceByIdentifier(name);
+            sequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(this.DownloadNext);
             sequence.Force();
-        }
-
-        /// <summary>A finished download makes the instance values those sent; then the sequence is let go.</summary>
-        private void Download_SequenceStateChanged(object sender, SequenceStateEventArgs e)
-        {
-            DTGSequence sequence = (DTGSequence)sender;
-            if (e.SeqState == Sequence.START || e.SeqState == Sequence.RUNNING)
-            {
-                return;
-            }
-            if (e.SeqState == Sequence.SUCCESS)
-            {
-                sequence.Adjust();
-            }
-            this.sequenceManager.UnRegisterSequence(sequence.Identifier);
         }
 
         /// <summary>Only maintenance and service users may change the process variable.</summary>
@@ -213,6 +227,15 @@ namespace HART264
             if (e.Node.Level > 0)
             {
                 this.ShowScreen(e.Node.Name);
+            }
+        }
+
+        /// <summary>Opens the help; its topic is the ContextHelpID of the page shown.</summary>
+        private void ShowHelp()
+        {
+            if (this.svItems != null)
+            {
+                this.objHelp.ShowHelp(this, this.objAlwaysView.GetCountryCode, this.svItems.FetchHelpFileName());
             }
         }
 
@@ -311,7 +334,8 @@ namespace HART264
         {
             get
             {
-                return 0;
+                IContextHelp page = this.strScreen == DTMConstants.PARA_DISPLAY ? this.display : this.strScreen == DTMConstants.PARA_SENSSETUP ? (IContextHelp)this.sensorSetup : this.processVariable;
+                return page.ContextHelpID;
             }
         }
     }

@@ -120,11 +120,12 @@ namespace SimulatedDevice
             return 0;
         }
 
-        /// <summary>The device holds value under name and puts it into the item; answers 0.</summary>
+        /// <summary>The device holds value under name and puts it into the item, as its instance value too; answers 0.</summary>
         private int ParamHold(AppletItemManager items, string name, object value)
         {
             Parameters[name] = value;
             items.SetValue(name, value);
+            items.Adjust(new[] { name });
             return 0;
         }
 

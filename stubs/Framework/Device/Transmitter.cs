@@ -205,7 +205,8 @@ namespace SimulatedDevice
 
         /// <summary>
         /// Puts the live values (PV, percent of range, loop current) and the status (the command-48
-        /// answer [48, 0, device status], then the "diagnosis" bytes, from which the DTM sets its alarms).
+        /// answer [48, 0, device status], then the "diagnosis" bytes, from which the DTM sets its alarms);
+        /// being read from the device, they are the instance values too.
         /// </summary>
         public void PutLiveValues(AppletItemManager items)
         {
@@ -214,6 +215,7 @@ namespace SimulatedDevice
             items.SetValue(CurrentItem, LoopCurrent);
             items.SetValue("&&Record_Response&&" + StatusRecord, new[] { 48, 0, DeviceStatus });
             items.SetValue(DiagnosisItem, (int[])AdditionalStatus.Clone());
+            items.Adjust(new[] { PvItem, PercentItem, CurrentItem, DiagnosisItem });
         }
 
         /// <summary>As above, into the device's own item table.</summary>

@@ -393,7 +393,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Reads the items views registered as cyclic from the device (IDeviceLink.ReadValue) while
-        /// connected, each with its cycle (ticks in tenths of a second; 0: all of them). A
+        /// connected, each with its cycle (ticks in tenths of a second; 0: all of them), as their
+        /// current and shadow values. A
         /// Windows Forms timer calls it on the UI thread; elsewhere (tests), call it. Returns the
         /// number of items read.
         /// </summary>
@@ -424,6 +425,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (value != null)
                 {
                     Put(item, value, Changed, 0, false, false);
+                    Adjust(new[] { item.Name });
                     count++;
                 }
             }

@@ -50,8 +50,9 @@ namespace SimulatedDevice
                 foreach (string name in new[] { "ptrbScaleIn0", "ptrbScaleIn100" })
                 {
                     if (Same(items.GetItem(name).Current, Parameters[name]))
-                        items.SetValue(name, ParamHeld(name) * factor);
-                    Parameters[name] = ParamHeld(name) * factor;
+                        ParamHold(items, name, ParamHeld(name) * factor);
+                    else
+                        Parameters[name] = ParamHeld(name) * factor;
                 }
                 ParamHold(items, "ptrbScaleInUnit", unit);
                 ParamStore(items, "ptrbPrimaryValueUnit");

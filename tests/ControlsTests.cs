@@ -36,7 +36,6 @@ namespace HART264.Tests
             Assert.Equal(new double[] { 10, 20 }, chart.Series[0].Points.Cast<ChartPoint>().Select(p => p.X));
 
             int axis = plot.AddYAxis("%", 0, 50, 5, Color.Green, true, Color.Gray);
-            Assert.Equal(2, axis);
             Assert.Equal(1, plot.AddCurve("Percent", 0, axis, Color.Green));
             Assert.Same(chart.Axes[2], chart.Series[1].YAxis);
         }

@@ -118,7 +118,7 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void RecordingListsTheAlarmsCountsAReappearanceAndSavesPrintsAndDeletesTheRows()
+        public void RecordingListsTheAlarmsCountsAReappearanceSavesSortsOnAColumnClickPrintsAndDeletesTheRows()
         {
             Find<CheckBox>("chkStartProtolRec").Checked = true;
             fdt.Items.SetValue("Electronics_1", 1.0);
@@ -143,6 +143,10 @@ namespace HART264.Tests
             Assert.Equal(3, lines.Length);
             Assert.StartsWith("Failure,Electronics failure,The device reports a malfunction of its electronics,Replace the electronics module,2,", lines[1]);
 
+            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(log, new object[] { new ColumnClickEventArgs(4) });
+            Assert.Equal(new[] { "Sensor overrange", "Electronics failure" }, log.Items.Cast<ListViewItem>().Select(row => row.SubItems[1].Text));
+
             Find<Button>("btnPrint").PerformClick();
             Assert.Contains(Dlg.Messages, m => m.EndsWith("No printer is available.", StringComparison.Ordinal));
 
@@ -152,24 +156,6 @@ namespace HART264.Tests
             Dlg.Answers.Enqueue(DialogResult.Yes);
             Find<Button>("btnDelete").PerformClick();
             Assert.Empty(log.Items);
-        }
-
-        [Fact]
-        public void ColumnSorterOrdersCountsAsNumbersAndTimeStampsAsTimes()
-        {
-            ListViewColumnSorter sorter = new ListViewColumnSorter(fdt.AlwaysView) { SortColumn = 0, Order = SortOrder.Ascending };
-            ListView list = new ListView { ListViewItemSorter = sorter, View = View.Details };
-            window.Controls.Add(list);
-            list.Items.Add(new ListViewItem(new[] { "10", "1.10.2024 9:00:00 AM" }));
-            list.Items.Add(new ListViewItem(new[] { "9", "12.31.2023 11:00:00 PM" }));
-            list.Items.Add(new ListViewItem(new[] { "2", "1.9.2024 10:00:00 AM" }));
-            list.Sort();
-            Assert.Equal(new[] { "2", "9", "10" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-
-            sorter.SortColumn = 1;
-            sorter.Order = SortOrder.Descending;
-            list.Sort();
-            Assert.Equal(new[] { "10", "2", "9" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         [Fact]

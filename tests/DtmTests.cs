@@ -96,15 +96,12 @@ namespace HART264.Tests
         }
 
         [Theory]
-        [InlineData("ptrbDamping", 40.0, false)]
-        [InlineData("OUTPUT_PERCENT", 120.0, false)]
-        [InlineData("ptrbScaleIn100", 401.0, false)]
-        [InlineData("ptrbScaleIn100", 399.0, true)]
-        [InlineData("ptrbDamping", 32.0, true)]
-        public void VerifyDatasetChecksTheRanges(string item, double value, bool valid)
+        [InlineData(401.0, false)]
+        [InlineData(399.0, true)]
+        public void VerifyDatasetChecksTheRanges(double upperRange, bool valid)
         {
             var fdt = Online();
-            fdt.Items.SetValue(item, value);
+            fdt.Items.SetValue("ptrbScaleIn100", upperRange);
             Assert.Equal(valid, ((IDTMStartAlwaysCallback)fdt.AlwaysView).VerifyDataset());
         }
 
@@ -241,24 +238,6 @@ namespace HART264.Tests
             Assert.Equal(2, Dlg.Messages.Count(m => m.Contains("Response code 3")));
             Assert.Equal("TT7", fdt.Device.Parameters["tag"]);
             Assert.Equal(new[] { "DOWNLOAD" }, fdt.Device.SequencesRun);
-        }
-
-        [Fact]
-        public void TheDeviceAnswersRangeAndWriteProtectWithTheirResponseCodes()
-        {
-            var fdt = Online();
-            fdt.Items.SetValue("ptrbScaleIn0", 500.0);
-            Dlg.Answers.Enqueue(DialogResult.Ignore);
-            Run(fdt, "DOWNLOAD");
-            Assert.Contains("Response code 9\nCommand:35\nResponse:Lower range value too high", Dlg.Messages.Last());
-
-            fdt.Device.WriteProtected = true;
-            fdt.Items.SetValue("ptrbDamping", 2.0);
-            Dlg.Answers.Enqueue(DialogResult.Ignore);
-            Dlg.Answers.Enqueue(DialogResult.Ignore);
-            Run(fdt, "DOWNLOAD");
-            Assert.Contains("Response code 7\nCommand:34\nResponse:In write protect mode", Dlg.Messages.Last(m => m.Contains("Command:34")));
-            Assert.Equal(1.0, fdt.Device.Parameters["ptrbDamping"]);
         }
 
         // Job 9

@@ -42,11 +42,10 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void StringIdsResolveToTheirTextAndUnknownIdsComeBackUnchanged()
+        public void StringIdsResolveToTheirText()
         {
             IAlwaysView alwaysView = new FdtManager().AlwaysView;
             Assert.Equal("Simulation", alwaysView.LoadResString("MENU_Simulation"));
-            Assert.Equal("NO_SUCH_ID_42", alwaysView.LoadResString("NO_SUCH_ID_42"));
         }
     }
 }

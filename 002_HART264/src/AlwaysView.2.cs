@@ -533,7 +533,7 @@ namespace HART264
 				string strHelpfilePath = objDlg.GetInstallationRoot + objSVItems.FetchHelpFileName();
 				
 				// Needs objSVItems for the help file name, so it cannot move above the managers.
-				objResCodeReader = new ResponseCodesReader(strHelpfilePath, this);
+				objResCodeReader = new ResponseCodesReader(strHelpfilePath);
 
                 // Registration failures below are only logged, and setup continues.
                 RegisterMenus();

@@ -22,7 +22,7 @@ namespace HART264
         private readonly Dictionary<int, string> common = new Dictionary<int, string>();
         private readonly Dictionary<long, string> specific = new Dictionary<long, string>();
 
-        public ResponseCodesReader(string helpFilePath, AlwaysView alwaysView)
+        public ResponseCodesReader(string helpFilePath)
         {
             string file = FindFile(helpFilePath);
             if (file == null)

@@ -27,7 +27,9 @@ namespace HART264
         public int Compare(object x, object y)
         {
             if (Order == SortOrder.None)
+            {
                 return 0;
+            }
             string textX = ((ListViewItem)x).SubItems[SortColumn].Text;
             string textY = ((ListViewItem)y).SubItems[SortColumn].Text;
             CultureInfo culture = objAlwaysView.CurrentFrameCulture;
@@ -36,11 +38,17 @@ namespace HART264
             double numberX, numberY;
             DateTime timeX, timeY;
             if (double.TryParse(textX, NumberStyles.Float, culture, out numberX) && double.TryParse(textY, NumberStyles.Float, culture, out numberY))
+            {
                 result = numberX.CompareTo(numberY);
+            }
             else if (TryParseTime(textX, culture, out timeX) && TryParseTime(textY, culture, out timeY))
+            {
                 result = timeX.CompareTo(timeY);
+            }
             else
+            {
                 result = string.Compare(textX, textY, true, culture);
+            }
             return Order == SortOrder.Descending ? -result : result;
         }
 

@@ -10,7 +10,7 @@ namespace HART264
     {
         // HART unit code -> { kind, factor, offset }: value in the base unit of the kind
         // = value * factor + offset. Kinds: 0 pressure (Pa), 1 temperature (K), 2 density (kg/m3).
-        private static readonly Dictionary<int, double[]> units = new Dictionary<int, double[]>
+        private static readonly Dictionary<int, double[]> objUnits = new Dictionary<int, double[]>
         {
             { (int)PtrbUnit.InchH2O20C, new double[] { 0, 248.6423, 0 } },
             { (int)PtrbUnit.InchesHG0C, new double[] { 0, 3386.389, 0 } },
@@ -47,11 +47,22 @@ namespace HART264
             { 99, new double[] { 2, 1186.552843, 0 } },
         };
 
+        private static string strCurrentSequenceName = string.Empty;
+        private static short intEasySetupCurrentLevelGui = (short)HART264.EasySetupCurrentLevelGui.Measuring_OnlyLevel;
+
         /// <summary>Name of the sequence whose state was notified last (set by AlwaysView, read by RecordMgr).</summary>
-        public static string CurrentSequenceName { get; set; } = string.Empty;
+        public static string CurrentSequenceName
+        {
+            get { return strCurrentSequenceName; }
+            set { strCurrentSequenceName = value; }
+        }
 
         /// <summary>Current measuring-task screen of the easy setup.</summary>
-        public static short EasySetupCurrentLevelGui { get; set; } = (short)HART264.EasySetupCurrentLevelGui.Measuring_OnlyLevel;
+        public static short EasySetupCurrentLevelGui
+        {
+            get { return intEasySetupCurrentLevelGui; }
+            set { intEasySetupCurrentLevelGui = value; }
+        }
 
         /// <summary>
         /// Converts value from one HART unit code to another of the same kind (pressure,
@@ -60,13 +71,19 @@ namespace HART264
         public static double ChangeUnitValueHart(double value, int fromUnit, int toUnit)
         {
             if (fromUnit == toUnit)
+            {
                 return value;
+            }
             if (IsLength(fromUnit) && IsLength(toUnit))
+            {
                 return ChangeHeightUnitValue(value, (PtrbHeightUnit)fromUnit, (PtrbHeightUnit)toUnit);
+            }
             double[] from;
             double[] to;
-            if (!units.TryGetValue(fromUnit, out from) || !units.TryGetValue(toUnit, out to) || from[0] != to[0])
+            if (!objUnits.TryGetValue(fromUnit, out from) || !objUnits.TryGetValue(toUnit, out to) || from[0] != to[0])
+            {
                 return value;
+            }
             return (value * from[1] + from[2] - to[2]) / to[1];
         }
 
@@ -77,7 +94,9 @@ namespace HART264
         public static double ChangeHeightUnitValue(double value, PtrbHeightUnit fromUnit, PtrbHeightUnit toUnit)
         {
             if (fromUnit == toUnit || !IsLength((int)fromUnit) || !IsLength((int)toUnit))
+            {
                 return value;
+            }
             double meter = value;
             switch (fromUnit)
             {

@@ -19,29 +19,37 @@ namespace HART264
         internal const string FILE_NAME = "ResponseCodes.xml";
         private const string UNKNOWN = "Unknown response code";
 
-        private readonly Dictionary<int, string> common = new Dictionary<int, string>();
-        private readonly Dictionary<long, string> specific = new Dictionary<long, string>();
+        private readonly Dictionary<int, string> objCommon = new Dictionary<int, string>();
+        private readonly Dictionary<long, string> objSpecific = new Dictionary<long, string>();
 
         public ResponseCodesReader(string helpFilePath)
         {
             string file = FindFile(helpFilePath);
             if (file == null)
+            {
                 return;
+            }
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             foreach (XmlNode group in doc.DocumentElement.ChildNodes)
             {
                 if (group.NodeType != XmlNodeType.Element)
+                {
                     continue;
+                }
                 bool isCommon = group.Name == "Common";
                 int command = isCommon ? 0 : int.Parse(group.Attributes["number"].Value, CultureInfo.InvariantCulture);
                 foreach (XmlNode code in group.SelectNodes("Code"))
                 {
                     int value = int.Parse(code.Attributes["value"].Value, CultureInfo.InvariantCulture);
                     if (isCommon)
-                        common[value] = code.InnerText.Trim();
+                    {
+                        objCommon[value] = code.InnerText.Trim();
+                    }
                     else
-                        specific[Key(command, value)] = code.InnerText.Trim();
+                    {
+                        objSpecific[Key(command, value)] = code.InnerText.Trim();
+                    }
                 }
             }
         }
@@ -50,8 +58,10 @@ namespace HART264
         public string GetDescription(int command, int responseCode)
         {
             string text;
-            if (specific.TryGetValue(Key(command, responseCode), out text) || common.TryGetValue(responseCode, out text))
+            if (objSpecific.TryGetValue(Key(command, responseCode), out text) || objCommon.TryGetValue(responseCode, out text))
+            {
                 return text;
+            }
             return UNKNOWN;
         }
 
@@ -69,7 +79,9 @@ namespace HART264
                 string dir = Path.GetDirectoryName(helpFilePath.Replace('\\', Path.DirectorySeparatorChar));
                 string file = Path.Combine(dir ?? string.Empty, FILE_NAME);
                 if (File.Exists(file))
+                {
                     return file;
+                }
             }
             string own = Path.Combine(Path.GetDirectoryName(typeof(ResponseCodesReader).Assembly.Location), FILE_NAME);
             return File.Exists(own) ? own : null;

@@ -10,7 +10,9 @@ namespace HART264
         public static XmlNode GetSpecificNode(XmlNode node, string name)
         {
             if (node == null)
+            {
                 return null;
+            }
             return node[name];
         }
 
@@ -21,7 +23,9 @@ namespace HART264
             foreach (XmlNode node in nodes)
             {
                 if (node.Name == name)
+                {
                     result.Add(node);
+                }
             }
             return result.Count == 0 ? null : result.ToArray();
         }
@@ -30,7 +34,9 @@ namespace HART264
         public static string GetNodeValue(XmlNode node)
         {
             if (node == null)
+            {
                 return string.Empty;
+            }
             return node.InnerText.Trim();
         }
     }

@@ -18,12 +18,12 @@ namespace HART264
     internal class DiagnosisTree : UserControl, IView
     {
         /// <summary>How often the changed alarms are applied to the tree, in milliseconds.</summary>
-        private const int UpdateInterval = 1000;
+        private const int UPDATE_INTERVAL = 1000;
 
-        private readonly RadTreeView treeView = new RadTreeView();
-        private readonly ImageList icons = new ImageList();
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        private readonly List<DiagNodeProperties> messageNodes = new List<DiagNodeProperties>();
+        private readonly RadTreeView objTreeView = new RadTreeView();
+        private readonly ImageList objIcons = new ImageList();
+        private readonly System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer();
+        private readonly List<DiagNodeProperties> lstMessageNodes = new List<DiagNodeProperties>();
 
         /// <summary>Raised when an alarm is shown or changes value.</summary>
         internal event EventHandler<CustomDiagnosisInfo> UpdateDiagRecordingHandler;
@@ -36,13 +36,13 @@ namespace HART264
             // One blank placeholder icon per ImageListIconIndex value, NotModified to Fail.
             for (int i = 0; i <= (int)ImageListIconIndex.Fail; i++)
             {
-                icons.Images.Add(new Bitmap(16, 16));
+                objIcons.Images.Add(new Bitmap(16, 16));
             }
-            treeView.ImageList = icons;
-            treeView.Dock = DockStyle.Fill;
-            Controls.Add(treeView);
-            timer.Interval = UpdateInterval;
-            timer.Tick += delegate { ApplyChanges(); };
+            objTreeView.ImageList = objIcons;
+            objTreeView.Dock = DockStyle.Fill;
+            Controls.Add(objTreeView);
+            objTimer.Interval = UPDATE_INTERVAL;
+            objTimer.Tick += delegate { ApplyChanges(); };
         }
 
         /// <summary>File name of the diagnosis configuration (in the installation root).</summary>
@@ -51,7 +51,7 @@ namespace HART264
         /// <summary>The tree's root node (nodeHealth), or null before Initialize.</summary>
         private RadTreeNode RootNode
         {
-            get { return treeView.Nodes.Count > 0 ? treeView.Nodes[0] : null; }
+            get { return objTreeView.Nodes.Count > 0 ? objTreeView.Nodes[0] : null; }
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace HART264
                 else
                 {
                     node.Text = properties.DisplayText + " : " + alwaysView.LoadResString("DTM_NAMUR_OK");
-                    treeView.Nodes.Add(node);
+                    objTreeView.Nodes.Add(node);
                 }
                 byName[properties.Name] = node;
 
@@ -96,9 +96,9 @@ namespace HART264
                 // attached before Register.
                 properties.OnRemoveRadTreeNode += delegate(RadTreeNode removed) { Raise(AlarmRemovedHandler, new CustomDiagnosisInfo(removed, 0)); };
                 properties.RadTreeNodeDataHandler += delegate(RadTreeNode shown, int value) { Raise(UpdateDiagRecordingHandler, new CustomDiagnosisInfo(shown, value)); };
-                properties.RadTreeNodeStatusData += delegate(RadTreeNode changed, int value) { treeView.InvalidateLayout(); };
+                properties.RadTreeNodeStatusData += delegate(RadTreeNode changed, int value) { objTreeView.InvalidateLayout(); };
                 properties.Register();
-                messageNodes.Add(properties);
+                lstMessageNodes.Add(properties);
 
                 // Register reads the present value without marking it changed: it is handed in
                 // again (a value of its own, as the properties compare references) as the item's
@@ -114,31 +114,31 @@ namespace HART264
             {
                 RootNode.Expand();
             }
-            timer.Start();
+            objTimer.Start();
         }
 
         /// <summary>Removes every node from the tree.</summary>
         internal void ClearNodes()
         {
-            treeView.Nodes.Clear();
+            objTreeView.Nodes.Clear();
         }
 
         /// <summary>Stops the updates and leaves the alarm items.</summary>
         internal void CleanUp()
         {
-            timer.Stop();
-            foreach (DiagNodeProperties properties in messageNodes)
+            objTimer.Stop();
+            foreach (DiagNodeProperties properties in lstMessageNodes)
             {
                 properties.UnRegister();
             }
-            messageNodes.Clear();
+            lstMessageNodes.Clear();
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                timer.Dispose();
+                objTimer.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -146,7 +146,7 @@ namespace HART264
         /// <summary>Applies the alarm values that changed since the last time to their nodes.</summary>
         private void ApplyChanges()
         {
-            foreach (DiagNodeProperties properties in messageNodes.ToArray())
+            foreach (DiagNodeProperties properties in lstMessageNodes.ToArray())
             {
                 properties.SetMessageNodesForOverview();
             }

@@ -29,8 +29,8 @@ namespace HART264
             new[] { "DGN_PV_STAT_MINUS_OVR_TIME", DTMConstants.SVD_MINOVERRNGTIME },
         };
 
-        private readonly Dictionary<Control, string> texts = new Dictionary<Control, string>();
-        private readonly Dictionary<string, TextBox> fields = new Dictionary<string, TextBox>();
+        private readonly Dictionary<Control, string> objTexts = new Dictionary<Control, string>();
+        private readonly Dictionary<string, TextBox> objFields = new Dictionary<string, TextBox>();
         private IAlwaysView objAlwaysView;
         private DTGSVItems svItems;
 
@@ -42,22 +42,31 @@ namespace HART264
             {
                 if (entry.Length == 1)
                 {
-                    group = new GroupBox { Location = new Point(0, y), Size = new Size(576, 24) };
-                    texts[group] = entry[0];
+                    group = new GroupBox();
+                    group.Location = new Point(0, y);
+                    group.Size = new Size(576, 24);
+                    objTexts[group] = entry[0];
                     Controls.Add(group);
                     y += 34;
                     continue;
                 }
-                Label label = new Label { Location = new Point(12, group.Height - 4), Size = new Size(330, 20), TextAlign = ContentAlignment.MiddleLeft };
-                TextBox field = new TextBox { Location = new Point(350, group.Height - 4), Width = 120, ReadOnly = true, Name = entry[1] };
-                texts[label] = entry[0];
+                Label label = new Label();
+                label.Location = new Point(12, group.Height - 4);
+                label.Size = new Size(330, 20);
+                label.TextAlign = ContentAlignment.MiddleLeft;
+                TextBox field = new TextBox();
+                field.Location = new Point(350, group.Height - 4);
+                field.Width = 120;
+                field.ReadOnly = true;
+                field.Name = entry[1];
+                objTexts[label] = entry[0];
                 group.Controls.Add(label);
                 group.Controls.Add(field);
                 group.Height += 26;
                 y += 26;
                 for (int i = 1; i < entry.Length; i++)
                 {
-                    fields[entry[i]] = field;
+                    objFields[entry[i]] = field;
                 }
             }
         }
@@ -79,7 +88,7 @@ namespace HART264
 
         private void UpdateDisplay()
         {
-            foreach (KeyValuePair<Control, string> text in texts)
+            foreach (KeyValuePair<Control, string> text in objTexts)
             {
                 text.Key.Text = objAlwaysView.LoadResString(text.Value);
             }
@@ -89,7 +98,7 @@ namespace HART264
         private void ShowValue(string itemName)
         {
             TextBox field;
-            if (!fields.TryGetValue(itemName, out field))
+            if (!objFields.TryGetValue(itemName, out field))
             {
                 return;
             }
@@ -154,7 +163,7 @@ namespace HART264
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            foreach (string itemName in fields.Keys)
+            foreach (string itemName in objFields.Keys)
             {
                 if (svItems.Register(DataTypeId.HART2x, itemName, true, 0, 10, DTGSVItemType.BlockSingle) == null)
                 {
@@ -164,7 +173,7 @@ namespace HART264
             }
             objAlwaysView.Culture += new EventHandler<CustomEventArgs>(ApplyResources);
             UpdateDisplay();
-            foreach (string itemName in fields.Keys)
+            foreach (string itemName in objFields.Keys)
             {
                 ShowValue(itemName);
             }

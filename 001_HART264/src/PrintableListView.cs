@@ -12,31 +12,31 @@ namespace HART264
     /// </summary>
     public class PrintableListView : ListView
     {
-        private string title = string.Empty;
-        private bool fitToPage;
-        private int nextRow;
+        private string strTitle = string.Empty;
+        private bool blnFitToPage;
+        private int intNextRow;
 
         public string Title
         {
-            set { title = value; }
+            set { strTitle = value; }
         }
 
         public bool FitToPage
         {
-            set { fitToPage = value; }
+            set { blnFitToPage = value; }
         }
 
         public void Print()
         {
             using (PrintDocument document = new PrintDocument())
             {
-                document.DocumentName = title;
+                document.DocumentName = strTitle;
                 if (!document.PrinterSettings.IsValid)
                 {
                     Dlg.GetInstance.DTGErrorMsg(Name, SeverityLevel.Warning, "No printer is available.");
                     return;
                 }
-                nextRow = 0;
+                intNextRow = 0;
                 document.PrintPage += PrintPage;
                 document.Print();
             }
@@ -51,7 +51,7 @@ namespace HART264
             {
                 width += column.Width;
             }
-            float scale = fitToPage && width > 0 ? (float)bounds.Width / width : 1f;
+            float scale = blnFitToPage && width > 0 ? (float)bounds.Width / width : 1f;
             e.Graphics.TranslateTransform(bounds.Left, bounds.Top);
             e.Graphics.ScaleTransform(scale, scale);
             float height = bounds.Height / scale;
@@ -59,9 +59,9 @@ namespace HART264
             using (Font bold = new Font(Font, FontStyle.Bold))
             {
                 float line = bold.GetHeight(e.Graphics) + 4;
-                if (nextRow == 0 && title.Length > 0)
+                if (intNextRow == 0 && strTitle.Length > 0)
                 {
-                    e.Graphics.DrawString(title, bold, Brushes.Black, 0, y);
+                    e.Graphics.DrawString(strTitle, bold, Brushes.Black, 0, y);
                     y += 2 * line;
                 }
                 string[] headers = new string[Columns.Count];
@@ -70,9 +70,9 @@ namespace HART264
                     headers[i] = Columns[i].Text;
                 }
                 y += DrawRow(e.Graphics, headers, bold, y);
-                while (nextRow < Items.Count && y + line <= height)
+                while (intNextRow < Items.Count && y + line <= height)
                 {
-                    ListViewItem item = Items[nextRow++];
+                    ListViewItem item = Items[intNextRow++];
                     string[] cells = new string[item.SubItems.Count];
                     for (int i = 0; i < cells.Length; i++)
                     {
@@ -81,7 +81,7 @@ namespace HART264
                     y += DrawRow(e.Graphics, cells, Font, y);
                 }
             }
-            e.HasMorePages = nextRow < Items.Count;
+            e.HasMorePages = intNextRow < Items.Count;
         }
 
         /// <summary>Draws one line of cells in the columns' widths; returns the height it took.</summary>

@@ -19,13 +19,13 @@ namespace HART264
         private SplitContainer splitContainer1;
         private RadTreeView radTreeView1;
         private Label lblWindowName;
-        private Panel pnlPages;
+        private Panel pnlMain;
         private DTGButtonControl dtgButtonControl1;
         private CurrentOutput currentOutput;
         private StaticPressure staticPressure;
 
         private IFDTManagerCallback objFDTManagerRef;
-        private IAppletItemManager appletItemManager;
+        private IAppletItemManager objAppManager;
         private IAlwaysView objAlwaysView;
         private DTGSVItems svItems;
         private IDlg objDlg;
@@ -48,7 +48,7 @@ namespace HART264
             splitContainer1 = new SplitContainer();
             radTreeView1 = new RadTreeView();
             lblWindowName = new Label();
-            pnlPages = new Panel();
+            pnlMain = new Panel();
             dtgButtonControl1 = new DTGButtonControl();
             splitContainer1.Panel1.SuspendLayout();
             splitContainer1.Panel2.SuspendLayout();
@@ -100,7 +100,7 @@ namespace HART264
             // 
             splitContainer1.Dock = DockStyle.Fill;
             splitContainer1.Panel1.Controls.Add(radTreeView1);
-            splitContainer1.Panel2.Controls.Add(pnlPages);
+            splitContainer1.Panel2.Controls.Add(pnlMain);
             splitContainer1.Panel2.Controls.Add(lblWindowName);
             splitContainer1.Panel2.Controls.Add(dtgButtonControl1);
             splitContainer1.Size = new Size(720, 310);
@@ -113,9 +113,9 @@ namespace HART264
             lblWindowName.Height = 29;
             lblWindowName.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold);
             lblWindowName.TextAlign = ContentAlignment.MiddleLeft;
-            pnlPages.Dock = DockStyle.Fill;
-            pnlPages.AutoScroll = true;
-            pnlPages.BackColor = Color.FromArgb(240, 240, 240);
+            pnlMain.Dock = DockStyle.Fill;
+            pnlMain.AutoScroll = true;
+            pnlMain.BackColor = Color.FromArgb(240, 240, 240);
             dtgButtonControl1.Dock = DockStyle.Bottom;
             dtgButtonControl1.Height = 33;
             dtgButtonControl1.Button1Text = "Close";
@@ -148,8 +148,8 @@ namespace HART264
             currentOutput.Location = staticPressure.Location = new Point(18, 11);
             currentOutput.Name = "calibration_CurrentOutput1";
             staticPressure.Name = "calibration_StaticPressure1";
-            pnlPages.Controls.Add(currentOutput);
-            pnlPages.Controls.Add(staticPressure);
+            pnlMain.Controls.Add(currentOutput);
+            pnlMain.Controls.Add(staticPressure);
         }
 
         /// <summary>Each page gets the always view before it is registered with the applet item manager.</summary>
@@ -157,8 +157,8 @@ namespace HART264
         {
             currentOutput.SetAlwaysView = objAlwaysView;
             staticPressure.SetAlwaysView = objAlwaysView;
-            appletItemManager.fncRegisterView(currentOutput);
-            appletItemManager.fncRegisterView(staticPressure);
+            objAppManager.fncRegisterView(currentOutput);
+            objAppManager.fncRegisterView(staticPressure);
         }
 
         /// <summary>The pages accept input only above user level 1 and without the frame's lock.</summary>
@@ -175,7 +175,7 @@ namespace HART264
             strScreenName = screenName;
             staticPressure.Visible = screenName == DTMConstants.CAL_STPRES_SCRNAME;
             currentOutput.Visible = !staticPressure.Visible;
-            pnlPages.AutoScrollPosition = new Point(0, 0);
+            pnlMain.AutoScrollPosition = new Point(0, 0);
             lblWindowName.Text = Constants.MENU_CALIBR_SVD + " / " + objAlwaysView.LoadResString(strScreenName);
         }
 
@@ -280,20 +280,26 @@ namespace HART264
                 return false;
             }
             GetAlltheScreens();
-            appletItemManager = objFDTManagerRef.FetchAppletItemmanager();
-            dtgCtrlItemHandler1.Register(appletItemManager, this);
-            if (appletItemManager.fncStartFormbyRef(ref objIView, "HART264.Calibration") != GeneralCodes.OK)
+            objAppManager = objFDTManagerRef.FetchAppletItemmanager();
+            dtgCtrlItemHandler1.Register(objAppManager, this);
+            if (objAppManager.fncStartFormbyRef(ref objIView, "HART264.Calibration") != GeneralCodes.OK)
             {
                 return false;
             }
             strInvokeID = invokeId;
             // The first view started keeps these for the others (MakeTree reads them).
             if (DTMHelper.ObjectAlwaysView == null)
+            {
                 DTMHelper.ObjectAlwaysView = objAlwaysView;
+            }
             if (DTMHelper.SvItem == null)
+            {
                 DTMHelper.SvItem = svItems;
+            }
             if (DTMHelper.ObjectDlg == null)
+            {
                 DTMHelper.ObjectDlg = objDlg;
+            }
             Text = Constants.MENU_CALIBR_SVD;
             MakeTree();
             RegisterAllChildGUIs();
@@ -326,7 +332,7 @@ namespace HART264
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            appletItemManager = clsAppletItemManager;
+            objAppManager = clsAppletItemManager;
             svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             objDlg = svItems.Dialog;
             return svItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Error;

@@ -16,38 +16,19 @@ namespace HART264
 
         public static IDlg ObjectDlg { get; set; }
 
-        // The callers name the record states in their own families: { go on, abort, send again }.
-        // The state a caller starts nextState with picks its family.
-        private static readonly RecordState[][] stateFamilies =
-        {
-            new RecordState[] { RecordState.RECORD_PROCESSED, RecordState.RECORD_ABORT, RecordState.RECORD_EXECUTE },
-            new RecordState[] { RecordState.REC_OK, RecordState.REC_COMM_ERROR, RecordState.REC_ERROR },
-            new RecordState[] { RecordState.RecordStateCancel, RecordState.RecordStateAbort, RecordState.RecordStateTransmit },
-            new RecordState[] { RecordState.SuccfulCompleted, RecordState.WarningCompleted, RecordState.ErrorCompleted },
-        };
-        private const int GO_ON = 0;
-        private const int ABORT = 1;
-        private const int SEND_AGAIN = 2;
-
         /// <summary>
         /// Decides what a record's answer [command, response code, device status] means, as
         /// RecordMgr does for the DTM's own records. handled becomes true only for an answered
-        /// record; nextState becomes go on, abort (show the text, abort) or send again (busy),
-        /// named in the family of the state the caller passed in (RECORD_PROCESSED, REC_OK,
-        /// RecordStateCancel or SuccfulCompleted); abortSequence is set for the codes 2 to 7,
-        /// after which the running sequence is aborted. Returns the text to show, or "".
+        /// record; nextState becomes RECORD_PROCESSED (go on), RECORD_ABORT (show the text, abort)
+        /// or RECORD_EXECUTE (busy: send again), whatever spelling of these the caller uses;
+        /// abortSequence is set for the codes 2 to 7, after which the running sequence is aborted.
+        /// Returns the text to show, or "".
         /// </summary>
         public static string HandleResponseHART(DTGRecord record, RecordState state, ref bool handled, ResponseCodesReader reader, ref RecordState nextState, ref bool abortSequence)
         {
-            RecordState[] family = stateFamilies[0];
-            foreach (RecordState[] candidate in stateFamilies)
-            {
-                if (candidate[GO_ON] == nextState)
-                    family = candidate;
-            }
             handled = false;
             abortSequence = false;
-            nextState = family[GO_ON];
+            nextState = RecordState.RECORD_PROCESSED;
             if (state != RecordState.RECORD_PROCESSED_WITH_ERROR && state != RecordState.RECORD_PROCESSED_WITHOUT_ERROR)
                 return string.Empty;
 
@@ -63,13 +44,13 @@ namespace HART264
                 switch (code & 127)
                 {
                     case 0: return text + "Error not identified";
-                    case 1: nextState = family[ABORT]; return text + "Undefined";
-                    case 2: nextState = family[ABORT]; return text + "RX buffer overflow";
-                    case 4: nextState = family[ABORT]; return text + "Reserved";
-                    case 8: nextState = family[ABORT]; return text + "Checksum error";
-                    case 16: nextState = family[ABORT]; return text + "Framing error";
-                    case 32: nextState = family[ABORT]; return text + "Overrun error";
-                    case 64: nextState = family[ABORT]; return text + "Parity Error";
+                    case 1: nextState = RecordState.RECORD_ABORT; return text + "Undefined";
+                    case 2: nextState = RecordState.RECORD_ABORT; return text + "RX buffer overflow";
+                    case 4: nextState = RecordState.RECORD_ABORT; return text + "Reserved";
+                    case 8: nextState = RecordState.RECORD_ABORT; return text + "Checksum error";
+                    case 16: nextState = RecordState.RECORD_ABORT; return text + "Framing error";
+                    case 32: nextState = RecordState.RECORD_ABORT; return text + "Overrun error";
+                    case 64: nextState = RecordState.RECORD_ABORT; return text + "Parity Error";
                     default: return string.Empty;
                 }
             }
@@ -88,7 +69,7 @@ namespace HART264
                 case 6:
                 case 7:
                     abortSequence = true;
-                    nextState = family[ABORT];
+                    nextState = RecordState.RECORD_ABORT;
                     break;
                 case 9:
                 case 10:
@@ -96,7 +77,7 @@ namespace HART264
                 case 12:
                 case 13:
                 case 14:
-                    nextState = family[ABORT];
+                    nextState = RecordState.RECORD_ABORT;
                     break;
                 case 8:
                     break;
@@ -106,11 +87,11 @@ namespace HART264
                 case 35:
                 case 36:
                     // busy or delayed response: send again
-                    nextState = family[SEND_AGAIN];
+                    nextState = RecordState.RECORD_EXECUTE;
                     return string.Empty;
                 default:
                     // a refusal that sending again cannot change (RecordMgr retries these)
-                    nextState = family[ABORT];
+                    nextState = RecordState.RECORD_ABORT;
                     break;
             }
             DebugTrace.LogError("DTMHelper", "Command:" + command + " Response code:" + code + " Record:" + record.Identifier);

@@ -133,22 +133,30 @@ namespace DRAVEVIO.DTM500.Library
         SEQ_NO_ALL_EVENT = 0,
     }
 
+    /// <summary>
+    /// A record's answer states (RECORD_PROCESSED_WITH/WITHOUT_ERROR) and the actions a view answers
+    /// them with (DoAction): go on, abort the sequence, send again; the views spell each action
+    /// their own way (REC_OK, RecordStateCancel, SuccfulCompleted …), as aliases of one value.
+    /// </summary>
     public enum RecordState
     {
         RECORD_PROCESSED = 0,
+        REC_OK = RECORD_PROCESSED,
+        RecordStateCancel = RECORD_PROCESSED,
+        SuccfulCompleted = RECORD_PROCESSED,
+
         RECORD_EXECUTE = 1,
+        REC_ERROR = RECORD_EXECUTE,
+        RecordStateTransmit = RECORD_EXECUTE,
+        ErrorCompleted = RECORD_EXECUTE,
+
         RECORD_ABORT = 2,
+        REC_COMM_ERROR = RECORD_ABORT,
+        RecordStateAbort = RECORD_ABORT,
+        WarningCompleted = RECORD_ABORT,
+
         RECORD_PROCESSED_WITH_ERROR = 3,
         RECORD_PROCESSED_WITHOUT_ERROR = 4,
-        REC_OK = 5,
-        REC_ERROR = 6,
-        REC_COMM_ERROR = 7,
-        RecordStateTransmit = 8,
-        RecordStateCancel = 9,
-        RecordStateAbort = 10,
-        SuccfulCompleted = 11,
-        WarningCompleted = 12,
-        ErrorCompleted = 13,
     }
 
     public enum DataTypeId

@@ -455,8 +455,8 @@ namespace DRAVEVIO.DTM500.Library
                 Put(GetOrCreate("&&Record_Response&&" + recordName, DataTypeId.DataTypeId_OctetString), answer, Changed, 0, true);
                 DTGRecord record = FindRecord(recordName);
                 RecordState action = record != null ? record.Answer(answer) : RecordState.RECORD_PROCESSED;
-                bool retry = action == RecordState.RECORD_EXECUTE || action == RecordState.RecordStateTransmit;
-                bool abort = action == RecordState.RECORD_ABORT || action == RecordState.RecordStateAbort || action == RecordState.REC_COMM_ERROR
+                bool retry = action == RecordState.RECORD_EXECUTE;
+                bool abort = action == RecordState.RECORD_ABORT
                     || (retry && attempt >= MaxRetries) || (transferring != null && transferring.Aborted);
                 if (abort)
                 {

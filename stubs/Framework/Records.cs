@@ -6,9 +6,9 @@
 // RECORD_PROCESSED_WITHOUT_ERROR (response code 0) or RECORD_PROCESSED_WITH_ERROR, its item (named
 // as the record) takes the answer [command, response code, device status], and RecordStateChanged
 // is raised once, through the first view whose NotifyChanged passes it to RaiseEvent, else by the
-// record itself. The first DoAction then chooses: RECORD_EXECUTE / RecordStateTransmit send again,
-// RECORD_ABORT / RecordStateAbort / REC_COMM_ERROR abort the sequence, anything else goes on; with
-// no DoAction the sequence goes on. Nothing waits.
+// record itself. The first DoAction then chooses: RECORD_EXECUTE sends again, RECORD_ABORT aborts
+// the sequence (each with its aliases), anything else goes on; with no DoAction the sequence goes
+// on. Nothing waits.
 
 using System;
 using System.Collections.Generic;

@@ -106,8 +106,7 @@ namespace HART264
         public static void MakeTree(ref RadTreeView tree, string menuName, string caption)
         {
             tree.Nodes.Clear();
-            AppletItemManager table = SvItem == null ? null : SvItem.AppletItemManager as AppletItemManager;
-            DTGMenu menu = table == null || table.MenuManager == null ? null : table.MenuManager.GetMenu(menuName);
+            DTGMenu menu = SvItem == null ? null : new DTGMenuManager(SvItem).GetMenu(menuName);
             if (menu == null)
                 return;
             RadTreeNode root = new RadTreeNode(caption);

@@ -237,6 +237,7 @@ namespace DRAVEVIO.DTM500.Library
         internal readonly List<DTGSVItems> itemSets = new List<DTGSVItems>();
         internal readonly Dictionary<string, DTGSequence> sequences = new Dictionary<string, DTGSequence>(StringComparer.Ordinal);
         internal readonly Dictionary<string, DTGRecord> records = new Dictionary<string, DTGRecord>(StringComparer.Ordinal);
+        internal readonly List<DTGMenu> menus = new List<DTGMenu>();
         private int nextItemHandle = 1;
         private int nextViewHandle = 1;
         private bool pumping;
@@ -316,13 +317,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The device the sequences and records transfer with; null: a sequence simply completes.</summary>
         public IDeviceLink Device { get; set; }
 
-        /// <summary>The menu manager the DTM created (null before start-up).</summary>
-        public DTGMenuManager MenuManager { get; internal set; }
-
-        /// <summary>The menus the DTM added, with caption id, enabled state and view class.</summary>
+        /// <summary>The menus the DTM added (through any DTGMenuManager), in that order, with caption id, enabled state and view class.</summary>
         public IEnumerable<DTGMenu> Menus
         {
-            get { return MenuManager != null ? MenuManager.Menus : (IEnumerable<DTGMenu>)new DTGMenu[0]; }
+            get { return menus.AsReadOnly(); }
         }
 
         /// <summary>Exceptions thrown by views (NotifyChanged, SetAppletItemManagRef, event handlers) or the device; they never stop a notification or a sequence.</summary>

@@ -6,7 +6,8 @@
 // <Menus><Menu Name="Diagnosis" Caption="MENU_Diagnosis" View="HART264.Diagnosis" Sequence="">
 // <Menu …/> (sub-menus) </Menu>…</Menus>. Enabling follows "&&private&&Connect": Online menus
 // only when connected, Offline ones only when disconnected, Always ones always; each menu's state
-// is also kept in "&&Menu_State&&<name>" (1 visible + 2 active).
+// is also kept in "&&Menu_State&&<name>" (1 visible + 2 active). The menus are the applet item
+// manager's: every DTGMenuManager on its items finds those another one added.
 
 using System;
 using System.Collections.Generic;
@@ -49,12 +50,13 @@ namespace DRAVEVIO.DTM500.Library
         private const int Active = 2;
 
         private readonly AppletItemManager table;
-        private readonly List<DTGMenu> menus = new List<DTGMenu>();
+        private readonly List<DTGMenu> menus;
         private readonly XmlElement data;
 
         public DTGMenuManager(DTGSVItems items)
         {
             table = items.Table;
+            menus = table.menus;
             string path = Path.Combine(table.DataDirectory, "Menus.xml");
             if (!File.Exists(path))
             {
@@ -66,17 +68,10 @@ namespace DRAVEVIO.DTM500.Library
                 document.Load(path);
                 data = document.DocumentElement;
             }
-            table.MenuManager = this;
         }
 
         /// <summary>Raised when a menu is added or the enabled states change.</summary>
         public event EventHandler MenusChanged;
-
-        /// <summary>The menus in the order the DTM added them.</summary>
-        public IList<DTGMenu> Menus
-        {
-            get { return menus.AsReadOnly(); }
-        }
 
         public void AddMenu(string name, MenuType type)
         {

@@ -30,7 +30,9 @@ namespace HART264
             abortSequence = false;
             nextState = RecordState.RECORD_PROCESSED;
             if (state != RecordState.RECORD_PROCESSED_WITH_ERROR && state != RecordState.RECORD_PROCESSED_WITHOUT_ERROR)
+            {
                 return string.Empty;
+            }
 
             handled = true;
             int[] answer = record.GetRecordResponseCode();
@@ -108,7 +110,9 @@ namespace HART264
             tree.Nodes.Clear();
             DTGMenu menu = SvItem == null ? null : new DTGMenuManager(SvItem).GetMenu(menuName);
             if (menu == null)
+            {
                 return;
+            }
             RadTreeNode root = new RadTreeNode(caption);
             root.Name = menuName;
             tree.Nodes.Add(root);

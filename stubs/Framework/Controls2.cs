@@ -9,58 +9,56 @@ using System.Windows.Forms;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
-    /// Label, text box and unit in one row. Base of the project's Txt26Series and of DTGLabelTextUnit.
-    /// The icon is shown as the background colour of the text box.
+    /// Label, value control and unit in one row: the caption, tool tip, icon and layout members the
+    /// text box and combo box rows share.
     /// </summary>
-    public partial class DTGIntermediateTextBox : UserControl
+    public abstract class DTGIntermediateRow : UserControl
     {
-        /// <summary>The unit follows the text box at this distance (LeftUnit as set by the designers).</summary>
+        /// <summary>The unit follows the value control at this distance (LeftUnit as set by the designers).</summary>
         private const int UnitGap = 6;
 
         protected readonly Label lblCaption;
-        protected readonly TextBox txtValue;
+        protected readonly Control ctlValue;
         protected readonly Label lblUnit;
         private readonly ToolTip objToolTip;
 
         private int intLeftLabel;
         private int intWidthLabel = 100;
-        private int intLeftText = 100;
-        private int intTextWidth = 100;
+        protected int intLeftValue = 100;
+        protected int intValueWidth = 100;
         private int intLeftUnit;
         private int intWidthUnit = 50;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
-        private bool blnShowIcon = true;
+        protected bool blnShowIcon = true;
         private bool blnSuppressResize;
-        private ParameterIcon enmIcon;
-        private Color colBackControl = SystemColors.Window;
+        protected Color colBackControl = SystemColors.Window;
         private Image imgToolTipIcon;
 
-        public DTGIntermediateTextBox()
+        protected DTGIntermediateRow(Control value)
         {
             lblCaption = new Label();
-            txtValue = new TextBox();
+            ctlValue = value;
             lblUnit = new Label();
             objToolTip = new ToolTip();
             lblCaption.TextAlign = ContentAlignment.MiddleLeft;
             lblUnit.TextAlign = ContentAlignment.MiddleLeft;
-            txtValue.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
             Controls.Add(lblCaption);
-            Controls.Add(txtValue);
+            Controls.Add(ctlValue);
             Controls.Add(lblUnit);
             LayoutParts();
         }
 
-        /// <summary>The text of the inner text box.</summary>
+        /// <summary>The text of the inner value control.</summary>
         public override string Text
         {
-            get { return txtValue == null ? base.Text : txtValue.Text; }
+            get { return ctlValue == null ? base.Text : ctlValue.Text; }
             set
             {
-                if (txtValue == null)
+                if (ctlValue == null)
                     base.Text = value;
                 else
-                    txtValue.Text = value;
+                    ctlValue.Text = value;
             }
         }
 
@@ -75,18 +73,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             set
             {
-                objToolTip.SetToolTip(txtValue, value);
+                objToolTip.SetToolTip(ctlValue, value);
                 objToolTip.SetToolTip(lblCaption, value);
             }
         }
 
         public Image ToolTipIcon { set { imgToolTipIcon = value; } }
-
-        public ParameterIcon SetIcon
-        {
-            get { return enmIcon; }
-            set { enmIcon = value; PaintIcon(); }
-        }
 
         public bool ShowIcon { set { blnShowIcon = value; PaintIcon(); } }
 
@@ -94,11 +86,45 @@ namespace DRAVEVIO.DTM500.Library
 
         public int LeftLabel { set { intLeftLabel = value; LayoutParts(); } }
         public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
-        public int LeftText { set { intLeftText = value; LayoutParts(); } }
-        public int TextWidth { set { intTextWidth = value; LayoutParts(); } }
         public int LeftUnit { set { intLeftUnit = value; } }
         public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
         public bool SuppressResize { set { blnSuppressResize = value; } }
+
+        /// <summary>Shows the icon state as the value control's colours.</summary>
+        protected abstract void PaintIcon();
+
+        protected virtual void LayoutParts()
+        {
+            int height = ctlValue.Height;
+            lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
+            ctlValue.SetBounds(intLeftValue, 0, intValueWidth, height);
+            lblUnit.SetBounds(intLeftValue + intValueWidth + UnitGap, 0, intWidthUnit, height);
+        }
+    }
+
+    /// <summary>
+    /// Label, text box and unit in one row. Base of the project's Txt26Series and of DTGLabelTextUnit.
+    /// The icon is shown as the background colour of the text box.
+    /// </summary>
+    public partial class DTGIntermediateTextBox : DTGIntermediateRow
+    {
+        protected readonly TextBox txtValue;
+        private ParameterIcon enmIcon;
+
+        public DTGIntermediateTextBox() : base(new TextBox())
+        {
+            txtValue = (TextBox)ctlValue;
+            txtValue.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
+        }
+
+        public ParameterIcon SetIcon
+        {
+            get { return enmIcon; }
+            set { enmIcon = value; PaintIcon(); }
+        }
+
+        public int LeftText { set { intLeftValue = value; LayoutParts(); } }
+        public int TextWidth { set { intValueWidth = value; LayoutParts(); } }
 
         public bool AcceptsReturn { set { txtValue.AcceptsReturn = value; } }
         public AutoCompleteMode AutoCompleteMode { set { txtValue.AutoCompleteMode = value; } }
@@ -121,7 +147,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>Valid green, invalid red, a changed value yellow; otherwise the control colour.</summary>
-        private void PaintIcon()
+        protected override void PaintIcon()
         {
             Color colour = colBackControl;
             if (blnShowIcon)
@@ -135,14 +161,6 @@ namespace DRAVEVIO.DTM500.Library
             }
             txtValue.BackColor = colour;
         }
-
-        private void LayoutParts()
-        {
-            int height = txtValue.Height;
-            lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
-            txtValue.SetBounds(intLeftText, 0, intTextWidth, height);
-            lblUnit.SetBounds(intLeftText + intTextWidth + UnitGap, 0, intWidthUnit, height);
-        }
     }
 
     /// <summary>
@@ -150,89 +168,30 @@ namespace DRAVEVIO.DTM500.Library
     /// The icon is shown as the background colour of the combo box and as a coloured square in the
     /// gap left of it.
     /// </summary>
-    public class BELLAVANIntermediateComboBox : UserControl
+    public class BELLAVANIntermediateComboBox : DTGIntermediateRow
     {
-        /// <summary>The unit follows the combo box at this distance (LeftUnit as set by the designers).</summary>
-        private const int UnitGap = 6;
-
-        protected readonly Label lblCaption;
         protected readonly ComboBox cboValue;
-        protected readonly Label lblUnit;
-        private readonly Panel pnlIcon;
-        private readonly ToolTip objToolTip;
-
-        private int intLeftLabel;
-        private int intWidthLabel = 100;
-        private int intLeftCombo = 100;
-        private int intComboWidth = 100;
-        private int intLeftUnit;
-        private int intWidthUnit = 50;
-        private bool blnVisibleLabel = true;
-        private bool blnVisibleUnit = true;
-        private bool blnShowIcon = true;
-        private bool blnSuppressResize;
+        /// <summary>Made before the row's constructor lays it out.</summary>
+        private readonly Panel pnlIcon = new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false };
         private ComboParameterIcon enmIcon;
-        private Color colBackControl = SystemColors.Window;
-        private Image imgToolTipIcon;
 
         public event EventHandler SelectedIndexChanged;
 
-        public BELLAVANIntermediateComboBox()
+        public BELLAVANIntermediateComboBox() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList })
         {
-            lblCaption = new Label();
-            cboValue = new ComboBox();
-            lblUnit = new Label();
-            pnlIcon = new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false };
-            objToolTip = new ToolTip();
-            lblCaption.TextAlign = ContentAlignment.MiddleLeft;
-            lblUnit.TextAlign = ContentAlignment.MiddleLeft;
-            cboValue.DropDownStyle = ComboBoxStyle.DropDownList;
+            cboValue = (ComboBox)ctlValue;
             cboValue.SelectedIndexChanged += delegate(object sender, EventArgs e)
             {
                 if (SelectedIndexChanged != null)
                     SelectedIndexChanged(this, e);
             };
             Controls.Add(pnlIcon);
-            Controls.Add(lblCaption);
-            Controls.Add(cboValue);
-            Controls.Add(lblUnit);
-            LayoutParts();
-        }
-
-        /// <summary>The text of the inner combo box.</summary>
-        public override string Text
-        {
-            get { return cboValue == null ? base.Text : cboValue.Text; }
-            set
-            {
-                if (cboValue == null)
-                    base.Text = value;
-                else
-                    cboValue.Text = value;
-            }
+            Controls.SetChildIndex(pnlIcon, 0);
         }
 
         public ComboBox.ObjectCollection Items { get { return cboValue.Items; } }
         public int SelectedIndex { get { return cboValue.SelectedIndex; } set { cboValue.SelectedIndex = value; } }
         public object SelectedItem { get { return cboValue.SelectedItem; } set { cboValue.SelectedItem = value; } }
-
-        public string CaptionLabel { set { lblCaption.Text = value; } }
-        public string CaptionUnit { set { lblUnit.Text = value; } }
-        public bool VisibleLabel { get { return blnVisibleLabel; } set { blnVisibleLabel = value; lblCaption.Visible = value; } }
-        public bool VisibleUnit { get { return blnVisibleUnit; } set { blnVisibleUnit = value; lblUnit.Visible = value; } }
-        public ContentAlignment AlignmentLabel { set { lblCaption.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { set { lblUnit.TextAlign = value; } }
-
-        public string ToolTipText
-        {
-            set
-            {
-                objToolTip.SetToolTip(cboValue, value);
-                objToolTip.SetToolTip(lblCaption, value);
-            }
-        }
-
-        public Image ToolTipIcon { set { imgToolTipIcon = value; } }
 
         public ComboParameterIcon SetIcon
         {
@@ -240,17 +199,8 @@ namespace DRAVEVIO.DTM500.Library
             set { enmIcon = value; PaintIcon(); }
         }
 
-        public bool ShowIcon { set { blnShowIcon = value; PaintIcon(); } }
-
-        public Color BackColorControl { set { colBackControl = value; PaintIcon(); } }
-
-        public int LeftLabel { set { intLeftLabel = value; LayoutParts(); } }
-        public int WidthLabel { set { intWidthLabel = value; LayoutParts(); } }
-        public int LeftCombo { set { intLeftCombo = value; LayoutParts(); } }
-        public int ComboWidth { set { intComboWidth = value; LayoutParts(); } }
-        public int LeftUnit { set { intLeftUnit = value; } }
-        public int WidthUnit { set { intWidthUnit = value; LayoutParts(); } }
-        public bool SuppressResize { set { blnSuppressResize = value; } }
+        public int LeftCombo { set { intLeftValue = value; LayoutParts(); } }
+        public int ComboWidth { set { intValueWidth = value; LayoutParts(); } }
 
         public AutoCompleteMode AutoCompleteMode { set { cboValue.AutoCompleteMode = value; } }
         public AutoCompleteSource AutoCompleteSource { set { cboValue.AutoCompleteSource = value; } }
@@ -268,7 +218,7 @@ namespace DRAVEVIO.DTM500.Library
         public int MaxLength { set { cboValue.MaxLength = value; } }
 
         /// <summary>Invalid red, an edited choice yellow; otherwise the control colour and no square.</summary>
-        private void PaintIcon()
+        protected override void PaintIcon()
         {
             Color colour = colBackControl;
             Color square = Color.Empty;
@@ -290,13 +240,10 @@ namespace DRAVEVIO.DTM500.Library
             pnlIcon.Visible = !square.IsEmpty;
         }
 
-        private void LayoutParts()
+        protected override void LayoutParts()
         {
-            int height = cboValue.Height;
-            lblCaption.SetBounds(intLeftLabel, 0, intWidthLabel, height);
-            cboValue.SetBounds(intLeftCombo, 0, intComboWidth, height);
-            lblUnit.SetBounds(intLeftCombo + intComboWidth + UnitGap, 0, intWidthUnit, height);
-            pnlIcon.SetBounds(intLeftCombo - 20, (height - 14) / 2, 14, 14);
+            base.LayoutParts();
+            pnlIcon.SetBounds(intLeftValue - 20, (ctlValue.Height - 14) / 2, 14, 14);
         }
     }
 

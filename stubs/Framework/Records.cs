@@ -16,16 +16,12 @@ using System.Collections.Generic;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>The records one view works with.</summary>
-    public class DTGRecordManager
+    public class DTGRecordManager : DTGViewManagerBase
     {
-        private readonly DTGSVItems items;
-        private readonly AppletItemManager table;
         private readonly List<DTGRecord> registered = new List<DTGRecord>();
 
-        public DTGRecordManager(DTGSVItems items)
+        public DTGRecordManager(DTGSVItems items) : base(items)
         {
-            this.items = items;
-            table = items.Table;
         }
 
         public void RegisterRecord(string name)

@@ -37,17 +37,26 @@ namespace DRAVEVIO.DTM500.Library
         object ReadValue(string name);
     }
 
-    /// <summary>The sequences one view works with.</summary>
-    public class DTGSequenceManager
+    /// <summary>What the sequence and record managers of one view share: its items and the applet item manager behind them.</summary>
+    public abstract class DTGViewManagerBase
     {
-        private readonly DTGSVItems items;
-        private readonly AppletItemManager table;
-        private readonly List<string> registered = new List<string>();
+        protected readonly DTGSVItems items;
+        protected readonly AppletItemManager table;
 
-        public DTGSequenceManager(DTGSVItems items)
+        protected DTGViewManagerBase(DTGSVItems items)
         {
             this.items = items;
             table = items.Table;
+        }
+    }
+
+    /// <summary>The sequences one view works with.</summary>
+    public class DTGSequenceManager : DTGViewManagerBase
+    {
+        private readonly List<string> registered = new List<string>();
+
+        public DTGSequenceManager(DTGSVItems items) : base(items)
+        {
         }
 
         public DTGSequence RegisterSequence(string name)

@@ -103,14 +103,14 @@ namespace HART264.Tests
             Assert.Equal(10, Device("ptrbScaleIn0"));
             Assert.Equal(90, Device("ptrbScaleIn100"));
             Assert.NotNull(fdt.Items.GetItem("&&Sequence_State&&Write_PV_Units"));
-            Assert.Single(Dlg.Messages, m => m.Contains("Device and instance data "));
+            Assert.EndsWith("Device and instance data are equal.", Assert.Single(Dlg.Messages, m => m.Contains("Device and instance data ")));
 
             Type("ProcessVariable", "txtLowerRangeValue", "20");
             Type("ProcessVariable", "txtUpperRangeValue", "220");
             Apply();
             Assert.Equal(20, Device("ptrbScaleIn0"));
             Assert.Equal(220, Device("ptrbScaleIn100"));
-            Assert.Equal(2, Dlg.Messages.Count(m => m.Contains("Device and instance data ")));
+            Assert.Equal(2, Dlg.Messages.Count(m => m.EndsWith("Device and instance data are equal.")));
         }
 
         [Fact]
@@ -121,6 +121,8 @@ namespace HART264.Tests
             Type("ProcessVariable", "txtUpperRangeValue", "-450", true);
             Assert.Equal(400, Item("ptrbScaleIn0"));
             Assert.Equal(-400, Item("ptrbScaleIn100"));
+            Type("ProcessVariable", "txtLowerRangeValue", "abc", true);
+            Assert.Equal(400, Item("ptrbScaleIn0"));
         }
 
         [Fact]
@@ -217,7 +219,7 @@ namespace HART264.Tests
             fdt.Device.Pressure = 100;
             Find<BELLAVANIntermediateComboBox>("ProcessVariable", "cboUnit").SelectedIndex = 11;
             Apply();
-            Assert.Contains("Device and instance data ", Assert.Single(Dlg.Messages));
+            Assert.EndsWith("Device and instance data are equal.", Assert.Single(Dlg.Messages));
             Assert.Equal(12, Device("ptrbPrimaryValueUnit"));
             Assert.Equal(0, Device("ptrbScaleIn0"), 6);
             Assert.Equal(40, Device("ptrbScaleIn100"), 6);

@@ -249,10 +249,11 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>
     /// A numeric value of an applet item with its label and unit. An entry is checked when the user
-    /// leaves the field or presses Enter: it must be a number in the frame culture, within the items
-    /// named by MinLimt/MaxLimt, and the item itself must accept it. It is then written at once, so
-    /// the item keeps the previous value as its old value. The baseline for "modified" moves on
-    /// CommitParameterChange; DiscardParameterChange writes it back (a display-only box writes nothing).
+    /// leaves the field or presses Enter: a text that is no number in the frame culture gives way to
+    /// the item's value; a number must be within the items named by MinLimt/MaxLimt, and the item
+    /// itself must accept it. It is then written at once, so the item keeps the previous value as its
+    /// old value. The baseline for "modified" moves on CommitParameterChange and to the instance value
+    /// the device sends; DiscardParameterChange writes it back (a display-only box writes nothing).
     /// </summary>
     public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister, IView
     {
@@ -414,6 +415,8 @@ namespace DRAVEVIO.DTM500.Library
             intMinHandle = IsItem(svItems, strMinLimit) ? RegisterAt(strMinLimit) : 0;
             intMaxHandle = IsItem(svItems, strMaxLimit) ? RegisterAt(strMaxLimit) : 0;
             intTextHandle = RegisterAt(strObjectNameText);
+            if (intTextHandle != 0)
+                clsAppletItemManager.fncRegisterViewAtAppletItem(strObjectNameText, true, lViewHandle, ref intTextHandle);
             if (intTextHandle != 0 && shtCycleTimeText > 0)
                 svItems.Register(DataTypeId.Float, strObjectNameText, false, 0, shtCycleTimeText, DTGSVItemType.ApplItem);
             if (IsItem(svItems, strObjectNameUnit))
@@ -437,7 +440,14 @@ namespace DRAVEVIO.DTM500.Library
                 BeginInvoke((MethodInvoker)delegate { ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); });
                 return ViewResult.OK;
             }
-            if (lAppletItemHandle == intTextHandle)
+            if (lAppletItemHandle == intTextHandle && bShadowValue)
+            {
+                // The instance value the device sent is the new baseline.
+                objAppletItemManager.fncGetAsString(intTextHandle, ref strBaseline, true);
+                strBaseline = strBaseline.Trim();
+                ShowState();
+            }
+            else if (lAppletItemHandle == intTextHandle)
             {
                 blnInvalid = false;
                 UpdateText();
@@ -483,6 +493,13 @@ namespace DRAVEVIO.DTM500.Library
 
             double value;
             bool valid = Double.TryParse(text, NumberStyles.Float, objFrameCulture, out value);
+            if (!valid)
+            {
+                // The box takes numbers only: a text that is no number shows the item's value again.
+                blnInvalid = false;
+                UpdateText();
+                return true;
+            }
             double limit;
             if (valid && ReadLimit(intMinHandle, out limit) && value < limit)
                 valid = false;

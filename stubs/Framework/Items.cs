@@ -855,10 +855,10 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>The items of the list whose current (device) value differs from the instance value (records' answers and sequence states are no data).</summary>
+        /// <summary>The items the device holds (all, without a device) whose current value differs from the instance value (records' answers and sequence states are no data).</summary>
         internal List<string> Mismatches()
         {
-            return ordered.Where(i => i.hasValue && !i.Name.StartsWith("&&", StringComparison.Ordinal) && !records.ContainsKey(i.Name) && !sequences.ContainsKey(i.Name) && !AppletItem.Same(i.current, i.shadow)).Select(i => i.Name).ToList();
+            return ordered.Where(i => i.hasValue && (Device == null || Device.Holds(i.Name)) && !i.Name.StartsWith("&&", StringComparison.Ordinal) && !records.ContainsKey(i.Name) && !sequences.ContainsKey(i.Name) && !AppletItem.Same(i.current, i.shadow)).Select(i => i.Name).ToList();
         }
 
         internal void Report(Exception ex)

@@ -35,6 +35,9 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>The present value of an item the device reads out cyclically (a live reading), or null when it has none.</summary>
         object ReadValue(string name);
+
+        /// <summary>True when the device holds the named item (the DTM's own items it does not).</summary>
+        bool Holds(string name);
     }
 
     /// <summary>What the sequence and record managers of one view share: its items and the applet item manager behind them.</summary>

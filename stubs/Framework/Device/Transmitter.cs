@@ -177,6 +177,11 @@ namespace SimulatedDevice
             return new[] { CommandOf(name), code, DeviceStatus };
         }
 
+        public bool Holds(string name)
+        {
+            return Parameters.ContainsKey(name);
+        }
+
         /// <summary>Puts the device's parameters, then its live values and status into the items.</summary>
         public GeneralCodes Upload(AppletItemManager items)
         {
@@ -306,10 +311,10 @@ namespace SimulatedDevice
             return int.TryParse(record.Substring(record.LastIndexOf('_') + 1), NumberStyles.None, CultureInfo.InvariantCulture, out command) ? command : 0;
         }
 
-        /// <summary>Items the DTM itself derives (alarm flags, trend and scratch copies, live values): no device parameters.</summary>
+        /// <summary>Items the DTM itself derives (alarm flags, trend and scratch copies, the bias unit, live values): no device parameters.</summary>
         private static bool DtmOwn(string name)
         {
-            return name == "TREND_FILTER" || name == "mfrDevID" || name == DiagnosisItem || name == "Config_1" || name == PvItem || name == PercentItem || name == CurrentItem
+            return name == "TREND_FILTER" || name == "mfrDevID" || name == "PV_BIAS_UNIT" || name == DiagnosisItem || name == "Config_1" || name == PvItem || name == PercentItem || name == CurrentItem
                 || name.EndsWith("Trend", StringComparison.Ordinal) || name.EndsWith("_TREND", StringComparison.Ordinal) || name.EndsWith("Temp", StringComparison.Ordinal)
                 || name.StartsWith("Electronics_", StringComparison.Ordinal) || name.StartsWith("Sens_act_", StringComparison.Ordinal) || name.StartsWith("Op_Cond_", StringComparison.Ordinal);
         }

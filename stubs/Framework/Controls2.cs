@@ -492,16 +492,16 @@ namespace DRAVEVIO.DTM500.Library
                 return !blnInvalid;
 
             double value;
-            bool valid = Double.TryParse(text, NumberStyles.Float, objFrameCulture, out value);
-            if (!valid)
+            if (!Double.TryParse(text, NumberStyles.Float, objFrameCulture, out value))
             {
                 // The box takes numbers only: a text that is no number shows the item's value again.
                 blnInvalid = false;
                 UpdateText();
                 return true;
             }
+            bool valid = true;
             double limit;
-            if (valid && ReadLimit(intMinHandle, out limit) && value < limit)
+            if (ReadLimit(intMinHandle, out limit) && value < limit)
                 valid = false;
             if (valid && ReadLimit(intMaxHandle, out limit) && value > limit)
                 valid = false;

@@ -170,6 +170,10 @@ namespace HART264.Tests
             Assert.Equal("ptrbDamping", info[0].name);
             fdt.Items.SetValue("ptrbDamping", 3.0);
             Assert.True(dtm.VerifyDatasetandUpdateforSingleDataAccess(ref single, ref info, SingleDataAccessType.OnConnectionItem));
+
+            fdt.Items.SetValue("pbLongTag", new[] { 76, 84, 49 });
+            dtm.FetchDatasetforSingleDataAccess(ref single, SingleDataAccessType.DATA_EXPORT_DTM);
+            Assert.Equal("PT264", single.Single(d => d.Parameter == "pbLongTag").Value);
             Assert.Empty(fdt.Items.Errors);
         }
 

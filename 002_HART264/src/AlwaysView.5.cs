@@ -293,11 +293,11 @@ namespace HART264
             string value = string.Empty;
             if (enmDataTypeId == DataTypeId.PackedAscii)
             {
-                objAppletItemManager.fncGetAsString(objSVItems.GetItemByName(svdObject).ItemHandle, ref value, false);
+                objAppletItemManager.fncGetAsString(objSVItems.GetItemByName(svdObject).ItemHandle, ref value, shadow);
             }
             else if (enmDataTypeId == DataTypeId.Ascii)
             {
-                int[] characters = (int[])objSVItems.GetItemCurrentValue(svdObject, false);
+                int[] characters = (int[])objSVItems.GetItemCurrentValue(svdObject, shadow);
                 value = ConvertToString(characters);
             }
             else

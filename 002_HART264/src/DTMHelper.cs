@@ -53,7 +53,7 @@ namespace HART264
                     case 16: nextState = RecordState.RECORD_ABORT; return text + "Framing error";
                     case 32: nextState = RecordState.RECORD_ABORT; return text + "Overrun error";
                     case 64: nextState = RecordState.RECORD_ABORT; return text + "Parity Error";
-                    default: return string.Empty;
+                    default: nextState = RecordState.RECORD_ABORT; return text + "Several errors";
                 }
             }
 

@@ -281,7 +281,6 @@ namespace HART264
                     {
                         case 0: /*All good. return no message*/
                             rState = RecordState.RECORD_PROCESSED;
-                            currentRecord.DoAction(rState);
                             return string.Empty;
                         case 1: /*undefined*/
                             StrMsg =  string.Empty;
@@ -382,8 +381,8 @@ namespace HART264
                             rState = RecordState.RECORD_ABORT;
                             break;
                         default:
-                            StrMsg = string.Empty;
-                            rState = RecordState.RECORD_PROCESSED;
+                            StrMsg += "Several errors ";
+                            rState = RecordState.RECORD_ABORT;
                             break;
 
                     }

@@ -475,7 +475,7 @@ namespace HART264
 
             objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_GAUG_WR0");
             objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_DIFF_WR0");
-            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_GAUG_WR0");
+            objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_GAUG_WR1");
             objSequenceManager.RegisterSequence("PARAM_DOWNLOAD_SW2_DIFF_WR1");
             objSequenceManager.RegisterSequence("UPLOAD");
             objSequenceManager.RegisterSequence("EasySetup_Upload");

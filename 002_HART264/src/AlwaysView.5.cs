@@ -173,11 +173,11 @@ namespace HART264
                 bStatus = false;
                 if (bIdentify)
                 {
-                    StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Identify'";
+                    StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Identify'";
                 }
                 else
                 {
-                    StatusInfo[intCount].description = "values mismatch for 'svdObject' in 'Parameterize'";
+                    StatusInfo[intCount].description = "values mismatch for '" + svdObject + "' in 'Parameterize'";
                 }
                 StatusInfo[intCount].name = svdObject;
                 StatusInfo[intCount].index = intCount;

@@ -261,8 +261,8 @@ namespace HART264
 							double dblLimitMax = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbUpperSensorLimit"), objCurrentFrameCulture);
 							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, 12, intNewUnit);
 							GeneralCodes enumMax = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn0", Math.Round(dblLimitMax, 4));
-							enumMax = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn100", Math.Round(dblLimitMax, 4));
-							if (enumMax != 0)
+							GeneralCodes enumMax100 = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn100", Math.Round(dblLimitMax, 4));
+							if (enumMax != 0 || enumMax100 != 0)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to set the Max limit !"));
 							}
@@ -276,8 +276,8 @@ namespace HART264
 							double dblLimitMin = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbLowerSensorLimit"), objCurrentFrameCulture);
 							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, 12, intNewUnit);
 							GeneralCodes enuMin = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn0", Math.Round(dblLimitMin, 4));
-							enuMin = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn100", Math.Round(dblLimitMin, 4));
-							if (enuMin != 0)
+							GeneralCodes enuMin100 = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn100", Math.Round(dblLimitMin, 4));
+							if (enuMin != 0 || enuMin100 != 0)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to convert"));
 							}

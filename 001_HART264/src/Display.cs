@@ -123,6 +123,12 @@ namespace HART264
                     svItems.Dispose();
                     svItems = null;
                 }
+                // The picture loaded from file holds the file open until it is disposed.
+                if (pictureBox1.Image != null)
+                {
+                    pictureBox1.Image.Dispose();
+                    pictureBox1.Image = null;
+                }
                 // If objAlwaysView is null, this throws. svItems is already cleared, but
                 // blnDisposed stays false, so a later call retries only this part.
                 objAlwaysView.Culture -= ApplyResources;

@@ -452,6 +452,7 @@ namespace HART264
                     // page only through objAlwaysView_SeqComplete and objAlwaysView_SeqAbort.
                     if (string.Compare(sequence, "Write_PV_ZERO_Value") == 0 || string.Compare(sequence, "Write_OP_PERC_LOW") == 0)
                     {
+                        blnExecute_2Clicked = false;
                         objAlwaysView.StartSequence(sequence, "READ_PRIMARY_VALUE_RANGE", GUI.DEVICE_GUI);
                         return GeneralCodes.FUNC_SUCCESS;
                     }
@@ -716,6 +717,7 @@ namespace HART264
                 {
                     if (blnExecute_2Clicked)
                     {
+                        blnExecute_2Clicked = false;
                         blnInWriteAdjustActive = true;
                         seqDownload.Adjust();
                         blnInWriteAdjustActive = false;

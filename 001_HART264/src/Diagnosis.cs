@@ -1206,9 +1206,13 @@ namespace HART264
             catch (Exception ex)
             {
                 // The error dialog and log entries come first. The caller then receives the inner
-                // exception, not ex itself.
+                // exception where there is one, and ex itself otherwise.
                 this.CloseOnError(ex);
-                throw ex.InnerException;
+                if (ex.InnerException != null)
+                {
+                    throw ex.InnerException;
+                }
+                throw;
             }
             return true;
         }

@@ -184,5 +184,22 @@ namespace HART264.Tests
             Assert.True(Find<Control>("diagnosisOverview1").Visible);
             Assert.Equal("Diagnosis / Overview", Find<Label>("lblWindowName").Text);
         }
+
+        [Fact]
+        public void InitFromAnotherThreadLeavesTheCaptionAndSizeToTheWindowsThread()
+        {
+            Control other = new Diagnosis();
+            window.Controls.Add(other);
+            Label caption = (Label)other.Controls.Find("lblWindowName", true).Single();
+            System.Threading.Thread worker = new System.Threading.Thread(() => ((Jigfdt.Fdt100.IDtmActiveXControl)other).Init("invoke2", "HART264.Diagnosis", fdt));
+            worker.Start();
+            worker.Join();
+            Assert.Equal("label1", caption.Text);
+            Assert.NotEqual(new System.Drawing.Size(758, 644), other.Size);
+
+            WaitUntil(() => caption.Text == "Diagnosis / Overview");
+            Assert.Equal(new System.Drawing.Size(758, 644), other.Size);
+            ((Jigfdt.Fdt100.IDtmActiveXControl)other).PrepareToRelease();
+        }
     }
 }

@@ -1177,9 +1177,9 @@ namespace HART264
                 }
 
                 // When Init runs off the UI thread, MakeTree and the Culture subscription are
-                // queued with BeginInvoke and run later in that order. RegisterAllChildGUIs,
-                // ShowOverview and the resizing below then run before the tree exists. On the UI
-                // thread the same two steps run at once.
+                // queued with BeginInvoke and run later in that order. RegisterAllChildGUIs then
+                // runs before the tree exists; ShowOverview and the resizing below are queued
+                // after them. On the UI thread the same steps run at once.
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new MethodInvoker(this.MakeTree));
@@ -1196,11 +1196,19 @@ namespace HART264
                 this.RegisterAllChildGUIs();
                 // ShowOverview sets strControl and the help id. Later RefreshStrings calls compare
                 // strControl against the localized overview text.
-                this.ShowOverview();
                 // Size and splitter distance are set again after the tree is built. 159 matches
                 // the designer's SplitterDistance.
-                this.Size = new Size(758, 644);
-                this.splitContainer1.SplitterDistance = 159;
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.ShowOverview));
+                    this.BeginInvoke((MethodInvoker)delegate { this.Size = new Size(758, 644); this.splitContainer1.SplitterDistance = 159; });
+                }
+                else
+                {
+                    this.ShowOverview();
+                    this.Size = new Size(758, 644);
+                    this.splitContainer1.SplitterDistance = 159;
+                }
 
             }
             catch (Exception ex)

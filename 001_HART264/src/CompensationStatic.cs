@@ -909,11 +909,18 @@ namespace HART264
                 {
                     return va;
                 }
-                // Captions, widths and visibility are applied before the lock state, which is
-                // applied on the UI thread.
-                this.UpdateDisplay();
-                this.SetControlWidth();
-                this.Rearrange();
+                // Captions, widths and visibility are applied before the lock state, both on the
+                // UI thread.
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke((MethodInvoker)delegate { this.UpdateDisplay(); this.SetControlWidth(); this.Rearrange(); });
+                }
+                else
+                {
+                    this.UpdateDisplay();
+                    this.SetControlWidth();
+                    this.Rearrange();
+                }
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke((MethodInvoker)delegate { this.UpdateGUI(); });

@@ -484,6 +484,7 @@ namespace HART264
             {
                 // Only NullReferenceException is caught and logged as critical with its stack
                 // trace; other exceptions propagate to the caller.
+                blnRegister = false;
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
 

@@ -59,7 +59,7 @@ namespace HART264
         /// <summary>   true while the device is connected. </summary>
         private bool blnConnected;
 
-        /// <summary>   Text of the currently shown control. </summary>
+        /// <summary>   Resource key of the currently shown control. </summary>
         private string strControl;
 
         /// <summary>   Caption of the window. </summary>
@@ -651,7 +651,7 @@ namespace HART264
         {
             this.diagnosisOverview1.Visible = true;
             this.lblWindowName.Text = objAlwaysView.LoadResString(Constants.MENU_DIAGNOSIS_SVD) + " / " + objAlwaysView.LoadResString("DTM_OVERVIEW");
-            strControl = objAlwaysView.LoadResString("DTM_OVERVIEW");
+            strControl = "DTM_OVERVIEW";
             this.intHelpId = 1139;
         }
 
@@ -794,7 +794,7 @@ namespace HART264
         {
             // strCaption is rebuilt only while the overview is the current control. Otherwise the
             // previously stored caption is written back to the label.
-            if (this.strControl == this.objAlwaysView.LoadResString("DTM_OVERVIEW"))
+            if (this.strControl == "DTM_OVERVIEW")
             {
                 this.strCaption = this.objAlwaysView.LoadResString(Constants.MENU_DIAGNOSIS_SVD) + " / " + this.objAlwaysView.LoadResString("DTM_OVERVIEW");
             }
@@ -1195,7 +1195,7 @@ namespace HART264
 
                 this.RegisterAllChildGUIs();
                 // ShowOverview sets strControl and the help id. Later RefreshStrings calls compare
-                // strControl against the localized overview text.
+                // strControl against the overview's resource key.
                 // Size and splitter distance are set again after the tree is built. 159 matches
                 // the designer's SplitterDistance.
                 if (this.InvokeRequired)

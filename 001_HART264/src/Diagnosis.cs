@@ -59,7 +59,7 @@ namespace HART264
         /// <summary>   true while the device is connected. </summary>
         private bool blnConnected;
 
-        /// <summary>   Text of the currently shown control. </summary>
+        /// <summary>   Resource key of the currently shown control. </summary>
         private string strControl;
 
         /// <summary>   Caption of the window. </summary>
@@ -651,7 +651,7 @@ namespace HART264
         {
             this.diagnosisOverview1.Visible = true;
             this.lblWindowName.Text = objAlwaysView.LoadResString(Constants.MENU_DIAGNOSIS_SVD) + " / " + objAlwaysView.LoadResString("DTM_OVERVIEW");
-            strControl = objAlwaysView.LoadResString("DTM_OVERVIEW");
+            strControl = "DTM_OVERVIEW";
             this.intHelpId = 1139;
         }
 
@@ -794,7 +794,7 @@ namespace HART264
         {
             // strCaption is rebuilt only while the overview is the current control. Otherwise the
             // previously stored caption is written back to the label.
-            if (this.strControl == this.objAlwaysView.LoadResString("DTM_OVERVIEW"))
+            if (this.strControl == "DTM_OVERVIEW")
             {
                 this.strCaption = this.objAlwaysView.LoadResString(Constants.MENU_DIAGNOSIS_SVD) + " / " + this.objAlwaysView.LoadResString("DTM_OVERVIEW");
             }
@@ -1177,9 +1177,9 @@ namespace HART264
                 }
 
                 // When Init runs off the UI thread, MakeTree and the Culture subscription are
-                // queued with BeginInvoke and run later in that order. RegisterAllChildGUIs,
-                // ShowOverview and the resizing below then run before the tree exists. On the UI
-                // thread the same two steps run at once.
+                // queued with BeginInvoke and run later in that order. RegisterAllChildGUIs then
+                // runs before the tree exists; ShowOverview and the resizing below are queued
+                // after them. On the UI thread the same steps run at once.
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new MethodInvoker(this.MakeTree));
@@ -1195,20 +1195,32 @@ namespace HART264
 
                 this.RegisterAllChildGUIs();
                 // ShowOverview sets strControl and the help id. Later RefreshStrings calls compare
-                // strControl against the localized overview text.
-                this.ShowOverview();
+                // strControl against the overview's resource key.
                 // Size and splitter distance are set again after the tree is built. 159 matches
                 // the designer's SplitterDistance.
-                this.Size = new Size(758, 644);
-                this.splitContainer1.SplitterDistance = 159;
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.ShowOverview));
+                    this.BeginInvoke((MethodInvoker)delegate { this.Size = new Size(758, 644); this.splitContainer1.SplitterDistance = 159; });
+                }
+                else
+                {
+                    this.ShowOverview();
+                    this.Size = new Size(758, 644);
+                    this.splitContainer1.SplitterDistance = 159;
+                }
 
             }
             catch (Exception ex)
             {
                 // The error dialog and log entries come first. The caller then receives the inner
-                // exception, not ex itself.
+                // exception where there is one, and ex itself otherwise.
                 this.CloseOnError(ex);
-                throw ex.InnerException;
+                if (ex.InnerException != null)
+                {
+                    throw ex.InnerException;
+                }
+                throw;
             }
             return true;
         }

@@ -22,6 +22,11 @@ namespace HART264.Tests
             combo.SelectedIndex = 1;
             Assert.Equal(35d, fdt.Items.GetItem("TempUnit").Current);
             Assert.Equal(ComboParameterIcon.EDIT, combo.SetIcon);
+
+            // A device value the limit hides (°F) clears the choice and is not written over.
+            fdt.Items.SetValue("TempUnit", 33d);
+            Assert.Equal(-1, combo.SelectedIndex);
+            Assert.Equal(33d, fdt.Items.GetItem("TempUnit").Current);
             Assert.Empty(fdt.Items.Errors);
         }
 

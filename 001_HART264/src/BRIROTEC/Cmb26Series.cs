@@ -642,7 +642,7 @@ namespace BRIROTEC
 		private void Cmb26Series_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			//Val_bit_idx ermitteln
-			if (base.Items.Count > 0)
+			if (base.Items.Count > 0 && base.SelectedItem != null)
 			{
 				// The value is found by trimmed display text; with duplicate labels the first
 				// entry's value is written.

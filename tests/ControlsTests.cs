@@ -43,6 +43,10 @@ namespace HART264.Tests
             int axis = plot.AddYAxis("%", 0, 50, 5, Color.Green, true, Color.Gray);
             Assert.Equal(1, plot.AddCurve("Percent", 0, axis, Color.Green));
             Assert.Same(chart.Axes[2], chart.Series[1].YAxis);
+
+            plot.Reset();
+            Assert.Equal(1, plot.AddYAxis("mbar", 0, 1000, 10, Color.Blue, false, Color.Gray));
+            Assert.Equal(100d, chart.PrimaryYAxis.Range.Interval);
         }
     }
 }

@@ -209,7 +209,7 @@ namespace HART264
                 this.chartControl1.PrimaryYAxis.RangeType = Syncfusion.Windows.Forms.Chart.ChartAxisRangeType.Set;
                 this.chartControl1.PrimaryYAxis.Range.Min = minRange;
                 this.chartControl1.PrimaryYAxis.Range.Max = maxRange;
-                this.chartControl1.PrimaryYAxis.Range.Interval = intervals;
+                this.chartControl1.PrimaryYAxis.Range.Interval = (maxRange - minRange) / intervals;
                 Index = 1; 
                 this.bIsFirstYAxis = false;
             }

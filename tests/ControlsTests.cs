@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BRIROTEC;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -28,6 +31,28 @@ namespace HART264.Tests
             Assert.Equal(-1, combo.SelectedIndex);
             Assert.Equal(33d, fdt.Items.GetItem("TempUnit").Current);
             Assert.Empty(fdt.Items.Errors);
+        }
+
+        [Fact]
+        public void Txt26SeriesLetsControlKeysThroughAndKeepsItsValueWhenLeftWithATextThatIsNoNumber()
+        {
+            Dlg.Interactive = false;
+            var fdt = new FdtManager();
+            var box = new Txt26Series { ObjectNameText = "Density", ReadOnly = true };
+            ((IRegUnregister)box).Register(fdt.Items, fdt.AlwaysView);
+            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            var backspace = new KeyPressEventArgs('\b');
+            var copy = new KeyPressEventArgs('\u0003');
+            keyPress.Invoke(box.Controls.OfType<TextBox>().Single(), new object[] { backspace });
+            keyPress.Invoke(box.Controls.OfType<TextBox>().Single(), new object[] { copy });
+            Assert.False(backspace.Handled);
+            Assert.False(copy.Handled);
+
+            // In a German frame the value shown has a decimal comma; leaving the box keeps it.
+            fdt.Items.SetValue("&&private&&CountryCode", 1031d);
+            fdt.Items.SetValue("Density", 1000d);
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            Assert.Equal("1000,0000", box.Text);
         }
 
         [Fact]

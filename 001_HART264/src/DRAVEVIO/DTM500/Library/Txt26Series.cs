@@ -76,6 +76,7 @@ namespace DRAVEVIO.DTM500.Library
             strToolTipTextID = String.Empty;
             strCurrentValue = String.Empty;
             strOldValue = String.Empty;
+            strOldVal = String.Empty;
             enmUnitType = FormatId.ucFORMAT_ID_UNDEFINED;
             enmTxtType = FormatId.ucFORMAT_ID_UNDEFINED;
 
@@ -238,7 +239,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Every write, including UpdateText and DiscardParameterChange, also updates
-        /// strCurrentValue.
+        /// strCurrentValue and strOldVal.
         /// </summary>
         public override string Text
         {
@@ -251,6 +252,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 base.Text = value;
                 this.strCurrentValue = value;
+                this.strOldVal = value;
             }
         }
 
@@ -339,9 +341,9 @@ namespace DRAVEVIO.DTM500.Library
 
         #region private functions
         /// <summary>
-        /// strOldVal is the last text that passed this check on leaving, and it is what an invalid
-        /// entry reverts to. It is separate from strOldValue, the committed baseline used for the
-        /// change icon.
+        /// strOldVal is the last text written to the field or that passed this check on leaving, and
+        /// it is what an invalid entry reverts to. It is separate from strOldValue, the committed
+        /// baseline used for the change icon.
         /// </summary>
         private void Txt26Series_Leave(object sender, EventArgs e)
         {
@@ -377,15 +379,16 @@ namespace DRAVEVIO.DTM500.Library
         }
         private static bool Validation(char ch)
         {
-            if (Char.IsNumber(ch) || ch == '.' || ch == '-')
+            if (Char.IsNumber(ch) || ch == '.' || ch == '-' || Char.IsControl(ch))
             {
                 return true;
             }
             return false;
         }
         /// <summary>
-        /// Only digits, '.' and '-' get through. Char.IsNumber also admits other Unicode numerals
-        /// such as '²', and those are caught by IsNumber on leave.
+        /// Only digits, '.', '-' and control keys such as Backspace and the clipboard shortcuts get
+        /// through. Char.IsNumber also admits other Unicode numerals such as '²', and those are
+        /// caught by IsNumber on leave.
         /// </summary>
         private void Txt26Series_KeyPress(object sender, KeyPressEventArgs e)
         {

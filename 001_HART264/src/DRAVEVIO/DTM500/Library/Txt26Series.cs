@@ -598,6 +598,10 @@ namespace DRAVEVIO.DTM500.Library
                         break;
                 }
             }
+            else
+            {
+                return;
+            }
             // With precision on, the value is formatted in the frame culture to intPrecision
             // digits. That culture is en-US until a country code notification arrives.
             if (blnPrecision == true)
@@ -640,6 +644,7 @@ namespace DRAVEVIO.DTM500.Library
                 retCode |= (GeneralCodes)objAppletItemManager.fncUnRegisterViewAtAppletItem(intTextHandle, intMyTextHandle, false);
                 retCode |= (GeneralCodes)objAppletItemManager.fncUnRegisterViewAtAppletItem(intTextHandle, intMyUnitHandle, false);
                 retCode |= (GeneralCodes)objAppletItemManager.fncUnRegisterViewAtAppletItem(intTextHandle, intFDTLockHandle, false);
+                retCode |= (GeneralCodes)objAppletItemManager.fncUnRegisterViewAtAppletItem(intTextHandle, intCultrueHandle, false);
             }
             catch (NullReferenceException ex)
             {

@@ -84,6 +84,12 @@ namespace HART264.Tests
             Assert.Equal("50.0000", Find<Control>(wizard, "txtProcessValue").Text);
             Assert.Empty(fdt.Items.Errors);
             wizard.Finish();
+
+            // A page opened after the wizard ended still follows the frame's lock.
+            wizard = new EasySetupWizard(fdt, fdt.Items.Menus.Single(m => m.Name == "EasySetUp").SubMenus, 1);
+            fdt.SetFdtLock(true);
+            Assert.False(Find<Button>(wizard, "btnAdjust").Enabled);
+            wizard.Finish();
         }
 
         private static void EnterLevel(EasySetupWizard wizard, string lower, string upper, string height)

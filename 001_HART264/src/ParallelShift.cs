@@ -626,9 +626,10 @@ namespace HART264
 				}
 
 				this.objFDTManagerRef = null;
-				// The handler is removed before objAlwaysView is cleared, because removing it
+				// The handlers are removed before objAlwaysView is cleared, because removing them
 				// needs the reference.
 				this.objAlwaysView.Culture -= new System.EventHandler<CustomEventArgs>(this.ApplyResources);
+				this.objAlwaysView.FDTLockStatus -= new System.EventHandler<CustomEventArgs>(this.objAlwaysView_UserLevelUpdate);
 				this.objAlwaysView = null;
 				this.dtgCtrlItemHandler1 = null;
 

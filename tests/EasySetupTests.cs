@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -90,6 +91,39 @@ namespace HART264.Tests
             fdt.SetFdtLock(true);
             Assert.False(Find<Button>(wizard, "btnAdjust").Enabled);
             wizard.Finish();
+        }
+
+        /// <summary>A frame that rejects the page's calls, as a busy COM frame does: from the start, or once the page is registered.</summary>
+        private sealed class BusyFrame : IFDTManagerCallback, Jigfdt.Fdt100.IDtm
+        {
+            public readonly FdtManager Fdt = new FdtManager();
+            public bool BusyFromStart;
+
+            private static Exception Busy()
+            {
+                return new COMException("Call was rejected by callee.", unchecked((int)0x80010001));
+            }
+
+            public IAppletItemManager FetchAppletItemmanager() { throw Busy(); }
+            public IDTMStartAlwaysCallback FetchStartAlwaysView() { if (BusyFromStart) { throw Busy(); } return Fdt.AlwaysView; }
+            public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall) { return ((IFDTManagerCallback)Fdt).InvokeSVAppletRegisterView(ref view, invokeId, functionCall); }
+            public bool NormalSequenceRequest(string invokeId, string sequenceName) { return false; }
+            public void OnItemListChanged(ItemListtype type) { }
+            public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { }
+            public void ReleaseStartAlwaysViewRef() { }
+        }
+
+        [Theory]
+        [InlineData("HART264.ParallelShift", false)]
+        [InlineData("HART264.ParallelShift", true)]
+        public void APageThatCannotStartPassesTheFramesErrorOn(string viewClass, bool busyFromStart)
+        {
+            Dlg.Interactive = false;
+            var page = (Jigfdt.Fdt100.IDtmActiveXControl)Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType(viewClass));
+
+            Exception error = Record.Exception(() => page.Init("easysetup", viewClass, new BusyFrame { BusyFromStart = busyFromStart }));
+
+            Assert.IsType<COMException>(error);
         }
 
         private static void EnterLevel(EasySetupWizard wizard, string lower, string upper, string height)

@@ -355,7 +355,11 @@ namespace HART264
 			catch (Exception E)
 			{
 				this.CloseOnError(E);
-				throw E.InnerException;
+				if (E.InnerException != null)
+				{
+					throw E.InnerException;
+				}
+				throw;
 			}
 		}
 		
@@ -525,8 +529,17 @@ namespace HART264
 		private void CloseOnError(System.Exception ex)
 		{
 			// A localized critical message is shown first, then the message and stack trace are
-			// logged.
-			this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
+			// logged. Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog
+			// is fetched then; before objAlwaysView is set only the log is written.
+			if (this.objDlg == null)
+			{
+				this.objDlg = Dlg.GetInstance;
+			}
+
+			if (this.objAlwaysView != null)
+			{
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
+			}
 
 			DebugTrace.LogError(this.strComponentName, "Exception:" + ex.Message);
 			DebugTrace.LogError(this.strComponentName, "Stack Trace :" + ex.StackTrace);

@@ -114,6 +114,7 @@ namespace HART264.Tests
         }
 
         [Theory]
+        [InlineData("HART264.MountingPosition", false)]
         [InlineData("HART264.ParallelShift", false)]
         [InlineData("HART264.ParallelShift", true)]
         public void APageThatCannotStartPassesTheFramesErrorOn(string viewClass, bool busyFromStart)

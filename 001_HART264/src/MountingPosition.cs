@@ -381,7 +381,16 @@ namespace HART264
         /// <param name="ex">Exception.</param>
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog is
+            // fetched then; before objAlwaysView is set only the log is written.
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            if (objAlwaysView != null)
+            {
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            }
 
             DebugTrace.LogError(strComponentName,"Exception:"+ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -529,10 +538,13 @@ namespace HART264
             }
             catch (Exception exp)
             {
-                // The error is shown and logged before anything leaves Init; this needs objDlg and
-                // objAlwaysView to be set already.
+                // The error is shown and logged before anything leaves Init.
                 CloseOnError(exp);
-                throw exp.InnerException;
+                if (exp.InnerException != null)
+                {
+                    throw exp.InnerException;
+                }
+                throw;
             }
         }
 

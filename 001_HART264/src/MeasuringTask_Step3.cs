@@ -660,7 +660,12 @@ namespace HART264
         #region CloseOnError
         private void CloseOnError(System.Exception ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog is
+            // fetched then; before objAlwaysView is set only the log is written.
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            if (objAlwaysView != null)
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }
@@ -945,7 +950,11 @@ namespace HART264
             catch (Exception e)
             {
                 CloseOnError(e);
-                throw (e.InnerException);
+                if (e.InnerException != null)
+                {
+                    throw e.InnerException;
+                }
+                throw;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -91,6 +92,25 @@ namespace HART264.Tests
             fdt.SetFdtLock(true);
             Assert.False(Find<Button>(wizard, "btnAdjust").Enabled);
             wizard.Finish();
+        }
+
+        [Fact]
+        public void ParallelShiftInitOffTheUiThreadSetsItsTitleOnTheUiThread()
+        {
+            var fdt = new FdtManager();
+            var page = new ParallelShift();
+            page.CreateControl();
+            int thread = 0;
+            page.Controls.Find("lblWindowName", true).Single().TextChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
+
+            bool started = false;
+            var frameThread = new Thread(() => started = ((Jigfdt.Fdt100.IDtmActiveXControl)page).Init("easysetup", "HART264.ParallelShift", fdt));
+            frameThread.Start();
+            frameThread.Join();
+            Application.DoEvents();
+
+            Assert.True(started);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
         }
 
         /// <summary>A frame that rejects the page's calls, as a busy COM frame does: from the start, or once the page is registered.</summary>

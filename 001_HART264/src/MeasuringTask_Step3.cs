@@ -918,14 +918,16 @@ namespace HART264
                  GeneralCodes ErrCodeApplet = GeneralCodes.OK;
                  ErrCodeApplet = objAppManager.fncStartFormbyRef(ref objIView, "HART264.MeasuringTask_Step3");
                 
-                UpdateDisplay();
-
-                // The culture subscription and control setup run on the UI thread. When called
-                // from another thread they are queued rather than run inline.
+                // The display texts, the culture subscription and control setup run on the UI
+                // thread. When called from another thread they are queued rather than run inline.
                 if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(UpdateDisplay));
                     BeginInvoke(new MethodInvoker(CultureSet));
+                }
                 else
                 {
+                    UpdateDisplay();
                     objAlwaysView.Culture += ApplyResources;
                     InitilizeControls();
                 }

@@ -509,18 +509,18 @@ namespace HART264
 
                 // Register the Mounting Position Form
                 GeneralCodes retValue = objAppManager.fncStartFormbyRef(ref objIView, "HART264.MountingPosition");
-                // Update the display.
-                UpdateDisplay();
 
-                // CultureSet subscribes to frame events and touches btnAdjust, so it must run on
-                // the UI thread. Through BeginInvoke it runs once the message loop gets to it,
-                // after Init has returned.
+                // UpdateDisplay sets the captions, and CultureSet subscribes to frame events and
+                // touches btnAdjust, so both must run on the UI thread. Through BeginInvoke they
+                // run once the message loop gets to them, after Init has returned.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke((MethodInvoker)delegate { CultureSet(); }); //call your method in UI thread
+                    this.BeginInvoke((MethodInvoker)delegate { UpdateDisplay(); CultureSet(); }); //call your method in UI thread
                 }
                 else
                 {
+                    // Update the display.
+                    UpdateDisplay();
                     CultureSet();
                 }
 

@@ -325,17 +325,18 @@ namespace HART264
 				// The captions are loaded even when the form fails to start. nReturn is checked
 				// only afterwards.
 				GeneralCodes nReturn = this.objAppManager.fncStartFormbyRef(ref this.objIView, "HART264.ParallelShift");
-				this.UpdateDisplay();
 
-				// Init may arrive off the UI thread, and CultureSet subscribes to events and
-				// changes btnExecute, so the work is posted to the UI thread. BeginInvoke does not
-				// wait, so CultureSet may run after Init has returned.
+				// Init may arrive off the UI thread, and UpdateDisplay sets the captions while
+				// CultureSet subscribes to events and changes btnExecute, so the work is posted to
+				// the UI thread. BeginInvoke does not wait, so both may run after Init has returned.
 				if(this.InvokeRequired)
 				{
+					this.BeginInvoke(new MethodInvoker(this.UpdateDisplay));
 					this.BeginInvoke(new MethodInvoker(this.CultureSet));
 				}
 				else
 				{
+					this.UpdateDisplay();
 					this.CultureSet();
 				}
 

@@ -416,29 +416,29 @@ namespace HART264
             // Density, height and gas density changes go straight to UpdateValues. The two level
             // items use UpdateValuesForLevel.
             DensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "Density", false, DTGSVItemType.DTGSVAppletItem);
-            DensityItem.ValueChanged += UpdateValues;
             if (DensityItem == null)
                 return false;
+            DensityItem.ValueChanged += UpdateValues;
 
             LowerLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerLevel", false, DTGSVItemType.DTGSVAppletItem);
-            LowerLevelItem.ValueChanged += UpdateValuesForLevel;
             if (LowerLevelItem == null)
                 return false;
+            LowerLevelItem.ValueChanged += UpdateValuesForLevel;
 
             UpperLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperLevel", false, DTGSVItemType.DTGSVAppletItem);
-            UpperLevelItem.ValueChanged += UpdateValuesForLevel;
             if (UpperLevelItem == null)
                 return false;
+            UpperLevelItem.ValueChanged += UpdateValuesForLevel;
 
             HeightItem = svItems.Register(DataTypeId.DataTypeFloat64, "Height", false, DTGSVItemType.DTGSVAppletItem);
-            HeightItem.ValueChanged += UpdateValues;
             if (HeightItem == null)
                 return false;
+            HeightItem.ValueChanged += UpdateValues;
 
             GasDensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "GasDensity", false, DTGSVItemType.DTGSVAppletItem);
-            GasDensityItem.ValueChanged += UpdateValues;
             if (GasDensityItem == null)
                 return false;
+            GasDensityItem.ValueChanged += UpdateValues;
 
             DensityUnitItem = svItems.Register(DataTypeId.DataTypeInt, "DensityUnit", false, DTGSVItemType.DTGSVAppletItem);
             if (DensityUnitItem == null)

@@ -514,7 +514,11 @@ namespace HART264
             else if (e.SeqState == Sequence.SEQ_IDLE)
             {
                 if (blnWriteActive == true)
+                {
+                    // Cleared for the next download, whose own BUSY has to be seen again.
+                    blnWriteActive = false;
                     sequenceManager.UnRegisterSequence(seqDownload.Identifier);
+                }
             }
         }
         #endregion

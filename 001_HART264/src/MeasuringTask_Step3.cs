@@ -569,6 +569,9 @@ namespace HART264
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            // svItems and objAlwaysView exist only between Init and Cleanup.
+            if (svItems == null || objAlwaysView == null)
+                return;
             string strFile = svItems.FetchHelpFileName();
             objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strFile);
         }

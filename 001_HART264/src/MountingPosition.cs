@@ -351,10 +351,14 @@ namespace HART264
 
         /// <summary>
         /// Hooked in the constructor, but it needs svItems and objAlwaysView, which exist only
-        /// after SetAppletItemManagRef and Init.
+        /// after SetAppletItemManagRef and Init and until Cleanup; outside that no help is shown.
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (svItems == null || objAlwaysView == null)
+            {
+                return;
+            }
             string helpFileName = svItems.FetchHelpFileName();
             // The country code string is converted with the frame culture.
             objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode, objAlwaysView.CurrentFrameCulture), helpFileName);                               

@@ -671,6 +671,12 @@ namespace HART264
 		/// <returns>void</returns>
 		private void onHelpRequested(object sender, HelpEventArgs hlpevent)
 		{
+			// svItems and objAlwaysView exist only between Init and Cleanup.
+			if (this.svItems == null || this.objAlwaysView == null)
+			{
+				return;
+			}
+
 			string strCategory = svItems.FetchHelpFileName();
 			objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strCategory);
 						

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -84,6 +86,65 @@ namespace HART264.Tests
             Assert.Equal("50.0000", Find<Control>(wizard, "txtProcessValue").Text);
             Assert.Empty(fdt.Items.Errors);
             wizard.Finish();
+
+            // A page opened after the wizard ended still follows the frame's lock.
+            wizard = new EasySetupWizard(fdt, fdt.Items.Menus.Single(m => m.Name == "EasySetUp").SubMenus, 1);
+            fdt.SetFdtLock(true);
+            Assert.False(Find<Button>(wizard, "btnAdjust").Enabled);
+            wizard.Finish();
+        }
+
+        [Fact]
+        public void ParallelShiftInitOffTheUiThreadSetsItsTitleOnTheUiThread()
+        {
+            var fdt = new FdtManager();
+            var page = new ParallelShift();
+            page.CreateControl();
+            int thread = 0;
+            page.Controls.Find("lblWindowName", true).Single().TextChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
+
+            bool started = false;
+            var frameThread = new Thread(() => started = ((Jigfdt.Fdt100.IDtmActiveXControl)page).Init("easysetup", "HART264.ParallelShift", fdt));
+            frameThread.Start();
+            frameThread.Join();
+            Application.DoEvents();
+
+            Assert.True(started);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
+        }
+
+        /// <summary>A frame that rejects the page's calls, as a busy COM frame does: from the start, or once the page is registered.</summary>
+        private sealed class BusyFrame : IFDTManagerCallback, Jigfdt.Fdt100.IDtm
+        {
+            public readonly FdtManager Fdt = new FdtManager();
+            public bool BusyFromStart;
+
+            private static Exception Busy()
+            {
+                return new COMException("Call was rejected by callee.", unchecked((int)0x80010001));
+            }
+
+            public IAppletItemManager FetchAppletItemmanager() { throw Busy(); }
+            public IDTMStartAlwaysCallback FetchStartAlwaysView() { if (BusyFromStart) { throw Busy(); } return Fdt.AlwaysView; }
+            public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall) { return ((IFDTManagerCallback)Fdt).InvokeSVAppletRegisterView(ref view, invokeId, functionCall); }
+            public bool NormalSequenceRequest(string invokeId, string sequenceName) { return false; }
+            public void OnItemListChanged(ItemListtype type) { }
+            public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { }
+            public void ReleaseStartAlwaysViewRef() { }
+        }
+
+        [Theory]
+        [InlineData("HART264.MountingPosition", false)]
+        [InlineData("HART264.ParallelShift", false)]
+        [InlineData("HART264.ParallelShift", true)]
+        public void APageThatCannotStartPassesTheFramesErrorOn(string viewClass, bool busyFromStart)
+        {
+            Dlg.Interactive = false;
+            var page = (Jigfdt.Fdt100.IDtmActiveXControl)Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType(viewClass));
+
+            Exception error = Record.Exception(() => page.Init("easysetup", viewClass, new BusyFrame { BusyFromStart = busyFromStart }));
+
+            Assert.IsType<COMException>(error);
         }
 
         private static void EnterLevel(EasySetupWizard wizard, string lower, string upper, string height)

@@ -416,29 +416,29 @@ namespace HART264
             // Density, height and gas density changes go straight to UpdateValues. The two level
             // items use UpdateValuesForLevel.
             DensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "Density", false, DTGSVItemType.DTGSVAppletItem);
-            DensityItem.ValueChanged += UpdateValues;
             if (DensityItem == null)
                 return false;
+            DensityItem.ValueChanged += UpdateValues;
 
             LowerLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerLevel", false, DTGSVItemType.DTGSVAppletItem);
-            LowerLevelItem.ValueChanged += UpdateValuesForLevel;
             if (LowerLevelItem == null)
                 return false;
+            LowerLevelItem.ValueChanged += UpdateValuesForLevel;
 
             UpperLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperLevel", false, DTGSVItemType.DTGSVAppletItem);
-            UpperLevelItem.ValueChanged += UpdateValuesForLevel;
             if (UpperLevelItem == null)
                 return false;
+            UpperLevelItem.ValueChanged += UpdateValuesForLevel;
 
             HeightItem = svItems.Register(DataTypeId.DataTypeFloat64, "Height", false, DTGSVItemType.DTGSVAppletItem);
-            HeightItem.ValueChanged += UpdateValues;
             if (HeightItem == null)
                 return false;
+            HeightItem.ValueChanged += UpdateValues;
 
             GasDensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "GasDensity", false, DTGSVItemType.DTGSVAppletItem);
-            GasDensityItem.ValueChanged += UpdateValues;
             if (GasDensityItem == null)
                 return false;
+            GasDensityItem.ValueChanged += UpdateValues;
 
             DensityUnitItem = svItems.Register(DataTypeId.DataTypeInt, "DensityUnit", false, DTGSVItemType.DTGSVAppletItem);
             if (DensityUnitItem == null)
@@ -514,7 +514,11 @@ namespace HART264
             else if (e.SeqState == Sequence.SEQ_IDLE)
             {
                 if (blnWriteActive == true)
+                {
+                    // Cleared for the next download, whose own BUSY has to be seen again.
+                    blnWriteActive = false;
                     sequenceManager.UnRegisterSequence(seqDownload.Identifier);
+                }
             }
         }
         #endregion
@@ -565,6 +569,9 @@ namespace HART264
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            // svItems and objAlwaysView exist only between Init and Cleanup.
+            if (svItems == null || objAlwaysView == null)
+                return;
             string strFile = svItems.FetchHelpFileName();
             objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strFile);
         }
@@ -660,7 +667,12 @@ namespace HART264
         #region CloseOnError
         private void CloseOnError(System.Exception ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog is
+            // fetched then; before objAlwaysView is set only the log is written.
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            if (objAlwaysView != null)
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }
@@ -913,14 +925,16 @@ namespace HART264
                  GeneralCodes ErrCodeApplet = GeneralCodes.OK;
                  ErrCodeApplet = objAppManager.fncStartFormbyRef(ref objIView, "HART264.MeasuringTask_Step3");
                 
-                UpdateDisplay();
-
-                // The culture subscription and control setup run on the UI thread. When called
-                // from another thread they are queued rather than run inline.
+                // The display texts, the culture subscription and control setup run on the UI
+                // thread. When called from another thread they are queued rather than run inline.
                 if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(UpdateDisplay));
                     BeginInvoke(new MethodInvoker(CultureSet));
+                }
                 else
                 {
+                    UpdateDisplay();
                     objAlwaysView.Culture += ApplyResources;
                     InitilizeControls();
                 }
@@ -945,7 +959,11 @@ namespace HART264
             catch (Exception e)
             {
                 CloseOnError(e);
-                throw (e.InnerException);
+                if (e.InnerException != null)
+                {
+                    throw e.InnerException;
+                }
+                throw;
             }
         }
 

@@ -351,10 +351,14 @@ namespace HART264
 
         /// <summary>
         /// Hooked in the constructor, but it needs svItems and objAlwaysView, which exist only
-        /// after SetAppletItemManagRef and Init.
+        /// after SetAppletItemManagRef and Init and until Cleanup; outside that no help is shown.
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (svItems == null || objAlwaysView == null)
+            {
+                return;
+            }
             string helpFileName = svItems.FetchHelpFileName();
             // The country code string is converted with the frame culture.
             objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode, objAlwaysView.CurrentFrameCulture), helpFileName);                               
@@ -381,7 +385,16 @@ namespace HART264
         /// <param name="ex">Exception.</param>
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog is
+            // fetched then; before objAlwaysView is set only the log is written.
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            if (objAlwaysView != null)
+            {
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            }
 
             DebugTrace.LogError(strComponentName,"Exception:"+ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -500,18 +513,18 @@ namespace HART264
 
                 // Register the Mounting Position Form
                 GeneralCodes retValue = objAppManager.fncStartFormbyRef(ref objIView, "HART264.MountingPosition");
-                // Update the display.
-                UpdateDisplay();
 
-                // CultureSet subscribes to frame events and touches btnAdjust, so it must run on
-                // the UI thread. Through BeginInvoke it runs once the message loop gets to it,
-                // after Init has returned.
+                // UpdateDisplay sets the captions, and CultureSet subscribes to frame events and
+                // touches btnAdjust, so both must run on the UI thread. Through BeginInvoke they
+                // run once the message loop gets to them, after Init has returned.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke((MethodInvoker)delegate { CultureSet(); }); //call your method in UI thread
+                    this.BeginInvoke((MethodInvoker)delegate { UpdateDisplay(); CultureSet(); }); //call your method in UI thread
                 }
                 else
                 {
+                    // Update the display.
+                    UpdateDisplay();
                     CultureSet();
                 }
 
@@ -529,10 +542,13 @@ namespace HART264
             }
             catch (Exception exp)
             {
-                // The error is shown and logged before anything leaves Init; this needs objDlg and
-                // objAlwaysView to be set already.
+                // The error is shown and logged before anything leaves Init.
                 CloseOnError(exp);
-                throw exp.InnerException;
+                if (exp.InnerException != null)
+                {
+                    throw exp.InnerException;
+                }
+                throw;
             }
         }
 

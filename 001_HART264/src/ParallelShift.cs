@@ -325,17 +325,18 @@ namespace HART264
 				// The captions are loaded even when the form fails to start. nReturn is checked
 				// only afterwards.
 				GeneralCodes nReturn = this.objAppManager.fncStartFormbyRef(ref this.objIView, "HART264.ParallelShift");
-				this.UpdateDisplay();
 
-				// Init may arrive off the UI thread, and CultureSet subscribes to events and
-				// changes btnExecute, so the work is posted to the UI thread. BeginInvoke does not
-				// wait, so CultureSet may run after Init has returned.
+				// Init may arrive off the UI thread, and UpdateDisplay sets the captions while
+				// CultureSet subscribes to events and changes btnExecute, so the work is posted to
+				// the UI thread. BeginInvoke does not wait, so both may run after Init has returned.
 				if(this.InvokeRequired)
 				{
+					this.BeginInvoke(new MethodInvoker(this.UpdateDisplay));
 					this.BeginInvoke(new MethodInvoker(this.CultureSet));
 				}
 				else
 				{
+					this.UpdateDisplay();
 					this.CultureSet();
 				}
 
@@ -355,7 +356,11 @@ namespace HART264
 			catch (Exception E)
 			{
 				this.CloseOnError(E);
-				throw E.InnerException;
+				if (E.InnerException != null)
+				{
+					throw E.InnerException;
+				}
+				throw;
 			}
 		}
 		
@@ -525,8 +530,17 @@ namespace HART264
 		private void CloseOnError(System.Exception ex)
 		{
 			// A localized critical message is shown first, then the message and stack trace are
-			// logged.
-			this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
+			// logged. Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog
+			// is fetched then; before objAlwaysView is set only the log is written.
+			if (this.objDlg == null)
+			{
+				this.objDlg = Dlg.GetInstance;
+			}
+
+			if (this.objAlwaysView != null)
+			{
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
+			}
 
 			DebugTrace.LogError(this.strComponentName, "Exception:" + ex.Message);
 			DebugTrace.LogError(this.strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -626,9 +640,10 @@ namespace HART264
 				}
 
 				this.objFDTManagerRef = null;
-				// The handler is removed before objAlwaysView is cleared, because removing it
+				// The handlers are removed before objAlwaysView is cleared, because removing them
 				// needs the reference.
 				this.objAlwaysView.Culture -= new System.EventHandler<CustomEventArgs>(this.ApplyResources);
+				this.objAlwaysView.FDTLockStatus -= new System.EventHandler<CustomEventArgs>(this.objAlwaysView_UserLevelUpdate);
 				this.objAlwaysView = null;
 				this.dtgCtrlItemHandler1 = null;
 
@@ -656,6 +671,12 @@ namespace HART264
 		/// <returns>void</returns>
 		private void onHelpRequested(object sender, HelpEventArgs hlpevent)
 		{
+			// svItems and objAlwaysView exist only between Init and Cleanup.
+			if (this.svItems == null || this.objAlwaysView == null)
+			{
+				return;
+			}
+
 			string strCategory = svItems.FetchHelpFileName();
 			objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strCategory);
 						

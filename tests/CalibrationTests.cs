@@ -101,7 +101,7 @@ namespace HART264.Tests
         }
 
         [Fact]
-        public void AnAbortedFixedCurrentPutsThePreviousChoiceBack()
+        public void AnAbortedFixedCurrentPutsThePreviousChoiceAndItsTrimBack()
         {
             Choose("radioAdjustment_20_mA");
             fdt.Device.WriteProtected = true;
@@ -109,6 +109,9 @@ namespace HART264.Tests
             Assert.True(Find<RadioButton>("radioAdjustment_20_mA").Checked);
             Assert.Equal(20.0, fdt.Device.FixedCurrent);
             Assert.Contains(Dlg.Messages, m => m.Contains("In write protect mode"));
+            fdt.Device.WriteProtected = false;
+            Enter("txtMeasuredCurrent", Meter(), "btnAdjust");
+            Assert.Equal(20.0, Meter(), 3);
             Assert.Empty(fdt.Items.Errors);
         }
 

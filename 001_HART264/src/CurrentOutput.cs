@@ -1153,8 +1153,8 @@ namespace HART264
             // blnMode1 and blnMode2 mark a check change made by objAlwaysView_SeqAbort. Setting
             // one radio's Checked raises CheckedChanged on the radio losing the check and on the
             // one gaining it. The first handler to run turns blnMode1 into blnMode2. The second
-            // clears blnMode2 and sets the enable state for its own mode. Neither of them writes
-            // levelCurr.
+            // clears blnMode2 and sets the enable state, and at 4 mA or 20 mA the trim sequence,
+            // for its own mode. Neither of them writes levelCurr.
             if (blnMode1)
             {
                 blnMode1 = false;
@@ -1223,6 +1223,7 @@ namespace HART264
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
+                strDownload = "SetMeasPvCurrLevelZero";
                 blnMode2 = false;
                 return;
             }
@@ -1275,6 +1276,7 @@ namespace HART264
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
+                strDownload = "SetMeasPvCurrLevelGain";
                 blnMode2 = false;
                 return;
             }

@@ -878,6 +878,7 @@ namespace HART264
                             return result;
                         }
 
+                        blnWriteActive = false;
                         seqDownload.SequenceStateChanged += objDownload_SequenceStateChanged;
                         result = seqDownload.Force();
                     }

@@ -30,8 +30,8 @@ namespace HART264
     private string strCurrentSequence;
     private const string RECORD_NAME_138 = "Write_STATIC_PRESSURE_TRIM_POINT_138";
     /// <summary>
-    /// Set when an abort is reported. It decides whether a completed write resets the balance
-    /// point.
+    /// Set when an abort is reported and cleared when a write starts. It decides whether a
+    /// completed write resets the balance point.
     /// </summary>
     private bool blnWriteActive;
 
@@ -538,6 +538,7 @@ namespace HART264
         {
           return enReturn;
         }
+        blnWriteActive = false;
         seqDownload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(objDownload_SequenceStateChanged);
         enReturn = seqDownload.Force();
         // Only OK means the sequence started. "No change" and "already running" are reported as

@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
+using Jigfdt.Fdt100;
 using Xunit;
 
 namespace HART264.Tests
@@ -76,6 +78,24 @@ namespace HART264.Tests
             Application.DoEvents();
             Assert.Equal("12.000", live.Text);
             Assert.Empty(fdt.Items.Errors);
+        }
+
+        [Fact]
+        public void AViewInitialisedOffTheUiThreadOnAFixedCurrentShowsTheSimulationOn()
+        {
+            Dlg.Interactive = false;
+            fdt.Connect(true);
+            fdt.SetMeasurement(0, 0x08, new[] { 0x08 });
+            var view = (Control)Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType("HART264.Simulation"));
+            var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            var init = new Thread(() => ((IDtmActiveXControl)view).Init("invoke1", "HART264.Simulation", fdt));
+            init.Start();
+            init.Join();
+            Pump();
+            Assert.True(((CheckBox)Find(form, "chkSimulationMode")).Checked);
+            Assert.True(Find(form, "txtCurrentOutput1").Enabled);
         }
 
         [Fact]

@@ -898,14 +898,26 @@ namespace HART264
                 if (!objAlwaysView.SimNotAllowed)
                 {
 
-                    // A nonzero Config_1 shows the box checked with entry enabled. Otherwise, a
-                    // user above level 1 without an FDT lock starts from normal output through
-                    // CloseSimulation.
+                    // A nonzero Config_1 shows the box checked with entry enabled, posted like
+                    // the calls above off the UI thread so that it follows GUIStructuring.
+                    // Otherwise, a user above level 1 without an FDT lock starts from normal
+                    // output through CloseSimulation.
                     double dpermanentCurrent = (double)svItems.GetItemCurrentValue("Config_1", false);
                     if (dpermanentCurrent != 0.0)
                     {
-                        chkSimulationMode.Checked = true;
-                        txtCurrentOutput1.Enabled = true;
+                        if (this.InvokeRequired == true)
+                        {
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                                chkSimulationMode.Checked = true;
+                                txtCurrentOutput1.Enabled = true;
+                            });
+                        }
+                        else
+                        {
+                            chkSimulationMode.Checked = true;
+                            txtCurrentOutput1.Enabled = true;
+                        }
                     }
                     else
                     {
@@ -968,8 +980,8 @@ namespace HART264
 
         private void GUIStructuring()
         {
-            // Resets to simulation off. When these calls run directly, Init re-checks the box from
-            // Config_1 afterwards.
+            // Resets to simulation off. Init re-checks the box from Config_1 afterwards, posted
+            // after this call when Init runs off the UI thread.
             chkSimulationMode.Checked = false;
             txtCurrentOutput1.Enabled = false;
             this.Size = new Size(758, 644);

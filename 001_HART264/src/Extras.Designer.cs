@@ -852,7 +852,11 @@ namespace HART264
             catch (Exception ex)
             {
                 CloseOnError(ex);
-                throw ex.InnerException;
+                if (ex.InnerException != null)
+                {
+                    throw ex.InnerException;
+                }
+                throw;
             }
         }
         /// <summary>

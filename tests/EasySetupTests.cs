@@ -137,6 +137,9 @@ namespace HART264.Tests
         [InlineData("HART264.MountingPosition", false)]
         [InlineData("HART264.ParallelShift", false)]
         [InlineData("HART264.ParallelShift", true)]
+        [InlineData("HART264.Diagnosis", true)]
+        [InlineData("HART264.Simulation", true)]
+        [InlineData("HART264.Extras", true)]
         public void APageThatCannotStartPassesTheFramesErrorOn(string viewClass, bool busyFromStart)
         {
             Dlg.Interactive = false;

@@ -640,7 +640,16 @@ namespace HART264
         ////<group name="Connect"/>
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.ERROR_SEV, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg, so the shared dialog is
+            // fetched then; before objAlwaysView is set only the log is written.
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            if (objAlwaysView != null)
+            {
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.ERROR_SEV, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            }
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }

@@ -992,14 +992,27 @@ namespace HART264
 
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_RESET"),
-                   SeverityLevel.Warning,
-                   objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg and svItems, or before
+            // objAlwaysView is set: then the shared dialog is fetched, and before objAlwaysView is
+            // set only the log is written. Nothing is open to close before svItems exists.
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            if (objAlwaysView != null)
+            {
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_RESET"),
+                       SeverityLevel.Warning,
+                       objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            }
             DebugTrace.LogError(strComponentName,
                 "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName,
                 "Stack Trace :" + ex.StackTrace);
-            this.dtgButtonControl1_CloseButtonClick(new Object(), new EventArgs());
+            if (svItems != null)
+            {
+                this.dtgButtonControl1_CloseButtonClick(new Object(), new EventArgs());
+            }
         }
         /// <summary>
         /// Shows the Header bar as determined by the check box status

@@ -1176,10 +1176,23 @@ namespace HART264
 
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.SEVERITY_LEVEL_WARNING, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            // Init may fail before SetAppletItemManagRef set objDlg and svItems, or before
+            // objAlwaysView is set: then the shared dialog is fetched, and before objAlwaysView is
+            // set only the log is written. Nothing is open to close before both exist.
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            if (objAlwaysView != null)
+            {
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.SEVERITY_LEVEL_WARNING, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            }
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
-            dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            if (svItems != null && objAlwaysView != null)
+            {
+                dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            }
         }
 
         private void ShowHeaderBar()

@@ -52,7 +52,7 @@ namespace HART264
                 FetchDatasetforDiagnosisComparison(DataTypeId.Sextet, "tag", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
                 FetchDatasetforDiagnosisComparison(DataTypeId.Sextet, "pbDescriptor", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
                 FetchDatasetforDiagnosisComparison(DataTypeId.Sextet, "pbDeviceMessage", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
-                FetchDatasetforDiagnosisComparison(DataTypeId.ASCII, "pbLongTag", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
+                FetchDatasetforDiagnosisComparison(DataTypeId.Ascii, "pbLongTag", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
                 FetchDatasetforDiagnosisComparison(DataTypeId.Enum, "LCDDisplayMode", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
                 FetchDatasetforDiagnosisComparison(DataTypeId.Enum, "LCDTransferFunction", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
                 FetchDatasetforDiagnosisComparison(DataTypeId.Enum, "LCDEngineeringUnit", ref datasetWrite, ref Dataset, ref intIndex, ReadOnly, 36);
@@ -313,12 +313,12 @@ namespace HART264
                 ConnectState eConnectState;
                 //Hard code read value of Device Connection from the reference resource.
                 eConnectState = (ConnectState)Convert.ToInt16(objSVItems.GetItemCurrentValue("&&private&&Connect"), objCurrentFrameCulture);
-                if (eConnectState != ConnectState.Online)
+                if (eConnectState != ConnectState.Connected)
                 {
                     System.Threading.Thread.Sleep(10000);
                 }
                 eConnectState = (ConnectState)Convert.ToInt16(objSVItems.GetItemCurrentValue("&&private&&Connect"), objCurrentFrameCulture);
-                if (eConnectState != ConnectState.Online)
+                if (eConnectState != ConnectState.Connected)
                 {
                     StatusInfo[iIndex].description = "Error in Establishing Connection";
                     StatusInfo[iIndex].name = "Connection";

@@ -527,7 +527,7 @@ namespace HART264
                 {
                     blnseqGetRangeReadActive = true;
                 }
-                else if (e.SeqState == Sequence.SUCCESS && blnseqGetRangeReadActive == true && blnseqGetRangeAdjustReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnseqGetRangeReadActive == true && blnseqGetRangeAdjustReadActive == false)
                 {
                     blnseqGetRangeAdjustReadActive = true;
                     seqGetRange.Adjust();
@@ -539,17 +539,17 @@ namespace HART264
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.SUCCESS && seqGetRange != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqGetRange != null)
                 {
-                    seqGetRange.DOAction(Sequence.ERROR);
+                    seqGetRange.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqGetRange != null)
+                if (e.SeqState != Sequence.COMPLETE && seqGetRange != null)
                 {
-                    seqGetRange.DOAction(Sequence.ERROR);
+                    seqGetRange.DOAction(Sequence.FAILED);
                 }
             }
         }
@@ -561,14 +561,14 @@ namespace HART264
         {
             if (SeqState == Sequence.RUNNING)
             {
-                seqSimDownload.DOAction(Sequence.ERROR);
+                seqSimDownload.DOAction(Sequence.FAILED);
                 SimwriteActive = true;
             }
-            else if (SeqState != Sequence.SUCCESS)
+            else if (SeqState != Sequence.COMPLETE)
             {
-                seqSimDownload.DOAction(Sequence.ERROR);
+                seqSimDownload.DOAction(Sequence.FAILED);
             }
-            if (SeqState == Sequence.SUCCESS && SimwriteActive == true)
+            if (SeqState == Sequence.COMPLETE && SimwriteActive == true)
             {
                 objSequenceManager.UnRegisterSequence(seqSimDownload.Identifier);
                 SimwriteActive = false;
@@ -625,11 +625,11 @@ namespace HART264
                     blnParamRSTPVUploadReadActive = true;
                     return;
                 }
-                else if (e.SeqState != Sequence.SUCCESS)
+                else if (e.SeqState != Sequence.COMPLETE)
                 {
-                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                    seqParamRSTPV.DOAction(Sequence.FAILED);
                 }
-                if (e.SeqState == Sequence.SUCCESS && blnParamRSTPVUploadReadActive == true && blnParamRSTPVInReadActive == false)
+                if (e.SeqState == Sequence.COMPLETE && blnParamRSTPVUploadReadActive == true && blnParamRSTPVInReadActive == false)
                 {
                     blnParamRSTPVInReadActive = true;
                     seqParamRSTPV.Adjust();
@@ -637,17 +637,17 @@ namespace HART264
                     blnParamRSTPVUploadReadActive = false;
                     seqReadPV.Start();
                 }
-                else if (e.SeqState != Sequence.SUCCESS && seqParamRSTPV != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamRSTPV != null)
                 {
-                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                    seqParamRSTPV.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqParamRSTPV != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamRSTPV != null)
                 {
-                    seqParamRSTPV.DOAction(Sequence.ERROR);
+                    seqParamRSTPV.DOAction(Sequence.FAILED);
                 }
             }
         }
@@ -659,13 +659,13 @@ namespace HART264
                 {
                     blnIdenWrite = true;
                     blnSeqAborted = false;
-                    seqIdentify.DOAction(Sequence.ERROR);
+                    seqIdentify.DOAction(Sequence.FAILED);
                 }
-                if (e.SeqState != Sequence.SUCCESS)
+                if (e.SeqState != Sequence.COMPLETE)
                 {
-                    seqIdentify.DOAction(Sequence.ERROR);
+                    seqIdentify.DOAction(Sequence.FAILED);
                 }
-                else if (e.SeqState == Sequence.SUCCESS)
+                else if (e.SeqState == Sequence.COMPLETE)
                 {
                     if (blnIdenWrite == true)
                     {
@@ -680,9 +680,9 @@ namespace HART264
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqIdentify != null)
+                if (e.SeqState != Sequence.COMPLETE && seqIdentify != null)
                 {
-                    seqIdentify.DOAction(Sequence.ERROR);
+                    seqIdentify.DOAction(Sequence.FAILED);
                 }
             }
         }
@@ -694,7 +694,7 @@ namespace HART264
                 {
                     blnParam1UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.SUCCESS && blnParam1UploadReadActive == true && blnParam1UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParam1UploadReadActive == true && blnParam1UploadadjustInReadActive == false)
                 {
                     blnParam1UploadadjustInReadActive = true;
                     seqParam1.Adjust();
@@ -706,17 +706,17 @@ namespace HART264
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.SUCCESS && seqParam1 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
                 {
-                    seqParam1.DOAction(Sequence.ERROR);
+                    seqParam1.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqParam1 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
                 {
-                    seqParam1.DOAction(Sequence.ERROR);
+                    seqParam1.DOAction(Sequence.FAILED);
                 }
             }
         }
@@ -728,7 +728,7 @@ namespace HART264
                 {
                     blnParam4UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.SUCCESS && blnParam4UploadReadActive == true && blnParam4UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParam4UploadReadActive == true && blnParam4UploadadjustInReadActive == false)
                 {
                     blnParam4UploadadjustInReadActive = true;
                     seqParam4.Adjust();
@@ -740,17 +740,17 @@ namespace HART264
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.SUCCESS && seqParam4 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
                 {
-                    seqParam4.DOAction(Sequence.ERROR);
+                    seqParam4.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqParam4 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
                 {
-                    seqParam4.DOAction(Sequence.ERROR);
+                    seqParam4.DOAction(Sequence.FAILED);
                 }
             }
         }
@@ -762,7 +762,7 @@ namespace HART264
                 {
                     blnParam3UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.SUCCESS && blnParam3UploadReadActive == true && blnParam3UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParam3UploadReadActive == true && blnParam3UploadadjustInReadActive == false)
                 {
                     blnParam3UploadadjustInReadActive = true;
                     seqParam3.Adjust();
@@ -774,17 +774,17 @@ namespace HART264
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.SUCCESS && seqParam3 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
                 {
-                    seqParam3.DOAction(Sequence.ERROR);
+                    seqParam3.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.SUCCESS && seqParam3 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
                 {
-                    seqParam3.DOAction(Sequence.ERROR);
+                    seqParam3.DOAction(Sequence.FAILED);
                 }
             }
         }

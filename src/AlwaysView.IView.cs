@@ -539,19 +539,19 @@ namespace HART264
                 RegisterMenus();
 
 				// Registering FDT_LOCK
-				if (objSVItems.Register(DataTypeId.TypeBoolean, "&&private_Fdt&&Locked", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register FDT_LOCK");
 				}
 
 				//_finalAssyNumberHARTTemp
-				if (objSVItems.Register(DataTypeId.TypeUInt16, "_finalAssyNumberHARTTemp", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED16, "_finalAssyNumberHARTTemp", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register Final assembly number Temp");
 				}
 
                 // _finalAssyNumberHART
-				if (objSVItems.Register(DataTypeId.TypeUInt16, "_finalAssyNumberHART", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED16, "_finalAssyNumberHART", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register Final assembly number ");
 				}
@@ -581,49 +581,49 @@ namespace HART264
                 }
                 
                 // &&Sequence_State&&UPLOAD 
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&UPLOAD", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&UPLOAD", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register Upload Sequence State");
 				}
 
                 // &&Sequence_State&&UPLOAD_DIFF_SW1 applet item
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&UPLOAD_DIFF_SW1", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&UPLOAD_DIFF_SW1", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register UPLOAD_DIFF_SW1 Sequence State");
 				}
 
                 // &&Sequence_State&&UPLOAD_DIFF_SW2 applet item
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&UPLOAD_DIFF_SW2", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&UPLOAD_DIFF_SW2", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register UPLOAD_DIFF_SW2 Sequence State");
 				}
 
                 // &&Sequence_State&&UPLOAD_GAUG_ONE_SW2 applet item
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&UPLOAD_GAUG_ONE_SW2", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&UPLOAD_GAUG_ONE_SW2", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register UPLOAD_GAUG_ONE_SW2 Sequence State");
 				}
 
 				// &&Sequence_State&&SetLevelCurr
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&SetLevelCurr", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&SetLevelCurr", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register Sequence_State&&SetLevelCurr");
 				}
 
 				// &&Sequence_State&&EasySetUp_Upload
-                if (objSVItems.Register(DataTypeId.TypeByte, "&&Sequence_State&&EasySetUp_Upload", false, DTGSVItemType.Sequence) == null)
+                if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&Sequence_State&&EasySetUp_Upload", false, DTGSVItemType.Sequence) == null)
 				{
 					objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, "Failed to Register EasySetup Upload Sequence State");
 				}
 
 				// &&private&&UserLevel
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&private&&UserLevel", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&private&&UserLevel", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register MeasuringTask");
 				}
 
 				// &&private&&Connect
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&private&&Connect", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&private&&Connect", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register private applet item connect");
 				}
@@ -631,7 +631,7 @@ namespace HART264
                 SetConnectState();
 
 				// &&private&&CountryCode
-				if (objSVItems.Register(DataTypeId.TypeByte, "&&private&&CountryCode", false, DTGSVItemType.ApplItem) == null)
+				if (objSVItems.Register(DataTypeId.UNSIGNED8, "&&private&&CountryCode", false, DTGSVItemType.ApplItem) == null)
 				{
 					DebugTrace.LogError(COMPONENT_NAME, "Failed to Register private applet item country code");
 				}

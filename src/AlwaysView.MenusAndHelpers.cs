@@ -80,7 +80,7 @@ namespace HART264
                 foreach (string menuStateItem in EasySetUpMenuStateItems)
                 {
                     GeneralCodes result = objAppletItemManager.fncRegisterViewAtAppletItem(menuStateItem, false, intViewHdl, ref itemHandle, 0, 0);
-                    if (result == GeneralCodes.Success)
+                    if (result == GeneralCodes.OK)
                     {
                         objAppletItemManager.fncPutUIntValue(itemHandle, 2d);
                     }
@@ -362,7 +362,7 @@ namespace HART264
             {
                 object value = objSVItems.GetItemCurrentValue(item);
                 GeneralCodes result = objSVItems.PutItemValue(strSVDObjectName, value);
-                if (result != GeneralCodes.Success)
+                if (result != GeneralCodes.OK)
                 {
                     isValid = false;
                     StatusInfo[intCount].description = "Value not valid for '" + strSVDObjectName + "'";

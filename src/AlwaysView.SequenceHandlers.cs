@@ -45,7 +45,7 @@ namespace HART264
                     }
                     catch (Exception ex)
                     {
-                        DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                        DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                         if (e.SeqState != Sequence.COMPLETE && seqParam2 != null)
                         {
                             seqParam2.DOAction(Sequence.FAILED);
@@ -92,7 +92,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqReadPV != null)
                     {
                         seqReadPV.DOAction(Sequence.FAILED);
@@ -151,7 +151,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqParamDownload != null)
                     {
                         seqParamDownload.DOAction(Sequence.FAILED);
@@ -202,7 +202,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqPShift != null)
                     {
                         seqPShift.DOAction(Sequence.FAILED);
@@ -249,7 +249,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqEasyMount != null)
                     {
                         seqEasyMount.DOAction(Sequence.FAILED);
@@ -297,7 +297,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqNext2 != null)
                     {
                         seqNext2.DOAction(Sequence.FAILED);
@@ -344,7 +344,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqNext1 != null)
                     {
                         seqNext1.DOAction(Sequence.FAILED);
@@ -389,7 +389,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqEasySetupDownload != null)
                     {
                         seqEasySetupDownload.DOAction(Sequence.FAILED);
@@ -437,7 +437,7 @@ namespace HART264
                 }
                 catch (Exception ex)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, ex.Message);
+                    DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
                     if (e.SeqState != Sequence.COMPLETE && seqMainDownload != null)
                     {
                         seqMainDownload.DOAction(Sequence.FAILED);
@@ -454,11 +454,11 @@ namespace HART264
                 try
                 {
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbSensorTemperatureValue.max", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbSensorTemperatureValue.max", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbSensorTemperatureValueUnitMax");
                     }
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbSensorTemperatureValue.min", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbSensorTemperatureValue.min", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbSensorTemperatureValueUnitMin");
                     }
@@ -468,12 +468,12 @@ namespace HART264
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbSensorTemperatureValueUnit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.INTEGER, "TREND_FILTER", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Int, "TREND_FILTER", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register TREND_FILTER");
                     }
 
-                    if (objSVItems.Register(DataTypeId.INTEGER, "mfrDevID", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Int, "mfrDevID", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register mfrDevID");
                     }
@@ -503,82 +503,82 @@ namespace HART264
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbPrimaryValueUnit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn0");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn100");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbScaleIn0Trend", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbScaleIn0Trend", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn0Trend");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbScaleIn100Trend", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbScaleIn100Trend", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn100Trend");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "QvLowRange", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "QvLowRange", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register QVLOWRANGE");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "QvHighRange", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "QvHighRange", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register QVHIGHRANGE");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "QvLowRangeTrend", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "QvLowRangeTrend", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register QvLowRangeTrend");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "QvHighRangeTrend", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "QvHighRangeTrend", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register QvHighRangeTrend");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "MAX_WP_VALUE", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "MAX_WP_VALUE", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD_MAX_WP_VALUE");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "MAX_WP_VALUE_TREND", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "MAX_WP_VALUE_TREND", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD_MAX_WP_VALUE_TREND");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbUpperSensorLimit", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbUpperSensorLimit", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbUpperSensorLimit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "ptrbLowerSensorLimit", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "ptrbLowerSensorLimit", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbLowerSensorLimit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "&&CurrentLimitMin&&ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn0 + Min Limit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "&&CurrentLimitMin&&ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD_ptrbScaleIn100 + Min Limit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "&&CurrentLimitMax&&ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "&&CurrentLimitMax&&ptrbScaleIn0", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD_ptrbScaleIn0 + Max Limit");
                     }
 
-                    if (objSVItems.Register(DataTypeId.FLOAT, "&&CurrentLimitMax&&ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
+                    if (objSVItems.Register(DataTypeId.Float, "&&CurrentLimitMax&&ptrbScaleIn100", false, DTGSVItemType.SVDONLY) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ptrbScaleIn100 + MaxLimit");
                     }
@@ -589,31 +589,31 @@ namespace HART264
                     }
 
                     // Register InstanceData Items here
-                    LowerLevelItem = objSVItems.Register(DataTypeId.FLOAT, "LowerLevel", false, DTGSVItemType.SVDONLY);
-                    UpperLevelItem = objSVItems.Register(DataTypeId.FLOAT, "UpperLevel", false, DTGSVItemType.SVDONLY);
+                    LowerLevelItem = objSVItems.Register(DataTypeId.Float, "LowerLevel", false, DTGSVItemType.SVDONLY);
+                    UpperLevelItem = objSVItems.Register(DataTypeId.Float, "UpperLevel", false, DTGSVItemType.SVDONLY);
 
                     densityUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "DensityUnit", false, DTGSVItemType.SVDONLY);
                     oldDensityUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(densityUnitItem.ItemName), objCurrentFrameCulture);
                     densityUnitItem.ValueChanged += new EventHandler<ValueChangedEventArgs>(densityUnitItem_ValueChanged);
-                    densityItem = objSVItems.Register(DataTypeId.FLOAT, "Density", false, DTGSVItemType.SVDONLY);
+                    densityItem = objSVItems.Register(DataTypeId.Float, "Density", false, DTGSVItemType.SVDONLY);
 
-                    GasDensityItem = objSVItems.Register(DataTypeId.FLOAT, "GasDensity", false, DTGSVItemType.SVDONLY);
+                    GasDensityItem = objSVItems.Register(DataTypeId.Float, "GasDensity", false, DTGSVItemType.SVDONLY);
 
-                    steamDensity = objSVItems.Register(DataTypeId.FLOAT, "SteamDensity", false, DTGSVItemType.SVDONLY);
-                    condensateDensity = objSVItems.Register(DataTypeId.FLOAT, "CondensateDensity", false, DTGSVItemType.SVDONLY);
+                    steamDensity = objSVItems.Register(DataTypeId.Float, "SteamDensity", false, DTGSVItemType.SVDONLY);
+                    condensateDensity = objSVItems.Register(DataTypeId.Float, "CondensateDensity", false, DTGSVItemType.SVDONLY);
 
                     HighUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "HightUnit", false, DTGSVItemType.SVDONLY);
                     oldHeightUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(HighUnitItem.ItemName), objCurrentFrameCulture);
                     HighUnitItem.ValueChanged += new EventHandler<ValueChangedEventArgs>(HighUnitItem_ValueChanged);
-                    HeightItem = objSVItems.Register(DataTypeId.FLOAT, "Height", false, DTGSVItemType.SVDONLY);
+                    HeightItem = objSVItems.Register(DataTypeId.Float, "Height", false, DTGSVItemType.SVDONLY);
 
                     TempUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "TempUnit", false, DTGSVItemType.SVDONLY);
                     oldTempUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(TempUnitItem.ItemName), objCurrentFrameCulture);
                     TempUnitItem.ValueChanged += new EventHandler<ValueChangedEventArgs>(TempUnitItem_ValueChanged);
-                    AmbientTempItem = objSVItems.Register(DataTypeId.FLOAT, "AmbientTemperature", false, DTGSVItemType.SVDONLY);
-                    MinAmbientTempItem = objSVItems.Register(DataTypeId.FLOAT, "MinAmbientTemperature", false, DTGSVItemType.SVDONLY);
+                    AmbientTempItem = objSVItems.Register(DataTypeId.Float, "AmbientTemperature", false, DTGSVItemType.SVDONLY);
+                    MinAmbientTempItem = objSVItems.Register(DataTypeId.Float, "MinAmbientTemperature", false, DTGSVItemType.SVDONLY);
 
-                    MaxAmbientTempItem = objSVItems.Register(DataTypeId.FLOAT, "MaxAmbientTemperature", false, DTGSVItemType.SVDONLY);
+                    MaxAmbientTempItem = objSVItems.Register(DataTypeId.Float, "MaxAmbientTemperature", false, DTGSVItemType.SVDONLY);
                 }
                 catch (NullReferenceException ne)
                 {

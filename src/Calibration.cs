@@ -335,7 +335,7 @@ namespace HART264
             objAppManager = clsAppletItemManager;
             svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             objDlg = svItems.Dialog;
-            return svItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Error;
+            return svItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Failed;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)

@@ -142,7 +142,7 @@ namespace HART264
 			this.txt26TimeOutHighStatPress.PasswordChar = '\0';
 			this.txt26TimeOutHighStatPress.ReadOnly = true;
 			this.txt26TimeOutHighStatPress.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txt26TimeOutHighStatPress.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
+			this.txt26TimeOutHighStatPress.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.txt26TimeOutHighStatPress.SetPrecision = 4;
 			this.txt26TimeOutHighStatPress.ShowIcon = true;
 			this.txt26TimeOutHighStatPress.Size = new System.Drawing.Size(359, 20);
@@ -191,7 +191,7 @@ namespace HART264
 			this.txt26TimeOutLowSensTempLimit.PasswordChar = '\0';
 			this.txt26TimeOutLowSensTempLimit.ReadOnly = true;
 			this.txt26TimeOutLowSensTempLimit.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txt26TimeOutLowSensTempLimit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
+			this.txt26TimeOutLowSensTempLimit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.txt26TimeOutLowSensTempLimit.SetPrecision = 4;
 			this.txt26TimeOutLowSensTempLimit.ShowIcon = true;
 			this.txt26TimeOutLowSensTempLimit.Size = new System.Drawing.Size(359, 20);
@@ -240,7 +240,7 @@ namespace HART264
 			this.txt26TimeHighSensTempLimit.PasswordChar = '\0';
 			this.txt26TimeHighSensTempLimit.ReadOnly = true;
 			this.txt26TimeHighSensTempLimit.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txt26TimeHighSensTempLimit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
+			this.txt26TimeHighSensTempLimit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.txt26TimeHighSensTempLimit.SetPrecision = 4;
 			this.txt26TimeHighSensTempLimit.ShowIcon = true;
 			this.txt26TimeHighSensTempLimit.Size = new System.Drawing.Size(359, 20);
@@ -667,7 +667,7 @@ namespace HART264
 		private bool RegisterSVDObjects()
 		{
 			// These item names must match the cases in NotifyChanged. The first failed
-			// registration stops the rest, and the caller then returns Failure.
+			// registration stops the rest, and the caller then returns Failed.
 			if (svItems.Register(DataTypeId.HART2x, "PLUS_PRESSSURE_STATIC_TIME", true, 0, 10, DTGSVItemType.BlockSingle) == null)
 			{
 				return false;
@@ -768,7 +768,7 @@ namespace HART264
 		/// <summary>
 		/// Must be set before SetAppletItemManagRef runs, because UpdateDisplay, Rearrange and
 		/// UpdateGUI dereference objAlwaysView. A null here makes that method log the
-		/// NullReferenceException and return Failure.
+		/// NullReferenceException and return Failed.
 		/// </summary>
 		internal IAlwaysView SetAlwaysView
 		{
@@ -818,11 +818,11 @@ namespace HART264
 		ViewResult IView.Destroy()
 		{
 			Cleanup();
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 		ViewResult IView.Hide()
 		{
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 		ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
 		{
@@ -832,13 +832,13 @@ namespace HART264
 				// and still report success.
 				if (svItems == null)
 				{
-					return ViewResult.Success;
+					return ViewResult.OK;
 				}
 				DTGSVItem item = this.svItems.GetItemByHandle(lAppletItemHandle);
 				// Handles that do not belong to this view's items are ignored.
 				if (item == null)
 				{
-					return ViewResult.Success;
+					return ViewResult.OK;
 				}
 				object varValue = this.svItems.GetItemCurrentValue(item);
 
@@ -868,7 +868,7 @@ namespace HART264
 						}
 				}
 					
-				return ViewResult.Success;
+				return ViewResult.OK;
 			}
 			catch (NullReferenceException ne)
 			{
@@ -878,7 +878,7 @@ namespace HART264
 					objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
 				}
 				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ne.Message + ne.StackTrace);
-				return ViewResult.Failure;
+				return ViewResult.Failed;
 
 			}
 		}
@@ -886,7 +886,7 @@ namespace HART264
 		{
 		    try
             {
-                ViewResult va = ViewResult.Failure;
+                ViewResult va = ViewResult.Failed;
 			    // objDlg is taken from the new item set so later errors go to this view's dialog;
 			    // the shared Dlg instance is only a fallback.
 			    this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -929,7 +929,7 @@ namespace HART264
                 {
                     this.UpdateGUI();
                 }
-			    return ViewResult.Success;
+			    return ViewResult.OK;
             }
             catch (NullReferenceException ne)
             {
@@ -939,13 +939,13 @@ namespace HART264
                     objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
                 }
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ne.Message + ne.StackTrace);
-                return ViewResult.Failure;
+                return ViewResult.Failed;
 
             }
 		}
 		ViewResult IView.Show()
 		{
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 		int IContextHelp.ContextHelpID
 		{

@@ -474,13 +474,13 @@ namespace HART264
             // This uses the same 0, 0, 3.5 order as selecting standard mode. 0 is the levelCurr
             // value for normal output, and 4 or 20 the fixed currents.
             GeneralCodes result = svItems.PutItemValue("&&CurrentLimitMin&&levelCurr", 0);
-            if (result != GeneralCodes.cOK)
+            if (result != GeneralCodes.OK)
             {
                 return;
             }
             result = svItems.PutItemValue("levelCurr", 0);
 
-            if (result == GeneralCodes.cOK)
+            if (result == GeneralCodes.OK)
             {
                 strCurrentSequence = "SetLevelCurr";
                 this.DownloadToDevice("SetLevelCurr");
@@ -541,7 +541,7 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eFatal, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, ex.Message + ex.StackTrace);
             }
         }
 
@@ -564,7 +564,7 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -573,7 +573,7 @@ namespace HART264
         /// <returns>It returns the status of the view as OK or error.</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -592,32 +592,32 @@ namespace HART264
                 // sequence or record of the same name, and other item types are ignored.
                 if ((lStateInfo == (int)DtmStatusStates.StateParamValueDownloaded) || (lStateInfo == (int)DtmStatusStates.StateParamInitialized))
                 {
-                    return ViewResult.eOK;
+                    return ViewResult.OK;
                 }
 
                 // svItems is null after Cleanup, so late notifications are dropped.
                 if (svItems == null)
                 {
-                    return ViewResult.eOK;
+                    return ViewResult.OK;
                 }
                 DTGSVItem objSVItem = svItems.GetItemByHandle(lAppletItemHandle);
 
                 if (objSVItem == null)
                 {
-                    return ViewResult.eOK;
+                    return ViewResult.OK;
                 }
                 object objValue = svItems.GetItemCurrentValue(objSVItem);
 
                 switch (objSVItem.ItemType)
                 {
-                    case DTGSVItemType.eSequence:
+                    case DTGSVItemType.Sequence:
                         DTGSequence sequence = sequenceManager.GetSequenceByIdentifier(objSVItem.ItemName);
                         if (sequence != null)
                         {
                             sequence.RaiseEvent(objSVItem.ItemName, objValue, lStateInfo, bShadowValue);
                         }
                         break;
-                    case DTGSVItemType.eRecord:
+                    case DTGSVItemType.Record:
                         DTGRecord record = recMgr.GetRecordByIdentifier(objSVItem.ItemName);
                         if (record != null)
                         {
@@ -626,7 +626,7 @@ namespace HART264
                         break;
                 }
 
-                return ViewResult.eOK;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
@@ -635,8 +635,8 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eFatal, ex.Message + ex.StackTrace);
-                return ViewResult.eFailed;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, ex.Message + ex.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
@@ -654,8 +654,8 @@ namespace HART264
             {
                 // SetAlwaysView must be assigned before this call, since objAlwaysView is used
                 // below without a null check. A NullReferenceException is reported as fatal and
-                // eFailed is returned.
-                ViewResult viewState = ViewResult.eFailed;
+                // Failed is returned.
+                ViewResult viewState = ViewResult.Failed;
                 svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 sequenceManager = new DTGSequenceManager(svItems);
                 recMgr = new DTGRecordManager(svItems);
@@ -663,34 +663,34 @@ namespace HART264
                 // Its an instance of the Dlg assembly
                 objDlg = svItems.Dialog;
 
-                // Any failed registration returns eFailed before events, records or the display
+                // Any failed registration returns Failed before events, records or the display
                 // are set up.
                 if (!(svItems.RegisterFDTItems()))
                 {
                     return (viewState);
                 }
 
-                if (svItems.Register(DataTypeId.eFloat, "levelCurr", false, DTGSVItemType.eOther) == null)
+                if (svItems.Register(DataTypeId.Float, "levelCurr", false, DTGSVItemType.eOther) == null)
                 {
                     return (viewState);
                 }
 
-                if (svItems.Register(DataTypeId.eFloat, "&&CurrentLimitMin&&levelCurr", false, DTGSVItemType.eOther) == null)
+                if (svItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&levelCurr", false, DTGSVItemType.eOther) == null)
                 {
                     return (viewState);
                 }
 
-                if (svItems.Register(DataTypeId.eFloat, "measPvCurrLevelGain", false, DTGSVItemType.eOther) == null)
+                if (svItems.Register(DataTypeId.Float, "measPvCurrLevelGain", false, DTGSVItemType.eOther) == null)
                 {
                     return (viewState);
                 }
 
-                if (svItems.Register(DataTypeId.eFloat, "measPvCurrLevelZero", false, DTGSVItemType.eOther) == null)
+                if (svItems.Register(DataTypeId.Float, "measPvCurrLevelZero", false, DTGSVItemType.eOther) == null)
                 {
                     return (viewState);
                 }
 
-                if (svItems.Register(DataTypeId.eFloat, "measPvCurrLevelGainDTM", false, DTGSVItemType.eOther) == null)
+                if (svItems.Register(DataTypeId.Float, "measPvCurrLevelGainDTM", false, DTGSVItemType.eOther) == null)
                 {
                     return (viewState);
                 }
@@ -710,7 +710,7 @@ namespace HART264
                 // Standard mode is checked at start, so the adjust controls start disabled.
                 btnAdjust.Enabled = false;
                 txtMeasuredCurrent.Enabled = false;
-                return ViewResult.eOK;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
@@ -719,8 +719,8 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eFatal, ex.Message + ex.StackTrace);
-                return ViewResult.eFailed;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, ex.Message + ex.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
@@ -730,7 +730,7 @@ namespace HART264
         /// <returns>It returns the status of the view as OK or error.</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
         #endregion
 
@@ -818,7 +818,7 @@ namespace HART264
         {
             // strCurrentSequence must name a sequence that sequenceManager can find at this point.
             DTGSequence objCurrentSequence = this.sequenceManager.GetSequenceByIdentifier(strCurrentSequence);
-            objCurrentSequence.DOAction(Sequence.SEQ_ACTION_ABORT);
+            objCurrentSequence.DOAction(Sequence.Abort);
         }
 
         /// <summary>
@@ -850,8 +850,8 @@ namespace HART264
         /// <param name="sequence"></param>
         private GeneralCodes DownloadToDevice(string sequence)
         {
-            GeneralCodes result = GeneralCodes.cFailure;
-            // A null or empty name returns cFailure without any message.
+            GeneralCodes result = GeneralCodes.Error;
+            // A null or empty name returns Error without any message.
             if (!string.IsNullOrEmpty(sequence))
             {
                 try
@@ -860,19 +860,19 @@ namespace HART264
                     // "FROMFDT" and also requested through the frame callback with a new Guid, and
                     // the result is the callback's answer. After an adjust click, the sequence is
                     // registered here, watched through objDownload_SequenceStateChanged and
-                    // forced. Otherwise it is started and taken as cOK without waiting for an
+                    // forced. Otherwise it is started and taken as OK without waiting for an
                     // outcome.
                     if (blnCallFromFrame)
                     {
                         objAlwaysView.StartSequence(sequence, "FROMFDT", GUI.GUI_FDT);
                         bool result1 = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence);
-                        result = result1 ? GeneralCodes.cOK : GeneralCodes.cFailure;
+                        result = result1 ? GeneralCodes.OK : GeneralCodes.Error;
                     }
                     else if (blnadjustclick)
                     {
                         seqDownload = sequenceManager.RegisterSequence(sequence, 0);
 
-                        // A failed registration also returns cFailure without a message.
+                        // A failed registration also returns Error without a message.
                         if (seqDownload == null)
                         {
                             return result;
@@ -885,29 +885,29 @@ namespace HART264
                     else
                     {
                         objAlwaysView.StartSequence(sequence, string.Empty, GUI.GUI_FDT);
-                        result = GeneralCodes.cOK;
+                        result = GeneralCodes.OK;
                     }
                     // Only a failure to start is reported here. Later outcomes arrive through
                     // record events and SeqAbort.
-                    if (result != GeneralCodes.cOK)
+                    if (result != GeneralCodes.OK)
                     {
-                        if (result == GeneralCodes.DTM_E_SEQUENCE_RUNNING)
+                        if (result == GeneralCodes.SequenceNotNeeded)
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eWarning, "There is no change in the values, Sequence is no needed!");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "There is no change in the values, Sequence is no needed!");
                         }
-                        else if (result == GeneralCodes.DTM_E_SEQUENCE_SOME_OTHER_RUNNING)
+                        else if (result == GeneralCodes.SequenceRunning)
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eWarning, "Sequence is running in background, Please Wait!");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Sequence is running in background, Please Wait!");
                         }
                         else
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eError, "Error in Starting Sequence");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                         }
                     }
                 }
                 catch (NullReferenceException ex)
                 {
-                    objDlg.DTGErrorMsg(strComponentName, SeverityLevel.eFatal, ex.Message);
+                    objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, ex.Message);
                 }
             }
             return result;
@@ -923,7 +923,7 @@ namespace HART264
             #region Case: Sequence is running
             // A RUNNING event sets blnWriteActive. Every state other than STARTED is answered with
             // SEQ_ACTION_INITIALIZE.
-            if (e.SeqState == Sequence.SEQ_EV_RUNNING)
+            if (e.SeqState == Sequence.RUNNING)
             {
                 seqDownload.DOAction(Sequence.SEQ_ACTION_INITIALIZE);
                 blnWriteActive = true;
@@ -962,13 +962,13 @@ namespace HART264
             // The entry is committed first, so measPvCurrLevelGainDTM, the item behind
             // txtMeasuredCurrent, holds the typed value before it is read.
             this.txtMeasuredCurrent.CommitParameterChange();
-            GeneralCodes result = GeneralCodes.cFailure;
+            GeneralCodes result = GeneralCodes.Error;
             #region Get the Process Value from Device
             dblBeforeDownload = Convert.ToDouble(svItems.GetItemCurrentValue("measPvCurrLevelGainDTM"), objAlwaysView.CurrentFrameCulture);
             #endregion
 
             // The entered current goes to the zero item at 4 mA and to the gain item at 20 mA. In
-            // standard mode neither is written, result stays cFailure and nothing is downloaded.
+            // standard mode neither is written, result stays Error and nothing is downloaded.
             if (radioAdjustment_4_mA.Checked)
             {
                 result = svItems.PutItemValue("measPvCurrLevelZero", dblBeforeDownload);
@@ -978,7 +978,7 @@ namespace HART264
                 result = svItems.PutItemValue("measPvCurrLevelGain", dblBeforeDownload);
             }
 
-            if (result == GeneralCodes.cOK)
+            if (result == GeneralCodes.OK)
             {
                 // strDownload was set by the last 4 mA or 20 mA selection, so it names the zero or
                 // gain trim sequence. It is kept in strCurrentSequence so that a record failure
@@ -1180,7 +1180,7 @@ namespace HART264
             };
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
-            GeneralCodes result = GeneralCodes.cFailure;
+            GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = false;
             this.txtMeasuredCurrent.Enabled = false;
 
@@ -1190,7 +1190,7 @@ namespace HART264
             // finishes. If lowering fails, nothing is written and the communication indicator is
             // cleared.
             result = svItems.PutItemValue("&&CurrentLimitMin&&levelCurr", 0);
-            if (result != GeneralCodes.cOK)
+            if (result != GeneralCodes.OK)
             {
                 this.objAlwaysView.CommunicationActive(false);
                 return;
@@ -1198,7 +1198,7 @@ namespace HART264
             bool blnResult = true;
             result = svItems.PutItemValue("levelCurr", 0.0);
 
-            if (result == GeneralCodes.cOK)
+            if (result == GeneralCodes.OK)
             {
                 strCurrentSequence = "SetLevelCurr";
                 this.DownloadToDevice("SetLevelCurr");
@@ -1240,7 +1240,7 @@ namespace HART264
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
             double intvalue4mA = 0;
-            GeneralCodes result = GeneralCodes.cFailure;
+            GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
@@ -1251,7 +1251,7 @@ namespace HART264
             result = svItems.PutItemValue("levelCurr", intvalue4mA);
 
 
-            if (result == GeneralCodes.cOK)
+            if (result == GeneralCodes.OK)
             {
                 strCurrentSequence = "SetLevelCurr";
                 this.DownloadToDevice("SetLevelCurr");
@@ -1291,7 +1291,7 @@ namespace HART264
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
             double intvalue20mA = 0.0;
-            GeneralCodes result = GeneralCodes.cFailure;
+            GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
@@ -1302,7 +1302,7 @@ namespace HART264
             result = svItems.PutItemValue("levelCurr", intvalue20mA);
 
 
-            if (result == GeneralCodes.cOK)
+            if (result == GeneralCodes.OK)
             {
                 strCurrentSequence = "SetLevelCurr";
                 this.DownloadToDevice("SetLevelCurr");

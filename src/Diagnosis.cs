@@ -629,7 +629,7 @@ namespace HART264
         {
             // Despite the name, this only shows an error dialog and writes the message and stack
             // trace to the log. It does not close anything.
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.ERROR_SEV, objAlwaysView.LoadResString(messageID));
+            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.Error, objAlwaysView.LoadResString(messageID));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }
@@ -648,7 +648,7 @@ namespace HART264
             }
             if (objAlwaysView != null)
             {
-                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.ERROR_SEV, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             }
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -861,11 +861,11 @@ namespace HART264
 
         /// <summary>   Destroy function.</summary>
         ///
-        /// <returns>  Sucess.</returns>
+        /// <returns>  OK.</returns>
         ViewResult IView.Destroy()
         {
             this.Cleanup();
-            return ViewResult.Sucess;
+            return ViewResult.OK;
         }
 
         /// <summary>   Hide the view.</summary>
@@ -874,7 +874,7 @@ namespace HART264
         ViewResult IView.Hide()
         {
             // Hide and Show report success without changing anything.
-            return ViewResult.Sucess;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -944,7 +944,7 @@ namespace HART264
                     break;
             }
 
-            return ViewResult.Sucess;
+            return ViewResult.OK;
         } 
         
         /// <summary>   Framework will pass the appletItemManager Interface of an AppletItemManager Instance to GUI.
@@ -958,7 +958,7 @@ namespace HART264
         {
             try
             {
-                ViewResult intfncresult = ViewResult.Error;
+                ViewResult intfncresult = ViewResult.Failed;
 
                 this.appletItemManager = clsAppletItemManager;
                 // svItems has to exist before objDlg is taken from it. CloseOnError and the About
@@ -978,12 +978,12 @@ namespace HART264
                     DebugTrace.LogError(strComponentName, "Failed to Register the Private Applet Item Connect");
                 }
 
-                if (this.svItems.Register(DataTypeId.FLOAT, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.Notification) == null)
+                if (this.svItems.Register(DataTypeId.Float, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.Notification) == null)
                 {
                     return intfncresult;
                 }
 
-                if (this.svItems.Register(DataTypeId.FLOAT, "&&private&&PreparetoRelease", false, DTGSVItemType.Notification) == null)
+                if (this.svItems.Register(DataTypeId.Float, "&&private&&PreparetoRelease", false, DTGSVItemType.Notification) == null)
                 {
                     return intfncresult;
                 }
@@ -995,22 +995,22 @@ namespace HART264
                     return intfncresult;
                 }
 
-                if (this.svItems.Register(DataTypeId.STRING, "&&private_FDT&&ActiveX_Viewname", false, DTGSVItemType.Notification) == null)
+                if (this.svItems.Register(DataTypeId.String, "&&private_FDT&&ActiveX_Viewname", false, DTGSVItemType.Notification) == null)
                 {
                     return intfncresult;
                 }
 
-                if (this.svItems.Register(DataTypeId.STRING, "&&private_FDT&&FDT_Operation", false, DTGSVItemType.Notification) == null)
+                if (this.svItems.Register(DataTypeId.String, "&&private_FDT&&FDT_Operation", false, DTGSVItemType.Notification) == null)
                 {
                     return intfncresult;
                 }
 
-                return ViewResult.Sucess;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 this.CloseOnError(ex);
-                return ViewResult.Error;
+                return ViewResult.Failed;
             }
         }
 
@@ -1019,7 +1019,7 @@ namespace HART264
         /// <returns>   Success.</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.Sucess;
+            return ViewResult.OK;
         }
         #endregion
 
@@ -1492,19 +1492,19 @@ namespace HART264
             intfncresult = this.svItems.PutItemValue("&&private_FDT&&FDT_InvokeId", this.strInvokeID);
             if (intfncresult != GeneralCodes.OK)
             {
-                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.FATAL_SEV, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
+                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.Critical, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
             }
 
             intfncresult = this.svItems.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout");
             if (intfncresult != GeneralCodes.OK)
             {
-                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.FATAL_SEV, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");
+                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.Critical, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");
             }
 
             intfncresult = this.svItems.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest");
             if (intfncresult != GeneralCodes.OK)
             {
-                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.FATAL_SEV, "Updating AppletItems in ActiveX - FDTOperationHdl FAILED");
+                this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.Critical, "Updating AppletItems in ActiveX - FDTOperationHdl FAILED");
             }
         }
         #region IDTMStartAlwaysCallback Implementation for Diagnosis Comparison

@@ -415,12 +415,12 @@ namespace HART264
             // Register.
             if (svdObjectEnable != null && svdObjectEnable.Length > 0)
             {
-                svItemEnable = new DTGSVItem(svdObjectEnable, DataTypeId.daUInt8, 0, false);
+                svItemEnable = new DTGSVItem(svdObjectEnable, DataTypeId.UNSIGNED8, 0, false);
                 svItemEnable.ItemType = DTGSVItemType.SVItem;
             }
             if (svdObjectValue != null && svdObjectValue.Length > 0)
             {
-                svItemValue = new DTGSVItem(svdObjectValue, DataTypeId.daUInt8, 0, false);
+                svItemValue = new DTGSVItem(svdObjectValue, DataTypeId.UNSIGNED8, 0, false);
                 svItemValue.ItemType = DTGSVItemType.SVItem;
                 svItemValue.ValueChanged += new EventHandler<ValueChangedEventArgs>(svItemValue_ValueChanged);
             }

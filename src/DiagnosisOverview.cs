@@ -273,19 +273,19 @@ namespace HART264
             catch (IndexOutOfRangeException ex)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, ex.Message + ex.StackTrace);
                 return;
             }
             catch (InvalidCastException e1)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, e1.Message + e1.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, e1.Message + e1.StackTrace);
                 return;
             }
             catch (NullReferenceException e2)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, e2.Message + e2.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, e2.Message + e2.StackTrace);
                 return;
             }
         }
@@ -342,7 +342,7 @@ namespace HART264
             catch (NullReferenceException ex)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, ex.Message + ex.StackTrace);
                 return;
             }
         }
@@ -401,19 +401,19 @@ namespace HART264
             catch (IndexOutOfRangeException ex)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, ex.Message + ex.StackTrace);
                 return;
             }
             catch (InvalidCastException e1)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, e1.Message + e1.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, e1.Message + e1.StackTrace);
                 return;
             }
             catch (NullReferenceException e2)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, e2.Message + e2.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, e2.Message + e2.StackTrace);
                 return;
             }
         }
@@ -470,17 +470,17 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             CleanUp();
-            return ViewResult.VW_OK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.VW_OK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            return ViewResult.VW_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace HART264
         /// </summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            ViewResult functionReturnValue = ViewResult.VW_ERROR;
+            ViewResult functionReturnValue = ViewResult.Failed;
             bool bOk = true;
             objAppletItemManager = clsAppletItemManager;
 
@@ -500,7 +500,7 @@ namespace HART264
                 if (dtgItems == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.VW_ERROR;
+                    return ViewResult.Failed;
                 }
                 clsAppletItemManager.fncRegisterView(diagOverviewTree);
 
@@ -512,25 +512,25 @@ namespace HART264
                 objAlwaysView.Culture += new EventHandler<CustomEventArgs>(ApplyResources);
                 if (bOk)
                 {
-                    functionReturnValue = ViewResult.VW_OK;
+                    functionReturnValue = ViewResult.OK;
                 }
                 else
                 {
-                    functionReturnValue = ViewResult.VW_ERROR;
+                    functionReturnValue = ViewResult.Failed;
                 }
                 return functionReturnValue;
             }
             catch (NullReferenceException e)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.vSevCritical, e.Message + e.StackTrace);
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, e.Message + e.StackTrace);
                 return functionReturnValue;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.VW_OK;
+            return ViewResult.OK;
         }
 
         #endregion

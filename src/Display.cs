@@ -545,33 +545,33 @@ namespace HART264
 
         ViewResult IView.Destroy()
         {
-            // Succeed is returned even when Cleanup caught and reported an error.
+            // OK is returned even when Cleanup caught and reported an error.
             Cleanup();
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             try
             {
-                ViewResult eStatus = ViewResult.Fail;
+                ViewResult eStatus = ViewResult.Failed;
                 // The dialog is taken from svItems before registration, so the catch handlers
                 // below can report with it. They fall back to Dlg.GetInstance only when the
                 // failure came earlier.
                 svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 objDlg = svItems.Dialog;
 
-                // If registration fails, the view returns Fail without subscribing to culture
+                // If registration fails, the view returns Failed without subscribing to culture
                 // changes or loading the picture.
                 if (!svItems.RegisterFDTItems())
                 {
@@ -607,9 +607,9 @@ namespace HART264
                     }
 
                     objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, e1.Message + e1.StackTrace);
-                    return ViewResult.Fail;
+                    return ViewResult.Failed;
                 }
-                return ViewResult.Succeed;
+                return ViewResult.OK;
             }
             catch (NullReferenceException e)
             {
@@ -619,13 +619,13 @@ namespace HART264
                 }
 
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, e.Message + e.StackTrace);
-                return ViewResult.Fail;
+                return ViewResult.Failed;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
         #endregion"IView Members"
     }

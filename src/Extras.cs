@@ -560,7 +560,7 @@ namespace HART264
             {
                 svItems.CloseActivex(strInvokeID);
             }
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         /// <summary>
         /// Hides the view
@@ -568,7 +568,7 @@ namespace HART264
         /// <returns>View Result</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         /// <summary> 
         /// Notify a changed item 
@@ -600,7 +600,7 @@ namespace HART264
                 default:
                     break;
             }
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         /// <summary>
         /// Sets the reference of the Applet Item Manager
@@ -616,7 +616,7 @@ namespace HART264
             try
             {
                 ViewResult ret;
-                ret = ViewResult.Error;
+                ret = ViewResult.Failed;
                 //Assigning the value retrieved from the Applet Item Manager
                 objAppManager = clsAppletItemManager;
                 //Create SVItems object
@@ -648,21 +648,21 @@ namespace HART264
                     return ret;
                 }
                 // 2.ActiveX_Viewname
-                if (svItems.Register(DataTypeId.Enumerated, "&&private_FDT&&ActiveX_Viewname", false, DTGSVItemType.Input) == null)
+                if (svItems.Register(DataTypeId.Enum, "&&private_FDT&&ActiveX_Viewname", false, DTGSVItemType.Input) == null)
                 {
                     return ret;
                 }
                 // 3.FDT_Operation - out put plug
-                if (svItems.Register(DataTypeId.Enumerated, "&&private_FDT&&FDT_Operation", false, DTGSVItemType.Input) == null)
+                if (svItems.Register(DataTypeId.Enum, "&&private_FDT&&FDT_Operation", false, DTGSVItemType.Input) == null)
                 {
                     return ret;
                 }
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 CloseOnError(ex);
-                return ViewResult.Error;
+                return ViewResult.Failed;
             }
        }
         /// <summary>
@@ -671,7 +671,7 @@ namespace HART264
         /// <returns>View Result</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         #endregion
         #region IResource Interface
@@ -1226,12 +1226,12 @@ namespace HART264
                 retCode = seqDownload.Force();
                 if (retCode != GeneralCodes.OK)
                 {
-                    if (retCode == GeneralCodes.NoChangeInDataItems)
+                    if (retCode == GeneralCodes.SequenceNotNeeded)
                     {
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Info, "There is no change in the values, Sequence is no needed!");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if (retCode == GeneralCodes.SequenceOngoing)
-                    { objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Info, "Sequence is running in background, Please Wait!"); }
+                    else if (retCode == GeneralCodes.SequenceRunning)
+                    { objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!"); }
                     else
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Error in Starting Sequence");
                 }
@@ -1240,7 +1240,7 @@ namespace HART264
         }
         private void objDownload_SequenceStateChanged(object sender, DRAVEVIO.DTM500.Library.SequenceStateEventArgs e)
         {
-            if (e.SeqState == Sequence.Running)
+            if (e.SeqState == Sequence.RUNNING)
                 writeActive = true;
             else if ((e.SeqState == (Sequence)(ushort)GeneralCodes.OK) && writeActive)
             {

@@ -328,127 +328,127 @@ namespace HART264
             DTGSVItem clsSV = null;
 
             //PVLinType 
-            clsSV = svItems.Register(DataTypeId.DataTypeInt, "ptrbLinType", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.Int, "ptrbLinType", false, DTGSVItemType.ApplItem);
             // Registration succeeded, so the item is given its default before any view reads it.
             if (clsSV == null)
                 return false;
             else
                 svItems.PutItemValue("ptrbLinType", (double)LinType.Unknown);
 
-            LowerRangeItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerRangeTemp", false, DTGSVItemType.DTGSVAppletItem);
+            LowerRangeItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerRangeTemp", false, DTGSVItemType.ApplItem);
             if (LowerRangeItem == null)
                 return false;
 
-            UpperRangeItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperRangeTemp", false, DTGSVItemType.DTGSVAppletItem);
+            UpperRangeItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperRangeTemp", false, DTGSVItemType.ApplItem);
             if (UpperRangeItem == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeInt, "ptrbScaleInUnit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Int, "ptrbScaleInUnit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeInt, "ptrbPrimaryValueUnit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Int, "ptrbPrimaryValueUnit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbScaleIn0", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbScaleIn0", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
             //ptrbScaleIn100
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbScaleIn100", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbScaleIn100", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbLowerSensorLimit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbLowerSensorLimit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbUpperSensorLimit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbUpperSensorLimit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeInt, "ptrbSensorLimitUnit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Int, "ptrbSensorLimitUnit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            ptrbMinSpanItem = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbMinSpan", false, DTGSVItemType.DTGSVAppletItem);
+            ptrbMinSpanItem = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeFloat64, "ptrbMinSpan", false, DTGSVItemType.ApplItem);
             if (ptrbMinSpanItem == null)
                 return false;
 
 
-            clsSV = svItems.Register(DataTypeId.DataTypeInt, "LCDDisplayMode", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.Int, "LCDDisplayMode", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
             else
                 svItems.PutItemValue("LCDDisplayMode", (double)LCDDisplayMode.CurrentAndPercentageYes);
 
-            clsSV = svItems.Register(DataTypeId.DataTypeInt, "LCDTransferFunction", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.Int, "LCDTransferFunction", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
             else
                 svItems.PutItemValue("LCDTransferFunction", (double)LCDTransferFunction.Linear);
 
-            clsSV = svItems.Register(DataTypeId.DataTypeInt, "QvUnit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.Int, "QvUnit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "QvHighRange", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "QvHighRange", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "QvLowRange", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "QvLowRange", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DataTypeId.DataTypeInt, "LCDEngineeringUnit", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.Int, "LCDEngineeringUnit", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "LCDHighRange", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "LCDHighRange", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
-            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "LCDLowRange", false, DTGSVItemType.DTGSVAppletItem);
+            clsSV = svItems.Register(DataTypeId.DataTypeFloat64, "LCDLowRange", false, DTGSVItemType.ApplItem);
             if (clsSV == null)
                 return false;
 
             // Density, height and gas density changes go straight to UpdateValues. The two level
             // items use UpdateValuesForLevel.
-            DensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "Density", false, DTGSVItemType.DTGSVAppletItem);
+            DensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "Density", false, DTGSVItemType.ApplItem);
             if (DensityItem == null)
                 return false;
             DensityItem.ValueChanged += UpdateValues;
 
-            LowerLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerLevel", false, DTGSVItemType.DTGSVAppletItem);
+            LowerLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "LowerLevel", false, DTGSVItemType.ApplItem);
             if (LowerLevelItem == null)
                 return false;
             LowerLevelItem.ValueChanged += UpdateValuesForLevel;
 
-            UpperLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperLevel", false, DTGSVItemType.DTGSVAppletItem);
+            UpperLevelItem = svItems.Register(DataTypeId.DataTypeFloat64, "UpperLevel", false, DTGSVItemType.ApplItem);
             if (UpperLevelItem == null)
                 return false;
             UpperLevelItem.ValueChanged += UpdateValuesForLevel;
 
-            HeightItem = svItems.Register(DataTypeId.DataTypeFloat64, "Height", false, DTGSVItemType.DTGSVAppletItem);
+            HeightItem = svItems.Register(DataTypeId.DataTypeFloat64, "Height", false, DTGSVItemType.ApplItem);
             if (HeightItem == null)
                 return false;
             HeightItem.ValueChanged += UpdateValues;
 
-            GasDensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "GasDensity", false, DTGSVItemType.DTGSVAppletItem);
+            GasDensityItem = svItems.Register(DataTypeId.DataTypeFloat64, "GasDensity", false, DTGSVItemType.ApplItem);
             if (GasDensityItem == null)
                 return false;
             GasDensityItem.ValueChanged += UpdateValues;
 
-            DensityUnitItem = svItems.Register(DataTypeId.DataTypeInt, "DensityUnit", false, DTGSVItemType.DTGSVAppletItem);
+            DensityUnitItem = svItems.Register(DataTypeId.Int, "DensityUnit", false, DTGSVItemType.ApplItem);
             if (DensityUnitItem == null)
                 return false;
 
-            HighUnitItem = svItems.Register(DataTypeId.DataTypeInt, "HightUnit", false, DTGSVItemType.DTGSVAppletItem);
+            HighUnitItem = svItems.Register(DataTypeId.Int, "HightUnit", false, DTGSVItemType.ApplItem);
             if (HighUnitItem == null)
                 return false;
 
-            EasySetupCalculationUpdate = svItems.Register(DataTypeId.DataTypeBool, "EasySetupCalculationUpdate", false, DTGSVItemType.DTGSVAppletItem);
+            EasySetupCalculationUpdate = svItems.Register(DataTypeId.BOOLEAN, "EasySetupCalculationUpdate", false, DTGSVItemType.ApplItem);
             if (EasySetupCalculationUpdate == null)
                 return false;
             // The handler is attached only after the item is known to be registered.
@@ -484,19 +484,19 @@ namespace HART264
                 // in the message and its severity.
                 if (ErrCode != 0)
                 {
-                    if (ErrCode == GeneralCodes.SEQ_NO_CHANGED_SINCELAST)
+                    if (ErrCode == GeneralCodes.SequenceNotNeeded)
                     {
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_INFO, "There is no change in the values, Sequence is no needed!");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                         return;
                     }
-                    else if (ErrCode == GeneralCodes.SEQ_RUNNING)
+                    else if (ErrCode == GeneralCodes.SequenceRunning)
                     {
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_INFO, "Sequence is running in background, Please Wait!");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                         return;
                     }
                     else
                     {
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, "Error in Starting Sequence");
                         return;
                     }
                 }
@@ -509,7 +509,7 @@ namespace HART264
         {
             // The sequence is unregistered only once BUSY has been seen and IDLE follows, so an
             // IDLE reported before the write starts leaves it registered.
-            if (e.SeqState == Sequence.SEQ_BUSY)
+            if (e.SeqState == Sequence.RUNNING)
                 blnWriteActive = true;
             else if (e.SeqState == Sequence.SEQ_IDLE)
             {
@@ -558,7 +558,7 @@ namespace HART264
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.ERR_ERROR, Exe.Message + Exe.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, Exe.Message + Exe.StackTrace);
             }
         }
         #endregion
@@ -672,7 +672,7 @@ namespace HART264
             if (objDlg == null)
                 objDlg = Dlg.GetInstance;
             if (objAlwaysView != null)
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_FATAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }
@@ -777,26 +777,26 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.GA_SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.GA_SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             // Notifications with a state of 0 are acknowledged but not processed.
             if (lStateInfo == 0)
-                return ViewResult.GA_SUCCESS;
+                return ViewResult.OK;
             if (svItems == null)
-                return ViewResult.GA_SUCCESS;
+                return ViewResult.OK;
 
             DTGSVItem Item;
             Item = svItems.GetItemByHandle(lAppletItemHandle);
             if (Item == null)
-                return ViewResult.GA_SUCCESS;
+                return ViewResult.OK;
 
             object objValue = svItems.GetItemCurrentValue(Item);
             bool blnPrepareToRelease;
@@ -831,13 +831,13 @@ namespace HART264
                         {
                             switch (Item.ItemType)
                             {
-                                case DTGSVItemType.DTGSVSequence:
+                                case DTGSVItemType.Sequence:
                                     DTGSequence Sequnence = sequenceManager.GetSequenceByIdentifier(Item.ItemName);
                                     if (Sequnence != null)
                                         Sequnence.RaiseEvent(Item.ItemName, objValue, lStateInfo, bShadowValue);
                                     break;
 
-                                case DTGSVItemType.DTGSVAppletItem:
+                                case DTGSVItemType.ApplItem:
                                     if (Item != null)
                                         Item.RaiseEvent(objValue, lStateInfo, bShadowValue);
                                     break;
@@ -845,14 +845,14 @@ namespace HART264
                         }
                         break;
                 }
-                return ViewResult.GA_SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nulle)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_ERROR, nulle.Message + nulle.StackTrace);
-                return ViewResult.GA_FAIL;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, nulle.Message + nulle.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
@@ -860,7 +860,7 @@ namespace HART264
         {
             try
             {
-                ViewResult vResult = ViewResult.GA_FAIL;
+                ViewResult vResult = ViewResult.Failed;
                 // svItems must exist first: the sequence manager and the dialog are both taken
                 // from it.
                 svItems = new DTGSVItems((clsAppletItemManager), lViewHandle);
@@ -872,29 +872,29 @@ namespace HART264
                     return vResult;
 
                 //To Register PrepareToRelease item for held notification
-                DTGSVItem Item = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataTypeBool, "&&private&&PreparetoReleaseComm", false,  DTGSVItemType.DTGSVAppletItem);
+                DTGSVItem Item = svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "&&private&&PreparetoReleaseComm", false,  DTGSVItemType.ApplItem);
                 if (Item == null)
                     return vResult;
 
-                // Registration stops at the first item that fails, and the view reports GA_FAIL.
+                // Registration stops at the first item that fails, and the view reports Failed.
                 // Items registered before that point stay registered.
                 if (!RegisterSVDObjects())
                     return vResult;
 
-                return ViewResult.GA_SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nulle)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_ERROR, nulle.Message + nulle.StackTrace);
-                return ViewResult.GA_FAIL;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, nulle.Message + nulle.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.GA_SUCCESS;
+            return ViewResult.OK;
         }
         #endregion
 

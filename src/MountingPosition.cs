@@ -299,7 +299,7 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
                 objDlg.DTGErrorMsg(strComponentName,
-                    SeverityLevel.Fatal, nr.Message + nr.StackTrace);
+                    SeverityLevel.Critical, nr.Message + nr.StackTrace);
             }
         }
 
@@ -314,7 +314,7 @@ namespace HART264
         private void btnAdjust_Click(object sender, EventArgs e)
         {
             // To Download the values configured in the download edit boxes.
-            GeneralCodes objRetStatus = GeneralCodes.UnknownError;
+            GeneralCodes objRetStatus = GeneralCodes.Error;
             seqDownload = sequenceManager.RegisterSequence("Write_PV_ZERO_Value", 0);
 
             if (seqDownload == null)
@@ -323,7 +323,7 @@ namespace HART264
             }
 
             objRetStatus = seqDownload.Force();
-            if (objRetStatus != GeneralCodes.Success)
+            if (objRetStatus != GeneralCodes.OK)
             {
                 // "Not needed" and "already running" are reported as information. Every other
                 // failing code is reported as an error.
@@ -530,7 +530,7 @@ namespace HART264
 
                 // Checked only after the culture and lock events are hooked, so those
                 // subscriptions exist even when the form failed to start.
-                if (retValue != GeneralCodes.Success)
+                if (retValue != GeneralCodes.OK)
                 {
                     return false;
                 }
@@ -587,12 +587,12 @@ namespace HART264
             /*Remove the links from the RM table.*/
             Cleanup();
 
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -621,12 +621,12 @@ namespace HART264
                 // or for handles svItems does not know, are also answered with success.
                 if (lStateInfo == 0)
                 {
-                    return ViewResult.SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 if (svItems == null)
                 {
-                    return ViewResult.SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 // variable declaration.
@@ -638,7 +638,7 @@ namespace HART264
 
                 if (svItem == null)
                 {
-                    return ViewResult.SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 // Get the current value of the item.
@@ -662,7 +662,7 @@ namespace HART264
                         break;
                     #endregion
                 }
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nr)
             {
@@ -671,8 +671,8 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
                 objDlg.DTGErrorMsg(strComponentName,
-                    SeverityLevel.Fatal, nr.Message + nr.StackTrace);
-                return ViewResult.FAILURE;
+                    SeverityLevel.Critical, nr.Message + nr.StackTrace);
+                return ViewResult.Failed;
             }
         }
         /// <summary>
@@ -689,7 +689,7 @@ namespace HART264
             try
             {
                 bool blnRetValue = false;
-                ViewResult retStatus = ViewResult.FAILURE;
+                ViewResult retStatus = ViewResult.Failed;
                 this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 sequenceManager = new DTGSequenceManager(svItems);
 
@@ -702,12 +702,12 @@ namespace HART264
                 }
                 // This subscription makes the frame call NotifyChanged when the DTM is being
                 // released, so the page can close itself.
-                if (svItems.Register(DataTypeId.boolean,
+                if (svItems.Register(DataTypeId.BOOLEAN,
                     "&&private&&PreparetoReleaseComm", false, DTGSVItemType.NotNeeded) == null)
                 {
                     return retStatus;
                 }
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nr)
             {
@@ -716,14 +716,14 @@ namespace HART264
                     objDlg = Dlg.GetInstance;
                 }
                 objDlg.DTGErrorMsg(strComponentName,
-                    SeverityLevel.Fatal, nr.Message + nr.StackTrace);
-                return ViewResult.FAILURE;
+                    SeverityLevel.Critical, nr.Message + nr.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         #endregion

@@ -134,26 +134,26 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             if (svItems == null)
             {
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             DTGSVItem item = svItems.GetItemByHandle(lAppletItemHandle);
             if (item != null)
             {
                 ShowValue(item.ItemName);
             }
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace HART264
                 if (svItems.Register(DataTypeId.HART2x, itemName, true, 0, 10, DTGSVItemType.BlockSingle) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to register " + itemName);
-                    return ViewResult.Failure;
+                    return ViewResult.Failed;
                 }
             }
             objAlwaysView.Culture += new EventHandler<CustomEventArgs>(ApplyResources);
@@ -177,12 +177,12 @@ namespace HART264
             {
                 ShowValue(itemName);
             }
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
     }
 }

@@ -340,13 +340,13 @@ namespace HART264
 					this.CultureSet();
 				}
 
-				if (nReturn != GeneralCodes.DTG_GENERAL_OK)
+				if (nReturn != GeneralCodes.OK)
 				{
 					return false;
 				}
 
 				// The invoke id and the size are stored only after the form started with
-				// DTG_GENERAL_OK. Every earlier return leaves them unset.
+				// OK. Every earlier return leaves them unset.
 				this.strInvokeID = invokeId;
 				this.Size = new System.Drawing.Size(758, 644);
 
@@ -389,7 +389,7 @@ namespace HART264
 		ViewResult IView.Destroy()
 		{
 			this.Cleanup();
-			return ViewResult.DTG_VIEWOK;
+			return ViewResult.OK;
 		}
 
 		// <summary>
@@ -398,7 +398,7 @@ namespace HART264
 		// <Returns>void</Returns>
 		ViewResult IView.Hide()
 		{
-			return ViewResult.DTG_VIEWOK;
+			return ViewResult.OK;
 		}
 
 		// <summary>
@@ -416,19 +416,19 @@ namespace HART264
 				// not registered with this view.
 				if (lStateInfo == 0)
 				{
-					return ViewResult.DTG_VIEWOK;
+					return ViewResult.OK;
 				}
 
 				if (this.svItems == null)
 				{
-					return ViewResult.DTG_VIEWOK;
+					return ViewResult.OK;
 				}
 
 				DTGSVItem objConcernedSVItem = this.svItems.GetItemByHandle(lAppletItemHandle);
 
 				if (objConcernedSVItem == null)
 				{
-					return ViewResult.DTG_VIEWOK;
+					return ViewResult.OK;
 				}
 
 				object objectValue = this.svItems.GetItemCurrentValue(objConcernedSVItem);
@@ -446,7 +446,7 @@ namespace HART264
 						}
 						break;
 				}
-				return ViewResult.DTG_VIEWOK;
+				return ViewResult.OK;
 			}
             
 			catch (System.NullReferenceException objNullRefExp)
@@ -456,8 +456,8 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_INFO, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
-				return ViewResult.DTG_VIEWFAIL;
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				return ViewResult.Failed;
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace HART264
 		{
 			try
 			{
-				ViewResult eRetVal = ViewResult.DTG_VIEWFAIL;
+				ViewResult eRetVal = ViewResult.Failed;
 				// The order matters: the sequence manager and the dialog both come from this
 				// svItems instance. btnExecute_Click uses the sequence manager built here.
 				this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -485,12 +485,12 @@ namespace HART264
 
 				// This registers the release item that NotifyChanged watches. If registration
 				// fails, the result is VIEWFAIL, but svItems and sequenceManager stay assigned.
-				if (this.svItems.Register(DataTypeId.VInteger, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.SPECIFIC_VARIABLE) == null)
+				if (this.svItems.Register(DataTypeId.Int, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.SPECIFIC_VARIABLE) == null)
 				{
 					return eRetVal;
 				}
            
-				return ViewResult.DTG_VIEWOK;
+				return ViewResult.OK;
 			}
 			catch (NullReferenceException objNullRefExp)
 			{
@@ -499,8 +499,8 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_INFO, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
-				return ViewResult.DTG_VIEWFAIL;
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				return ViewResult.Failed;
 			}
 		}
 
@@ -510,7 +510,7 @@ namespace HART264
 		// Returns>Returns the execution status</Returns>
 		ViewResult IView.Show()
 		{
-			return ViewResult.DTG_VIEWOK;
+			return ViewResult.OK;
 		}
 
 		//This property returns the context help id corresponding to the particular View File.
@@ -539,7 +539,7 @@ namespace HART264
 
 			if (this.objAlwaysView != null)
 			{
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Critical, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));			
 			}
 
 			DebugTrace.LogError(this.strComponentName, "Exception:" + ex.Message);
@@ -659,7 +659,7 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_INFO, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
 			}
 		}
 
@@ -695,7 +695,7 @@ namespace HART264
 
 		private void btnExecute_Click(object sender, System.EventArgs e)
 		{
-			GeneralCodes nResult = GeneralCodes.DTG_GENERAL_FAIL;
+			GeneralCodes nResult = GeneralCodes.Error;
 
 			// The sequence is registered again on every click, and the result replaces
 			// seqDownload. If registration returns null, the click does nothing.
@@ -704,22 +704,22 @@ namespace HART264
 			{
 				return;
 			}
-			// Force starts the device write. OK shows nothing here. DTG_NOTREQUIRED and
-			// DTG_ONGOING show warnings, and any other code shows a critical error.
+			// Force starts the device write. OK shows nothing here. SequenceNotNeeded and
+			// SequenceRunning show warnings, and any other code shows a critical error.
 			nResult = this.seqDownload.Force();
-			if (nResult != GeneralCodes.DTG_GENERAL_OK)
+			if (nResult != GeneralCodes.OK)
 			{
-				if (nResult == GeneralCodes.DTG_NOTREQUIRED)
+				if (nResult == GeneralCodes.SequenceNotNeeded)
 				{
-					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_WARNING, "There is no change in the values, Sequence is no needed!");
+					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Warning, "There is no change in the values, Sequence is no needed!");
 				}
-				else if (nResult == GeneralCodes.DTG_ONGOING)
+				else if (nResult == GeneralCodes.SequenceRunning)
 				{
-					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_WARNING, "Sequence is running in background, Please Wait!");
+					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Warning, "Sequence is running in background, Please Wait!");
 				}
 				else
 				{
-					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_CRITICALERROR, "Error in Starting Sequence");
+					this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Critical, "Error in Starting Sequence");
 				}
 				return;
 			}

@@ -267,7 +267,7 @@ namespace HART264
         {
             this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             this.sequenceManager = new DTGSequenceManager(this.svItems);
-            return this.svItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Error;
+            return this.svItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Failed;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)

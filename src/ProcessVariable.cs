@@ -173,7 +173,7 @@ namespace HART264
                 {
                     objDlg = Dlg.GetInstance; 
                 }
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, excepNull.Message + excepNull.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, excepNull.Message + excepNull.StackTrace);
             }
         }
         #endregion
@@ -183,13 +183,13 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.VIEWRESULT_SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
 
-            return ViewResult.VIEWRESULT_SUCCESS;
+            return ViewResult.OK;
         }
         /// <summary>
         /// A state of zero and notifications carrying NOTIFY_CLIENT_CALL are ignored. A missing
@@ -201,22 +201,22 @@ namespace HART264
             {
                 if (lStateInfo==0)
                 {
-                    return ViewResult.VIEWRESULT_SUCCESS;
+                    return ViewResult.OK;
                 }
                 if ((lStateInfo & AppletItemState.NOTIFY_CLIENT_CALL) != 0)
                 {
-                    return ViewResult.VIEWRESULT_SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 if (svItems == null)
                 {
-                    return ViewResult.VIEWRESULT_SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 DTGSVItem svItem = svItems.GetItemByHandle(lAppletItemHandle);
                 if (svItem == null)
                 {
-                    return ViewResult.VIEWRESULT_SUCCESS;
+                    return ViewResult.OK;
                 }
 
                 object tempValue = svItems.GetItemCurrentValue(svItem);
@@ -245,7 +245,7 @@ namespace HART264
                         // raises its own state events.
                         switch (svItem.ItemType)
                         {
-                            case DTGSVItemType.SEQUENCE:
+                            case DTGSVItemType.Sequence:
                                 {
                                     DTGSequence seq = sequenceManager.GetSequenceByIdentifier(svItem.ItemName);
                                     if (seq != null)
@@ -254,7 +254,7 @@ namespace HART264
                                     }
                                 }
                                 break;
-                            case DTGSVItemType.RECORD:
+                            case DTGSVItemType.Record:
                                 {
                                     DTGRecord record = recMgr.GetRecordByIdentifier(svItem.ItemName);
                                     if (record != null)
@@ -266,7 +266,7 @@ namespace HART264
                         }
                         break;
                 }
-                return ViewResult.VIEWRESULT_SUCCESS;
+                return ViewResult.OK;
             }
 
             catch (System.NullReferenceException excepNull)
@@ -275,8 +275,8 @@ namespace HART264
                 {
                     objDlg = Dlg.GetInstance;
                 }
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, excepNull.Message + excepNull.StackTrace);
-                return ViewResult.VIEWRESULT_FATAL;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, excepNull.Message + excepNull.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
@@ -290,7 +290,7 @@ namespace HART264
         {
             try
             {
-                ViewResult funcVal = ViewResult.VIEWRESULT_FATAL;
+                ViewResult funcVal = ViewResult.Failed;
                 svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 sequenceManager = new DTGSequenceManager(svItems);
                 recMgr = new DTGRecordManager(svItems);
@@ -301,18 +301,18 @@ namespace HART264
                 {
                     return funcVal;
                 }
-                if (svItems.Register(DataTypeId.INT, "&&private&&Connect", false, DTGSVItemType.INPUT) == null)
+                if (svItems.Register(DataTypeId.Int, "&&private&&Connect", false, DTGSVItemType.Input) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register private applet item connect");
                 }
                 // The state at registration; later changes arrive through NotifyChanged.
                 blnConnected = objAlwaysView.IsConnected;
 
-                if (svItems.Register(DataTypeId.INT, "ptrbPrimaryValueUnit", false, DTGSVItemType.INPUT) == null)
+                if (svItems.Register(DataTypeId.Int, "ptrbPrimaryValueUnit", false, DTGSVItemType.Input) == null)
                 {                   
                     return funcVal;
                 }
-                if (svItems.Register(DataTypeId.INT, "PV_BIAS_UNIT", false, DTGSVItemType.INPUT) == null)
+                if (svItems.Register(DataTypeId.Int, "PV_BIAS_UNIT", false, DTGSVItemType.Input) == null)
                 {                    
                     return funcVal;
                 }
@@ -364,7 +364,7 @@ namespace HART264
                 }
                 dblTempValuePVBias = 0.0;
                 dblTempValuePVPer = 0.0;
-                return (ViewResult.VIEWRESULT_SUCCESS);
+                return (ViewResult.OK);
             }
 
             catch (System.NullReferenceException excepNull)
@@ -373,8 +373,8 @@ namespace HART264
                 {
                     objDlg = Dlg.GetInstance; 
                 }
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, excepNull.Message + excepNull.StackTrace);
-                return ViewResult.VIEWRESULT_FATAL;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, excepNull.Message + excepNull.StackTrace);
+                return ViewResult.Failed;
             }
         }
 
@@ -412,7 +412,7 @@ namespace HART264
         }
         ViewResult IView.Show()
         {
-            return ViewResult.VIEWRESULT_SUCCESS;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -437,13 +437,13 @@ namespace HART264
             cboUnit.ComboWidth = 95;
         }
         /// <summary>
-        /// An empty name returns GENERAL_FAIL. Any other result comes from Force. The two codes
+        /// An empty name returns Error. Any other result comes from Force. The two codes
         /// named in the messages below are reported as INFO; every other failure is reported as a
         /// WARNING.
         /// </summary>
         private GeneralCodes DownloadToDevice(string sequence)
         { 
-               GeneralCodes operationResult = GeneralCodes.GENERAL_FAIL;
+               GeneralCodes operationResult = GeneralCodes.Error;
                 if (!string.IsNullOrEmpty(sequence))
                 {
                     // These two sequences are handed to objAlwaysView together with
@@ -454,7 +454,7 @@ namespace HART264
                     {
                         blnExecute_2Clicked = false;
                         objAlwaysView.StartSequence(sequence, "READ_PRIMARY_VALUE_RANGE", GUI.DEVICE_GUI);
-                        return GeneralCodes.FUNC_SUCCESS;
+                        return GeneralCodes.OK;
                     }
 
                     #region Download
@@ -469,19 +469,19 @@ namespace HART264
                     seqDownload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(objDownload_SequenceStateChanged);
                     operationResult = seqDownload.Force();
 
-                    if (operationResult != GeneralCodes.FUNC_SUCCESS)
+                    if (operationResult != GeneralCodes.OK)
                     {
                         if ((int)operationResult == -2142633982)
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.INFO, "There is no change in the values, Sequence is no needed!");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                         }
                         else if ((int)operationResult == -2142633983)
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.INFO, "Sequence is running in background, Please Wait!");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                         }
                         else
                         {
-                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.WARNING, "Error in Starting Sequence");
+                            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Warning, "Error in Starting Sequence");
                         }
                     }
                 #endregion
@@ -530,7 +530,7 @@ namespace HART264
             if (!blnRetry)
                 return;
 
-            if (!String.IsNullOrEmpty(strCode) && retryState == RecordState.RecordStateAbort)
+            if (!String.IsNullOrEmpty(strCode) && retryState == RecordState.RECORD_ABORT)
             {
                 System.Windows.Forms.DialogResult DR = objDlg.DTGMessageBox(strCode,
                         System.Windows.Forms.MessageBoxButtons.OK,
@@ -601,7 +601,7 @@ namespace HART264
         private void AbortSequenceForRecord()
         {
             DTGSequence abortSeq = sequenceManager.GetSequenceByIdentifier(strCurrentSequence);
-            abortSeq.DOAction(Sequence.SEQUENCE_ACTION_ABORT);           
+            abortSeq.DOAction(Sequence.Abort);           
         }
 
   
@@ -651,39 +651,39 @@ namespace HART264
         }
         private bool RegisterSVDObjects()
         {
-            if (svItems.Register(DataTypeId.FLOAT, "PV_BIAS_VALUE_TEMP", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "PV_BIAS_VALUE_TEMP", false, DTGSVItemType.Input) == null)
             {               
                 return false;
             }
-            if (svItems.Register(DataTypeId.FLOAT, "PV_BIAS_VALUE", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "PV_BIAS_VALUE", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
-            if (svItems.Register(DataTypeId.INT, "ptrbSensorLimitUnit", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Int, "ptrbSensorLimitUnit", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
-            if (svItems.Register(DataTypeId.INT, "ptrbPrimaryValueUnit", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Int, "ptrbPrimaryValueUnit", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }           
-            if (svItems.Register(DataTypeId.FLOAT, "ptrbScaleIn0", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "ptrbScaleIn0", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
-            if (svItems.Register(DataTypeId.FLOAT, "ptrbScaleIn100", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "ptrbScaleIn100", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
-            if (svItems.Register(DataTypeId.FLOAT, "ptrbLowerSensorLimit", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "ptrbLowerSensorLimit", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }        
-            if (svItems.Register(DataTypeId.FLOAT, "ptrbUpperSensorLimit", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "ptrbUpperSensorLimit", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
-            if (svItems.Register(DataTypeId.FLOAT, "OUTPUT_PERCENT", false, DTGSVItemType.INPUT) == null)
+            if (svItems.Register(DataTypeId.Float, "OUTPUT_PERCENT", false, DTGSVItemType.Input) == null)
             {
                 return false;
             }
@@ -697,19 +697,19 @@ namespace HART264
         /// </summary>
         private void objDownload_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
-            if (e.SeqState == Sequence.SEQUENCE_RUNNING) 
+            if (e.SeqState == Sequence.RUNNING) 
             {
                 blnWriteActive = true;
             }
             else
             {
-                if (e.SeqState != Sequence.SEQUENCE_CMPLT)
+                if (e.SeqState != Sequence.COMPLETE)
                 {
                     //  retrying
                     seqDownload.DOAction(Sequence.SEQUENCE_ACTION_RETRY);
                 }
             }
-            if (e.SeqState == Sequence.SEQUENCE_CMPLT && blnWriteActive)
+            if (e.SeqState == Sequence.COMPLETE && blnWriteActive)
             {
                 // Adjust is called inside this handler. If Adjust raises this event again, the
                 // flag makes the nested call skip the completion work.
@@ -831,7 +831,7 @@ namespace HART264
                     //Register for the SequenceStateChanged event of the registered seq
                    seqUpload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqUpload_SequenceStateChanged);
                 }
-                if (seqUpload.Start() != GeneralCodes.FUNC_SUCCESS)
+                if (seqUpload.Start() != GeneralCodes.OK)
                 {
                 }
             }
@@ -842,12 +842,12 @@ namespace HART264
         /// </summary>
         private void seqUpload_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
-            if (e.SeqState == Sequence.SEQUENCE_STARTED)              
+            if (e.SeqState == Sequence.START)              
             {
                 blnReadActive = true;
             }
 
-            if (e.SeqState == Sequence.SEQUENCE_CMPLT && blnReadActive)
+            if (e.SeqState == Sequence.COMPLETE && blnReadActive)
             {
                 
                     // This is the same re-entry guard as the write path, in case Adjust raises

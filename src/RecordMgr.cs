@@ -144,7 +144,7 @@ namespace HART264
           }
           catch (Exception rcoce)
           {
-              DTGDebuggerHelper.GetInstance.DTGTraceMessage("Record Manager",Severity.ERROR,rcoce.Message);
+              DTGDebuggerHelper.GetInstance.DTGTraceMessage("Record Manager",Severity.Error,rcoce.Message);
               if(null!=currentRecord)
                   currentRecord.DoAction(RecordState.RECORD_PROCESSED);
           }      
@@ -403,7 +403,7 @@ namespace HART264
                 DTGSequence objSequenceCommon = sequenceManager.GetSequenceByIdentifier(currSequenceName);
                 if (null != objSequenceCommon)
                 {
-                    objSequenceCommon.DOAction(Sequence.SEQUENCE_ABORT);
+                    objSequenceCommon.DOAction(Sequence.Abort);
                 }
             }
             objAlwaysView.CommunicationActive(false);

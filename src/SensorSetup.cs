@@ -683,7 +683,7 @@ namespace HART264
 			{
 				if(objDlg == null)
 					objDlg = Dlg.GetInstance;
-				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL_ERROR, e.Message+e.StackTrace);
+				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, e.Message+e.StackTrace);
 			}
 		}
 
@@ -739,12 +739,12 @@ namespace HART264
 		ViewResult IView.Destroy()
 		{
 			Cleanup();
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 
 		ViewResult IView.Hide()
 		{
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 
 		ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -754,13 +754,13 @@ namespace HART264
 				// State-only notifications carry no new value and are ignored.
 				if(lStateInfo == (int)DTGSVItemManagerWrapper.StateInfo.StateInfoNotAvailableChanged ||
 					lStateInfo == (int)DTGSVItemManagerWrapper.StateInfo.StateInfoViewSpecific)
-					return ViewResult.Success;
+					return ViewResult.OK;
 				if(svItems == null)
-					return ViewResult.Success;
+					return ViewResult.OK;
 				//get control info
 				DTGSVItem objItem = svItems.GetItemByHandle(lAppletItemHandle);
 				if(objItem == null)
-					return ViewResult.Success;
+					return ViewResult.OK;
 				object val = svItems.GetItemCurrentValue(objItem);
 				string itemName = objItem.ItemName;
 				switch(itemName)
@@ -778,14 +778,14 @@ namespace HART264
 						}
 						break;
 				}
-				return ViewResult.Success;
+				return ViewResult.OK;
 			}
 			catch(NullReferenceException e)
 			{
 				if(objDlg == null)
 					objDlg = Dlg.GetInstance;
-				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL_ERROR, e.Message+e.StackTrace);
-				return ViewResult.Failure;
+				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, e.Message+e.StackTrace);
+				return ViewResult.Failed;
 			}
 		}
 
@@ -793,15 +793,15 @@ namespace HART264
 		{
 			try
 			{
-				ViewResult returnResult = ViewResult.Failure;
+				ViewResult returnResult = ViewResult.Failed;
 				svItems = new DTGSVItems(clsAppletItemManager,lViewHandle);
 				// Taken from the item collection so the error handler below reuses it instead of
 				// fetching the shared instance.
 				objDlg = svItems.Dialog;
-				// Any failed registration returns Failure before the event handlers are attached.
+				// Any failed registration returns Failed before the event handlers are attached.
 				if(!svItems.RegisterFDTItems())
 					return returnResult;
-				if(svItems.Register(DataTypeId.Unsignedchar, "MAX_WP_UNIT", false, DTGSVItemType.Global) == null)
+				if(svItems.Register(DataTypeId.UNSIGNED8, "MAX_WP_UNIT", false, DTGSVItemType.Global) == null)
 					return returnResult;
 				if(svItems.Register(DataTypeId.Float, "MAX_WP_VALUE", false, DTGSVItemType.Global) == null)
 					return returnResult;
@@ -817,20 +817,20 @@ namespace HART264
 				// module changes start arriving.
 				Rearrange();
 				objAlwaysView.ModuleInfo += ModuleInfoEventHandler;
-				return ViewResult.Success;
+				return ViewResult.OK;
 			}
 			catch(NullReferenceException e)
 			{
 				if(objDlg == null)
 					objDlg = Dlg.GetInstance;
-				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL_ERROR, e.Message+e.StackTrace);
-				return ViewResult.Failure;
+				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, e.Message+e.StackTrace);
+				return ViewResult.Failed;
 			}
 		}
 
 		ViewResult IView.Show()
 		{
-			return ViewResult.Success;
+			return ViewResult.OK;
 		}
 		#endregion
 		#region IContextHelp Members

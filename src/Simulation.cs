@@ -494,7 +494,7 @@ namespace HART264
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.NotConnected;
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Disconnected;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
             this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
             this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.Normal;
@@ -584,12 +584,12 @@ namespace HART264
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.VIEW_RESULT_OK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-                   return ViewResult.VIEW_RESULT_OK;
+                   return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -667,14 +667,14 @@ namespace HART264
                         break;
                     }
             }
-            return ViewResult.VIEW_RESULT_OK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             try
             {
-                ViewResult viewResult = ViewResult.VIEW_RESULT_FAILED;
+                ViewResult viewResult = ViewResult.Failed;
                 this.objAppManager = clsAppletItemManager;
                 // svItems must exist before the sequence manager and the dialog are taken from it.
                 this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -713,19 +713,19 @@ namespace HART264
                     return viewResult;
                 }
 
-                if (this.svItems.Register(DataTypeId.DataTypeId_FloatingPoint, "levelCurr", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
+                if (this.svItems.Register(DataTypeId.Float, "levelCurr", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
                 {
                     return viewResult;
                 }
-                if (this.svItems.Register(DataTypeId.DataTypeId_FloatingPoint, "levelCurr.Min", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
+                if (this.svItems.Register(DataTypeId.Float, "levelCurr.Min", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
                 {
                     return viewResult;
                 }
-                if (this.svItems.Register(DataTypeId.DataTypeId_FloatingPoint, "&&CurrentLimitMin&&levelCurr", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
+                if (this.svItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&levelCurr", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
                 {
                     return viewResult;
                 }
-                if (this.svItems.Register(DataTypeId.DataTypeId_FloatingPoint, "levelCurrTemp", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
+                if (this.svItems.Register(DataTypeId.Float, "levelCurrTemp", false, DTGSVItemType.DTGSVItemType_CommDirect) == null)
                 {
                     return viewResult;
                 }
@@ -735,21 +735,21 @@ namespace HART264
                 }
                 else
                 {
-                    // VIEW_RESULT_OK is returned only after every registration succeeded, with
+                    // OK is returned only after every registration succeeded, with
                     // Config_1 last.
-                    return ViewResult.VIEW_RESULT_OK;
+                    return ViewResult.OK;
                 }
             }
             catch (NullReferenceException ex)
             {
                 this.CloseOnError(ex);
-                return ViewResult.VIEW_RESULT_FAILED;
+                return ViewResult.Failed;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.VIEW_RESULT_OK;
+            return ViewResult.OK;
 
         }
 
@@ -848,7 +848,7 @@ namespace HART264
                 this.objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 this.dtgCtrlItemHandler1.Register(this.objAppManager, this);
                 GeneralCodes gcRetval = this.objAppManager.fncStartFormbyRef(ref this.objIView, "HART264.Simulation");
-                if (gcRetval != GeneralCodes.GENERAL_RESULT_OK)
+                if (gcRetval != GeneralCodes.OK)
                 {
                     return false;
                 }
@@ -1026,7 +1026,7 @@ namespace HART264
             }
             catch (NullReferenceException ex)
             {
-                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION"), SeverityLevel.SEVERITY_LEVEL_ERROR, objAlwaysView.LoadResString("DTM_ERROR_HELP"));
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION"), SeverityLevel.Error, objAlwaysView.LoadResString("DTM_ERROR_HELP"));
                 DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
                 DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
             }
@@ -1086,12 +1086,12 @@ namespace HART264
 
         private void PrintData()
         {
-            GeneralCodes gcRetval = GeneralCodes.GENERAL_RESULT_FAILED;
+            GeneralCodes gcRetval = GeneralCodes.Error;
             IView ViewReference = new DTMPrintView();
 
             // The print view is shown only if the applet manager registers it.
             gcRetval = this.objAppManager.fncRegisterView(ViewReference);
-            if (gcRetval.Equals(GeneralCodes.GENERAL_RESULT_OK))
+            if (gcRetval.Equals(GeneralCodes.OK))
             {
                 ViewReference.Show();
             }
@@ -1129,7 +1129,7 @@ namespace HART264
                         // because nothing is sent.
                         objAlwaysView.CommunicationActive(false);
                         break;
-                    case DataState.STATE_MODIFIED:
+                    case DataState.MODIFIED:
                         if (objAlwaysView.IsConnected == true)
                         {
                             // The value from before this edit is kept so that a SetLevelCurr abort
@@ -1139,11 +1139,11 @@ namespace HART264
                             // The committed text box value is copied from levelCurrTemp to
                             // levelCurr before the SetLevelCurr sequence is started.
                             ResultCode = svItems.PutItemValue("levelCurr", svItems.GetItemCurrentValue("levelCurrTemp"));
-                            if (ResultCode == GeneralCodes.GENERAL_RESULT_OK)
+                            if (ResultCode == GeneralCodes.OK)
                             {
-                                ResultCode = GeneralCodes.GENERAL_RESULT_OK;
+                                ResultCode = GeneralCodes.OK;
                                 objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
-                                if (ResultCode != GeneralCodes.GENERAL_RESULT_OK)
+                                if (ResultCode != GeneralCodes.OK)
                                 {
                                     DebugTrace.LogError(strComponentName, " Error in Starting Sequence");
                                     objAlwaysView.CommunicationActive(false);
@@ -1167,7 +1167,7 @@ namespace HART264
 
         private void CloseOnError(Exception ex, string messageID)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.SEVERITY_LEVEL_WARNING, objAlwaysView.LoadResString(messageID));
+            objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.Warning, objAlwaysView.LoadResString(messageID));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
             // Closes through the Cancel path, so the usual end-of-simulation prompt still applies.
@@ -1185,7 +1185,7 @@ namespace HART264
             }
             if (objAlwaysView != null)
             {
-                objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.SEVERITY_LEVEL_WARNING, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString(this.Name), SeverityLevel.Warning, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             }
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
@@ -1297,7 +1297,7 @@ namespace HART264
                     // Puts back the value held before the edit. If that put fails, ClearTextBox
                     // writes it again with the minimum lowered to 0.
                     gcRetVal = svItems.PutItemValue("levelCurrTemp", dblTempValue);
-                    if (gcRetVal != GeneralCodes.GENERAL_RESULT_OK)
+                    if (gcRetVal != GeneralCodes.OK)
                     {
                         ClearTextBox(dblTempValue);
                     }
@@ -1311,7 +1311,7 @@ namespace HART264
                         blnSeqAbortOk = true;
                     }
                     gcRetVal = svItems.PutItemValue("levelCurrTemp", dblTempValue);
-                    if (gcRetVal != GeneralCodes.GENERAL_RESULT_OK)
+                    if (gcRetVal != GeneralCodes.OK)
                     {
                         ClearTextBox(dblTempValue);
                     }
@@ -1495,25 +1495,25 @@ namespace HART264
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GeneralCodes ResultCode = GeneralCodes.GENERAL_RESULT_FAILED;
+            GeneralCodes ResultCode = GeneralCodes.Error;
             // The three FDT items are written in this order. A failed write is reported but does
             // not stop the next one.
             ResultCode = svItems.PutItemValue("&&private_FDT&&FDT_InvokeId", strInvokeID);
-            if (ResultCode != GeneralCodes.GENERAL_RESULT_OK)
+            if (ResultCode != GeneralCodes.OK)
             {
-                objDlg.DTGErrorMsg(this.Name, SeverityLevel.SEVERITY_LEVEL_ERROR, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
+                objDlg.DTGErrorMsg(this.Name, SeverityLevel.Error, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
             }
 
             ResultCode = svItems.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout");
-            if (ResultCode != GeneralCodes.GENERAL_RESULT_OK)
+            if (ResultCode != GeneralCodes.OK)
             {
-                objDlg.DTGErrorMsg(this.Name, SeverityLevel.SEVERITY_LEVEL_ERROR, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");
+                objDlg.DTGErrorMsg(this.Name, SeverityLevel.Error, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");
             }
 
             ResultCode = svItems.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest");
-            if (ResultCode != GeneralCodes.GENERAL_RESULT_OK)
+            if (ResultCode != GeneralCodes.OK)
             {
-                objDlg.DTGErrorMsg(this.Name, SeverityLevel.SEVERITY_LEVEL_ERROR, "Updating AppletItems in ActiveX - FDTOperationHdl FAILED");
+                objDlg.DTGErrorMsg(this.Name, SeverityLevel.Error, "Updating AppletItems in ActiveX - FDTOperationHdl FAILED");
             }
         }
 
@@ -1540,7 +1540,7 @@ namespace HART264
             GeneralCodes gcRetVal = svItems.PutItemValue("&&CurrentLimitMin&&levelCurr", 0);
             gcRetVal = svItems.PutItemValue("levelCurr", 0);
             ClearTextBox(0D);
-            if (gcRetVal == GeneralCodes.GENERAL_RESULT_OK && blnConnected)
+            if (gcRetVal == GeneralCodes.OK && blnConnected)
             {
                 if (blnCloseFromFrame)
                 {
@@ -1553,11 +1553,11 @@ namespace HART264
                 }
                 else
                 {
-                    gcRetVal = GeneralCodes.GENERAL_RESULT_OK;
+                    gcRetVal = GeneralCodes.OK;
                     objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
                 }
                 ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
-                if (gcRetVal != GeneralCodes.GENERAL_RESULT_OK)
+                if (gcRetVal != GeneralCodes.OK)
                 {
                     objAlwaysView.CommunicationActive(false);
                     DebugTrace.LogError(strComponentName, " Error in Starting Sequence");
@@ -1578,11 +1578,11 @@ namespace HART264
             // ClearTextBox(0D) stores 0 in levelCurrTemp. The text box is refreshed only if both
             // puts succeed, and the minimum goes back to 3.5 regardless.
             GeneralCodes gcRetVal = svItems.PutItemValue("levelCurr.Min", 0);
-            if (gcRetVal == GeneralCodes.GENERAL_RESULT_OK)
+            if (gcRetVal == GeneralCodes.OK)
             {
                 gcRetVal = svItems.PutItemValue("levelCurrTemp", dValue);
             }
-            if (gcRetVal == GeneralCodes.GENERAL_RESULT_OK)
+            if (gcRetVal == GeneralCodes.OK)
             {
                 ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
             }

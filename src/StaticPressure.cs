@@ -281,7 +281,7 @@ namespace HART264
         {
           objDlg = Dlg.GetInstance;
         }
-        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, ex.Message + ex.StackTrace);
+        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ex.Message + ex.StackTrace);
       }
     }
     #endregion State Handling
@@ -290,11 +290,11 @@ namespace HART264
     ViewResult IView.Destroy()
     {
       Cleanup();
-      return ViewResult.Success;
+      return ViewResult.OK;
     }
     ViewResult IView.Hide()
     { 
-      return ViewResult.Success;
+      return ViewResult.OK;
     }
     ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
     {
@@ -307,14 +307,14 @@ namespace HART264
         // Notifications with no state or an operating mode change do not carry a new value and are
         // ignored.
         if ((lStateInfo == (int)ApplState.SRT_None) || (lStateInfo == (int)ApplState.SRT_OPMODECHANGE))
-          return ViewResult.Success;
+          return ViewResult.OK;
 
         if (svItems == null)
-          return ViewResult.Success;
+          return ViewResult.OK;
 
         objItem = svItems.GetItemByHandle(lAppletItemHandle);
         if (objItem == null)
-          return ViewResult.Success;
+          return ViewResult.OK;
         vntCurrentValue = svItems.GetItemCurrentValue(objItem);
         switch (objItem.ItemName)
         {
@@ -336,14 +336,14 @@ namespace HART264
             // there are dropped.
             switch (objItem.ItemType)
             {
-              case DTGSVItemType.DTGContentType_SEQUENCE:
+              case DTGSVItemType.Sequence:
                 DTGSequence currentSequence = sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                 if (currentSequence != null)
                 {
                   currentSequence.RaiseEvent(objItem.ItemName, vntCurrentValue, lStateInfo, bShadowValue);
                 }
                 break;
-              case DTGSVItemType.DTGContentType_RECORD:
+              case DTGSVItemType.Record:
                 DTGRecord tempRecord = recMgr.GetRecordByIdentifier(objItem.ItemName);
                 if (tempRecord != null)
                 {
@@ -355,7 +355,7 @@ namespace HART264
             }
             break;
         }
-        return ViewResult.Success;
+        return ViewResult.OK;
       }
       catch (NullReferenceException ex)
       {
@@ -363,25 +363,25 @@ namespace HART264
         {
           objDlg = Dlg.GetInstance;
         }
-        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, ex.Message + ex.StackTrace);
-        return ViewResult.Failure;
+        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ex.Message + ex.StackTrace);
+        return ViewResult.Failed;
       }
     }
     ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
     {
       try
       {
-        ViewResult Result = ViewResult.Failure;
+        ViewResult Result = ViewResult.Failed;
         svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
         sequenceManager = new DTGSequenceManager(svItems);
         recMgr = new DTGRecordManager(svItems);
         objDlg = svItems.Dialog;
-        // If any registration fails, the method returns Failure and skips the rest of the setup.
+        // If any registration fails, the method returns Failed and skips the rest of the setup.
         if (!svItems.RegisterFDTItems())
           return Result;
-        if (svItems.Register(DataTypeId.Integer, "ptrbStaticPressureTrimPointUnit", false, DTGSVItemType.DTGContentType_OBJECT) == null)
+        if (svItems.Register(DataTypeId.Int, "ptrbStaticPressureTrimPointUnit", false, DTGSVItemType.DTGContentType_OBJECT) == null)
           return Result;
-        if (svItems.Register(DataTypeId.Integer, "ptrbStaticPressureValueUnit", false, DTGSVItemType.DTGContentType_OBJECT) == null)
+        if (svItems.Register(DataTypeId.Int, "ptrbStaticPressureValueUnit", false, DTGSVItemType.DTGContentType_OBJECT) == null)
           return Result;
         if (svItems.Register(DataTypeId.Float, "ptrbStaticPressureTrimPoint", false, DTGSVItemType.DTGContentType_OBJECT) == null)
           return Result;
@@ -397,7 +397,7 @@ namespace HART264
         this.RegisterRecords();
         this.RegisterRecordEvents();
         UpdateDisplay();
-        return ViewResult.Success;
+        return ViewResult.OK;
       }
       catch (NullReferenceException ex)
       {
@@ -405,13 +405,13 @@ namespace HART264
         {
           objDlg = Dlg.GetInstance;
         }
-        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERROR, ex.Message + ex.StackTrace);
-        return ViewResult.Failure;
+        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ex.Message + ex.StackTrace);
+        return ViewResult.Failed;
       }
     }
     ViewResult IView.Show()
     {
-      return ViewResult.Success;
+      return ViewResult.OK;
     }
     #endregion
     #region User Methods
@@ -529,8 +529,8 @@ namespace HART264
     }
     private GeneralCodes DownloadToDevice(string sequence)
     {
-        GeneralCodes enReturn = GeneralCodes.GeneralError;
-      // An empty sequence name starts nothing and returns GeneralError.
+        GeneralCodes enReturn = GeneralCodes.Error;
+      // An empty sequence name starts nothing and returns Error.
       if (!string.IsNullOrEmpty(sequence))
       {
         seqDownload = sequenceManager.RegisterSequence(sequence, 0);
@@ -545,13 +545,13 @@ namespace HART264
         // information, and all other codes as trace.
         if (enReturn != GeneralCodes.OK)
         {
-          if (enReturn == GeneralCodes.NoDataChangedDuringWrite)
+          if (enReturn == GeneralCodes.SequenceNotNeeded)
           {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.INFORMATION, "There is no change in the values, Sequence is no needed!");
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
           }
-          else if (enReturn == GeneralCodes.SeqAlreadyRunning)
+          else if (enReturn == GeneralCodes.SequenceRunning)
           {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.INFORMATION, "Sequence is running in background, Please Wait!");
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
           }
           else
           {
@@ -574,13 +574,13 @@ namespace HART264
         return;
       }
       // Every state other than Completed is acknowledged.
-      if (e.SeqState != Sequence.Completed)
+      if (e.SeqState != Sequence.COMPLETE)
       {
         seqDownload.DOAction(Sequence.Acknowledge);
       }
       // Completion without an earlier abort keeps the balance point and leaves the sequence
       // registered.
-      if ((e.SeqState == Sequence.Completed) && (blnWriteActive))
+      if ((e.SeqState == Sequence.COMPLETE) && (blnWriteActive))
       {
             svItems.PutItemValue("ptrbStaticPressureTrimPoint", 0.0);
             txtBalancePoint.CommitParameterChange();

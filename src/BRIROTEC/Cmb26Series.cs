@@ -256,7 +256,7 @@ namespace BRIROTEC
 		{
 			// The applied value becomes the new baseline for change detection.
 			strOldValue = strCurrentValue;
-			base.SetIcon = ComboParameterIcon.NONE;
+			base.SetIcon = ComboParameterIcon.None;
 			return true;
 		}
 
@@ -277,7 +277,7 @@ namespace BRIROTEC
 			// Restores the last applied text and clears the edit marker without asking.
 			strCurrentValue = strOldValue;
 			this.Text = strCurrentValue;
-			base.SetIcon = ComboParameterIcon.NONE;
+			base.SetIcon = ComboParameterIcon.None;
 			return true;
 		}
 
@@ -437,7 +437,7 @@ namespace BRIROTEC
 		/// </summary>
 		private void RegisterForUnit()
 		{
-			GeneralCodes enmCode = GeneralCodes.E_FAIL;
+			GeneralCodes enmCode = GeneralCodes.Error;
 			try
 			{
 				enmCode = objAppletItemManager.fncRegisterViewAtAppletItem(strObjectNameUnit, false, intComboHandle,
@@ -697,7 +697,7 @@ namespace BRIROTEC
 			}
 			else
 			{
-				base.SetIcon = ComboParameterIcon.NONE;
+				base.SetIcon = ComboParameterIcon.None;
 			}
 		}
 		#endregion

@@ -528,10 +528,10 @@ namespace DRAVEVIO.DTM500.Library
                 DataState state = control.ControlDataChanged();
                 if (state == DataState.STATE_VALIDATION_ERROR)
                     return DataState.STATE_VALIDATION_ERROR;
-                if (state == DataState.STATE_MODIFIED)
+                if (state == DataState.MODIFIED)
                     modified = true;
             }
-            return modified ? DataState.STATE_MODIFIED : DataState.CHECKED;
+            return modified ? DataState.MODIFIED : DataState.CHECKED;
         }
 
         public void CommitDataChanges()

@@ -362,7 +362,7 @@ namespace DRAVEVIO.DTM500.Library
             if (blnInvalid)
                 return DataState.STATE_VALIDATION_ERROR;
             if (strItemValue != strBaseline)
-                return DataState.STATE_MODIFIED;
+                return DataState.MODIFIED;
             return DataState.CHECKED;
         }
 
@@ -737,7 +737,7 @@ namespace DRAVEVIO.DTM500.Library
         public DataState ControlDataChanged()
         {
             if (blnRegistered && intItemValue != intBaseline)
-                return DataState.STATE_MODIFIED;
+                return DataState.MODIFIED;
             return DataState.CHECKED;
         }
 

@@ -1,8 +1,8 @@
 // Stand-in for the DTM framework's enums (the real framework cannot be had here); written from the callers.
 //
-// The project's files spell many members differently; every spelling of one thing is an alias of
-// one value. Success codes are 0. A sequence state is the number kept in its
-// "&&Sequence_State&&<name>" item: 0x40 while it runs, 0 once it is finished.
+// Where the project's files give one value words of their own (a state read as an action, an
+// abort in progress), each word is an alias of that value. Success codes are 0. A sequence state
+// is the number kept in its "&&Sequence_State&&<name>" item: 0x40 while it runs, 0 once it is finished.
 //
 // The stateInfo passed to IView.NotifyChanged: 0 = nothing changed; an ordinary value change is 1;
 // AlwaysView reads bit 8 as "database download" and bit 16 as "changed through a control". The
@@ -15,52 +15,14 @@ namespace DRAVEVIO.DTM500.Library
     public enum ViewResult
     {
         OK = 0,
-        eOK = OK,
-        vrOK = OK,
-        Success = OK,
-        Sucess = OK,
-        SUCCESS = OK,
-        Succeed = OK,
-        GA_SUCCESS = OK,
-        DTG_VIEWOK = OK,
-        VIEWRESULT_SUCCESS = OK,
-        VIEW_RESULT_OK = OK,
-        VW_OK = OK,
-
         Failed = 1,
-        eFailed = Failed,
-        vrERROR = Failed,
-        Error = Failed,
-        Fail = Failed,
-        FAILURE = Failed,
-        Failure = Failed,
-        GA_FAIL = Failed,
-        DTG_VIEWFAIL = Failed,
-        VIEWRESULT_FATAL = Failed,
-        VIEW_RESULT_FAILED = Failed,
-        VW_ERROR = Failed,
     }
 
     /// <summary>Result codes; the controls combine them with |=, so the failures are bits.</summary>
     public enum GeneralCodes
     {
         OK = 0,
-        cOK = OK,
-        gcOK = OK,
-        Success = OK,
-        FUNC_SUCCESS = OK,
-        GENERAL_RESULT_OK = OK,
-        DTG_GENERAL_OK = OK,
-
-        cFailure = 1,
-        gcGENERAL_ERROR = cFailure,
-        E_FAIL = cFailure,
-        Error = cFailure,
-        GENERAL_FAIL = cFailure,
-        GENERAL_RESULT_FAILED = cFailure,
-        GeneralError = cFailure,
-        UnknownError = cFailure,
-        DTG_GENERAL_FAIL = cFailure,
+        Error = 1,
 
         CANT_FIND_VARIABLE = 2,
 
@@ -68,19 +30,9 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Nothing changed since the last transfer, so the sequence is not needed.</summary>
         SequenceNotNeeded = 8,
-        NoChangeInDataItems = SequenceNotNeeded,
-        NoDataChangedDuringWrite = SequenceNotNeeded,
-        SEQ_NO_CHANGED_SINCELAST = SequenceNotNeeded,
-        DTG_NOTREQUIRED = SequenceNotNeeded,
-        DTM_E_SEQUENCE_RUNNING = SequenceNotNeeded,
 
         /// <summary>Another sequence is already running.</summary>
         SequenceRunning = 16,
-        SequenceOngoing = SequenceRunning,
-        SEQ_RUNNING = SequenceRunning,
-        SeqAlreadyRunning = SequenceRunning,
-        DTG_ONGOING = SequenceRunning,
-        DTM_E_SEQUENCE_SOME_OTHER_RUNNING = SequenceRunning,
     }
 
     /// <summary>
@@ -92,40 +44,28 @@ namespace DRAVEVIO.DTM500.Library
     public enum Sequence
     {
         /// <summary>Finished (also the state of a sequence at rest).</summary>
-        SUCCESS = 0,
-        COMPLETE = SUCCESS,
-        Completed = SUCCESS,
-        SEQUENCE_CMPLT = SUCCESS,
-        SEQ_IDLE = SUCCESS,
+        COMPLETE = 0,
+        SEQ_IDLE = COMPLETE,
         // CurrentOutput's trim handler ends its work on SEQ_EV_STARTED after the running state, as the
         // sibling handlers do on the finished state.
-        SEQ_EV_STARTED = SUCCESS,
+        SEQ_EV_STARTED = COMPLETE,
 
         /// <summary>Started, before it runs.</summary>
         START = 0x20,
-        SEQUENCE_STARTED = START,
 
         /// <summary>Running.</summary>
         RUNNING = 0x40,
-        Running = RUNNING,
-        SEQUENCE_RUNNING = RUNNING,
-        SEQ_EV_RUNNING = RUNNING,
-        SEQ_BUSY = RUNNING,
         ALWAYS = RUNNING,
         AbortInProgress = RUNNING,
 
         /// <summary>Failed; as an action, an acknowledge that lets the sequence go on.</summary>
-        ERROR = 0x80,
-        FAILED = ERROR,
-        Acknowledge = ERROR,
-        SEQ_ACTION_INITIALIZE = ERROR,
-        SEQUENCE_ACTION_RETRY = ERROR,
+        FAILED = 0x80,
+        Acknowledge = FAILED,
+        SEQ_ACTION_INITIALIZE = FAILED,
+        SEQUENCE_ACTION_RETRY = FAILED,
 
         /// <summary>Aborted; as an action, stops the sequence.</summary>
         Abort = 0x10,
-        SEQUENCE_ABORT = Abort,
-        SEQUENCE_ACTION_ABORT = Abort,
-        SEQ_ACTION_ABORT = Abort,
     }
 
     public enum SequenceRegProps
@@ -152,7 +92,6 @@ namespace DRAVEVIO.DTM500.Library
 
         RECORD_ABORT = 2,
         REC_COMM_ERROR = RECORD_ABORT,
-        RecordStateAbort = RECORD_ABORT,
         WarningCompleted = RECORD_ABORT,
 
         RECORD_PROCESSED_WITH_ERROR = 3,
@@ -161,53 +100,33 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DataTypeId
     {
-        TypeBoolean = 1,
-        BOOLEAN = TypeBoolean,
-        boolean = TypeBoolean,
-        DataTypeBool = TypeBoolean,
+        BOOLEAN = 1,
 
         Float = 2,
-        FLOAT = Float,
-        FloatType = Float,
-        eFloat = Float,
         DataTypeFloat64 = Float,
-        DataTypeId_FloatingPoint = Float,
 
         Double = 3,
 
         Int = 4,
-        INT = Int,
-        INTEGER = Int,
-        Integer = Int,
-        DataTypeInt = Int,
-        VInteger = Int,
         DataTypeId_Integer16 = Int,
 
         UInt = 5,
         UNSIGNED = 6,
 
         UNSIGNED8 = 7,
-        daUInt8 = UNSIGNED8,
-        Unsignedchar = UNSIGNED8,
-        TypeByte = UNSIGNED8,
 
         UNSIGNED16 = 8,
-        TypeUInt16 = UNSIGNED16,
 
         Enum = 9,
-        Enumerated = Enum,
         BitEnumType = Enum,
 
         String = 12,
-        STRING = String,
         DataTypeId_VisibleString = String,
 
         VisibleString8 = 13,
         VisibleString32 = 14,
 
         Ascii = 15,
-        ASCII = Ascii,
-        AsciiType = Ascii,
 
         PackedAscii = 16,
         EnumStringVariableType = PackedAscii,
@@ -215,7 +134,6 @@ namespace DRAVEVIO.DTM500.Library
         DataTypeId_OctetString = 18,
 
         Date = 19,
-        DateType = Date,
 
         HART2x = 20,
         DevVarState = 21,
@@ -227,8 +145,6 @@ namespace DRAVEVIO.DTM500.Library
         CHECKED = 0,
 
         MODIFIED = 1,
-        dsDIRTY = MODIFIED,
-        STATE_MODIFIED = MODIFIED,
 
         STATE_VALIDATION_ERROR = 2,
     }
@@ -236,10 +152,8 @@ namespace DRAVEVIO.DTM500.Library
     public enum FormatId
     {
         NONE = 0,
-        ucFORMAT_ID_UNDEFINED = NONE,
 
         OCTETT_ENUM = 1,
-        ucFORMAT_ID_ENUM = OCTETT_ENUM,
     }
 
     /// <summary>
@@ -249,18 +163,10 @@ namespace DRAVEVIO.DTM500.Library
     public enum DTGSVItemType
     {
         Sequence = 0,
-        DTGSVSequence = Sequence,
-        SEQUENCE = Sequence,
-        eSequence = Sequence,
-        DTGContentType_SEQUENCE = Sequence,
 
         ApplItem = 1,
-        DTGSVAppletItem = ApplItem,
 
         Record = 2,
-        RECORD = Record,
-        eRecord = Record,
-        DTGContentType_RECORD = Record,
 
         SVItem = 3,
         Parameter = 4,
@@ -272,7 +178,6 @@ namespace DRAVEVIO.DTM500.Library
         BlockSingle = 10,
 
         Input = 11,
-        INPUT = Input,
 
         Notification = 12,
         NotNeeded = 13,
@@ -285,37 +190,14 @@ namespace DRAVEVIO.DTM500.Library
     public enum SeverityLevel
     {
         Information = 0,
-        INFORMATION = Information,
-        Info = Information,
-        INFO = Information,
-        svlINFO = Information,
-        DTG_INFO = Information,
-        ERR_INFO = Information,
         TRACE = Information,
 
         Warning = 1,
-        WARNING = Warning,
-        eWarning = Warning,
-        DTG_WARNING = Warning,
-        SEVERITY_LEVEL_WARNING = Warning,
 
         Error = 2,
-        ERROR = Error,
-        eError = Error,
-        svlERROR = Error,
-        ERR_ERROR = Error,
-        ERROR_SEV = Error,
-        SEVERITY_LEVEL_ERROR = Error,
         HIGH = Error,
 
         Critical = 3,
-        CRITICAL_ERROR = Critical,
-        DTG_CRITICALERROR = Critical,
-        Fatal = Critical,
-        eFatal = Critical,
-        ERR_FATAL = Critical,
-        FATAL_SEV = Critical,
-        vSevCritical = Critical,
         STACKTRACE = Critical,
     }
 
@@ -323,13 +205,11 @@ namespace DRAVEVIO.DTM500.Library
     public enum Severity
     {
         Error = 0,
-        ERROR = Error,
     }
 
     public enum ParameterIcon
     {
         None = 0,
-        NoIcon = None,
         Default = 1,
         Valid = 2,
         Invalid = 3,
@@ -344,7 +224,6 @@ namespace DRAVEVIO.DTM500.Library
     public enum ComboParameterIcon
     {
         None = 0,
-        NONE = None,
         Default = 1,
         Invalid = 2,
         EDIT = 3,
@@ -355,14 +234,12 @@ namespace DRAVEVIO.DTM500.Library
     {
         Disconnected = 0,
         Connected = 1,
-        Online = Connected,
     }
 
     /// <summary>Status-bar connection state (the Extras designer writes it as (ConnectionState)5).</summary>
     public enum ConnectionState
     {
         Disconnected = 5,
-        NotConnected = Disconnected,
     }
 
     public enum DataSource

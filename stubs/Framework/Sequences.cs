@@ -191,7 +191,7 @@ namespace DRAVEVIO.DTM500.Library
             SetState(Sequence.RUNNING);
             GeneralCodes result = Aborted ? GeneralCodes.Aborted : table.Transfer(this);
             Running = false;
-            Sequence end = Aborted ? Sequence.Abort : result == GeneralCodes.OK ? Sequence.SUCCESS : Sequence.ERROR;
+            Sequence end = Aborted ? Sequence.Abort : result == GeneralCodes.OK ? Sequence.COMPLETE : Sequence.FAILED;
             Aborted = false;
             SetState(end);
         }

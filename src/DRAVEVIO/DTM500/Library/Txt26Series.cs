@@ -77,8 +77,8 @@ namespace DRAVEVIO.DTM500.Library
             strCurrentValue = String.Empty;
             strOldValue = String.Empty;
             strOldVal = String.Empty;
-            enmUnitType = FormatId.ucFORMAT_ID_UNDEFINED;
-            enmTxtType = FormatId.ucFORMAT_ID_UNDEFINED;
+            enmUnitType = FormatId.NONE;
+            enmTxtType = FormatId.NONE;
 
             this.KeyPress += new KeyPressEventHandler(Txt26Series_KeyPress);
             this.Leave += new EventHandler(Txt26Series_Leave);
@@ -288,7 +288,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         DataState IRegUnregister.ControlDataChanged()
         {
-            return DataState.dsDIRTY;
+            return DataState.MODIFIED;
         }
 
         /// <summary>
@@ -328,13 +328,13 @@ namespace DRAVEVIO.DTM500.Library
             strOldValue = base.Text;
             strCurrentValue = base.Text;
             blnRegistered = true;
-            return GeneralCodes.gcOK;
+            return GeneralCodes.OK;
         }
 
         GeneralCodes IRegUnregister.UnRegister()
         {
             Unregister();
-            return GeneralCodes.gcOK;
+            return GeneralCodes.OK;
         }
         #endregion
 
@@ -452,24 +452,24 @@ namespace DRAVEVIO.DTM500.Library
             try
             {
                 GeneralCodes retCode = objAppletItemManager.fncRegisterViewAtAppletItem("&&private_Fdt&&Locked", false, intTextHandle, ref intFDTLockHandle);
-                if (retCode == GeneralCodes.gcOK)
+                if (retCode == GeneralCodes.OK)
                 {
-                    objDlg.DTGErrorMsg(Name, SeverityLevel.svlINFO, "FDTLock registration sucessfull");
+                    objDlg.DTGErrorMsg(Name, SeverityLevel.Information, "FDTLock registration sucessfull");
                 }
                 else
                 {
-                    objDlg.DTGErrorMsg(Name, SeverityLevel.svlINFO, "FDTLock registration sucessfull");
+                    objDlg.DTGErrorMsg(Name, SeverityLevel.Information, "FDTLock registration sucessfull");
                 }
             }
             catch (NullReferenceException ex)
             {
-                objDlg.DTGErrorMsg(Name, SeverityLevel.svlERROR, ex.Message + ex.Source);
+                objDlg.DTGErrorMsg(Name, SeverityLevel.Error, ex.Message + ex.Source);
             }
         }
 
         private void RegisterForText()
         {
-            GeneralCodes retCode = GeneralCodes.gcOK;
+            GeneralCodes retCode = GeneralCodes.OK;
             try
             {
                 retCode = objAppletItemManager.fncRegisterViewAtAppletItem("&&private&&CountryCode", false, intTextHandle, ref intCultrueHandle);
@@ -477,14 +477,14 @@ namespace DRAVEVIO.DTM500.Library
                 Hashtable hashtable = svItems.GetSvdObjectData(strObjectNameText);
                 enmTxtType = (FormatId)hashtable["FormatId"];
 
-                if (retCode == GeneralCodes.gcOK)
+                if (retCode == GeneralCodes.OK)
                 {
                     UpdateText();
                 }
             }
             catch (NullReferenceException ex)
             {
-                objDlg.DTGErrorMsg(Name, SeverityLevel.svlERROR, ex.Message + ex.Source);
+                objDlg.DTGErrorMsg(Name, SeverityLevel.Error, ex.Message + ex.Source);
             }
         }
 
@@ -494,25 +494,25 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         private void RegisterForUnit()
         {
-            GeneralCodes retCode = GeneralCodes.gcGENERAL_ERROR;
+            GeneralCodes retCode = GeneralCodes.Error;
             try
             {
                 retCode = objAppletItemManager.fncRegisterViewAtAppletItem(strObjectNameUnit, false, intTextHandle, ref intMyUnitHandle);
-                if (retCode != GeneralCodes.gcOK)
+                if (retCode != GeneralCodes.OK)
                 {
                     this.CaptionUnit = strObjectNameUnit;
                 }
                 Hashtable hashtable = svItems.GetSvdObjectData(strObjectNameUnit);
                 enmUnitType = (FormatId)hashtable["FormatId"];
 
-                if (retCode == GeneralCodes.gcOK)
+                if (retCode == GeneralCodes.OK)
                 {
                     UpdateUnit();
                 }
             }
             catch (NullReferenceException ex)
             {
-                objDlg.DTGErrorMsg(Name, SeverityLevel.svlERROR, ex.Message + ex.Source);
+                objDlg.DTGErrorMsg(Name, SeverityLevel.Error, ex.Message + ex.Source);
             }
         }
 
@@ -524,19 +524,19 @@ namespace DRAVEVIO.DTM500.Library
             Enum_struct[] enum_struct = null;
 
             retCode = objAppletItemManager.fncGetAsString(intMyUnitHandle, ref strDataToUpdate, false);
-            if (retCode == GeneralCodes.gcOK)
+            if (retCode == GeneralCodes.OK)
             {
                 strDataToUpdate = strDataToUpdate.Trim();
 
                 switch (enmUnitType)
                 {
-                    case FormatId.ucFORMAT_ID_ENUM:
+                    case FormatId.OCTETT_ENUM:
                         Hashtable hashtable = svItems.GetSvdObjectData(strObjectNameUnit);
                         strFormatData = hashtable["FormatData"].ToString();
                         enmUnitType = (FormatId)hashtable["FormatId"];
                         enum_struct = svItems.GetEnumerationData(strFormatData);
 
-                        if (retCode == GeneralCodes.gcOK)
+                        if (retCode == GeneralCodes.OK)
                         {
                             int lower = enum_struct.GetLowerBound(0);
                             int upper = enum_struct.GetUpperBound(0);
@@ -568,19 +568,19 @@ namespace DRAVEVIO.DTM500.Library
             GeneralCodes retCode;
 
             retCode = objAppletItemManager.fncGetAsString(intMyTextHandle, ref strDataToUpdate, false);
-            if (retCode == GeneralCodes.gcOK)
+            if (retCode == GeneralCodes.OK)
             {
                 strDataToUpdate = strDataToUpdate.Trim();
 
                 switch (enmTxtType)
                 {
-                    case FormatId.ucFORMAT_ID_ENUM:
+                    case FormatId.OCTETT_ENUM:
                         Hashtable hashtable = svItems.GetSvdObjectData(strObjectNameText);
                         strFormatData = hashtable["FormatData"].ToString();
                         enmTxtType = (FormatId)hashtable["FormatId"];
                         enum_struct = svItems.GetEnumerationData(strFormatData);
 
-                        if (retCode == GeneralCodes.gcOK)
+                        if (retCode == GeneralCodes.OK)
                         {
                             int lower = enum_struct.GetLowerBound(0);
                             int upper = enum_struct.GetUpperBound(0);
@@ -638,7 +638,7 @@ namespace DRAVEVIO.DTM500.Library
         private void Unregister()
         {
             blnRegistered = false;
-            GeneralCodes retCode = GeneralCodes.gcOK;
+            GeneralCodes retCode = GeneralCodes.OK;
             try
             {
                 retCode |= (GeneralCodes)objAppletItemManager.fncUnRegisterViewAtAppletItem(intTextHandle, intMyTextHandle, false);
@@ -648,7 +648,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (NullReferenceException ex)
             {
-                objDlg.DTGErrorMsg(Name, SeverityLevel.svlERROR, ex.Message);
+                objDlg.DTGErrorMsg(Name, SeverityLevel.Error, ex.Message);
             }
         }
 
@@ -675,12 +675,12 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.Destroy()
         {
-            return ViewResult.vrOK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.vrOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -691,13 +691,13 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             if (lStateInfo == 0)
-                return ViewResult.vrOK;
+                return ViewResult.OK;
 
             if ((lStateInfo & (int)NotifyParameterStates.nssAT_SET) != 0)
-                return ViewResult.vrOK;
+                return ViewResult.OK;
 
             if ((lStateInfo & (int)NotifyParameterStates.nssERROR_SET) != 0)
-                return ViewResult.vrOK;
+                return ViewResult.OK;
 
             if (lAppletItemHandle == intMyTextHandle)
             {
@@ -719,9 +719,9 @@ namespace DRAVEVIO.DTM500.Library
                 // text already shown is not reformatted.
                 double dbValue = 0;
                 GeneralCodes retVal = objAppletItemManager.fncGetUIntValue(intCultrueHandle, ref dbValue);
-                if (retVal != GeneralCodes.gcOK)
+                if (retVal != GeneralCodes.OK)
                 {
-                    return ViewResult.vrERROR;
+                    return ViewResult.Failed;
                 }
                 var cultCode = 0;
                 cultCode = Convert.ToInt32(dbValue);
@@ -736,7 +736,7 @@ namespace DRAVEVIO.DTM500.Library
                 UpdateConrol();
             }
 
-            return ViewResult.vrOK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
@@ -750,12 +750,12 @@ namespace DRAVEVIO.DTM500.Library
             RegisterForText();
             RegisterForUnit();
             WriteToolTip();
-            return ViewResult.vrOK;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.vrOK;
+            return ViewResult.OK;
         }
 
         #endregion

@@ -935,8 +935,8 @@ namespace HART264
                     // Both release items are registered as FLOAT but read with Convert.ToBoolean.
                     // Any nonzero value counts as true and closes the ActiveX; 0 leaves the window
                     // open.
-                    bool blnPacelItemValue = Convert.ToBoolean(varValue, objAlwaysView.CurrentFrameCulture);
-                    if (blnPacelItemValue == true)
+                    bool blnPrepareToRelease = Convert.ToBoolean(varValue, objAlwaysView.CurrentFrameCulture);
+                    if (blnPrepareToRelease == true)
                     {
                         this.svItems.CloseActivex(this.strInvokeID);
                     }

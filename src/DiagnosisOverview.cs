@@ -186,17 +186,17 @@ namespace HART264
 
                     if (li == null) return;
 
-                    int var = 0;
+                    int intAlarmCount = 0;
                     if (li.Tag != null)
                     {
                         if (!Convert.ToBoolean(li.Tag, this.objAlwaysView.CurrentFrameCulture))
                         {
-                            var++;
+                            intAlarmCount++;
                             // The count is read back from column 4 and raised by one, so "3"
                             // becomes 4. A Tag of true means this occurrence was already counted,
                             // so repeated notifications while the alarm stays raised change
                             // nothing.
-                            var = int.Parse(li.SubItems[4].Text, this.objAlwaysView.CurrentFrameCulture) + var;
+                            intAlarmCount = int.Parse(li.SubItems[4].Text, this.objAlwaysView.CurrentFrameCulture) + intAlarmCount;
                         }
                         else
                         {
@@ -209,7 +209,7 @@ namespace HART264
                     }
 
                     this.prntlstviewDiagnosisRec.Items.Remove(li);
-                    li.SubItems[4].Text = var.ToString(this.objAlwaysView.CurrentFrameCulture);
+                    li.SubItems[4].Text = intAlarmCount.ToString(this.objAlwaysView.CurrentFrameCulture);
                     li.SubItems[5].Text = DateTime.Now.ToString(this.objAlwaysView.CurrentFrameCulture).Replace('/', '.');
                     // Marks this occurrence as counted until RemoveAlarmFromRecording sets it back
                     // to false.

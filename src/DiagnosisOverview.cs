@@ -256,8 +256,7 @@ namespace HART264
                         // This goes through the click handler, so if column 4 is already the sort
                         // column its direction flips rather than being set. Which rows survive
                         // depends on the previous order.
-                        ColumnClickEventArgs sortführung = new ColumnClickEventArgs(4);
-                        prntlstviewDiagnosisRec_ColumnClick(new object(), sortführung);
+                        prntlstviewDiagnosisRec_ColumnClick(new object(), new ColumnClickEventArgs(4));
                         // Removing from the highest index down keeps the remaining indices valid
                         // while the loop runs.
                         for (int i = 99; i >= 49; i--)

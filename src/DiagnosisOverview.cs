@@ -356,7 +356,7 @@ namespace HART264
                 objICDlg.DefaultExt = ".csv";
 
                 objICDlg.Title = objAlwaysView.LoadResString("DTM_SAVE_AS");
-                DialogResult CommandClicked = (System.Windows.Forms.DialogResult)objICDlg.ShowSaveFileDialog();
+                DialogResult CommandClicked = objICDlg.ShowSaveFileDialog();
 
                 if (CommandClicked == DialogResult.Cancel)
                 {

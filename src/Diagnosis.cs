@@ -584,8 +584,8 @@ namespace HART264
                 // Children are unregistered in the same set as RegisterAllChildGUIs registered
                 // them. This happens before this view is unregistered and svItems is disposed.
                 this.appletItemManager.fncUnRegisterView(this.diagnosisOverview1);
-                this.appletItemManager.fncUnRegisterView(this.pVStatic as IView);
-                this.appletItemManager.fncUnRegisterView(this.compensationStatic as IView);
+                this.appletItemManager.fncUnRegisterView(this.pVStatic);
+                this.appletItemManager.fncUnRegisterView(this.compensationStatic);
                 this.svItems.AppletItemManager.fncUnRegisterView(this);
                 this.svItems.Dispose();
                 this.svItems = null;
@@ -845,8 +845,8 @@ namespace HART264
             this.pVStatic.SetAlwaysView = objAlwaysView;
             this.compensationStatic.SetAlwaysView = objAlwaysView;
             this.appletItemManager.fncRegisterView(this.diagnosisOverview1);
-            this.appletItemManager.fncRegisterView(this.pVStatic as IView);
-            this.appletItemManager.fncRegisterView(this.compensationStatic as IView);
+            this.appletItemManager.fncRegisterView(this.pVStatic);
+            this.appletItemManager.fncRegisterView(this.compensationStatic);
         }
 
         /// <summary>   Apply resource based on current language.</summary>
@@ -1139,7 +1139,7 @@ namespace HART264
                 bool isSucess;
                 IDTMStartAlwaysCallback objStartAlwaysView = this.objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)objStartAlwaysView;
-                objIView = (IView)this;
+                objIView = this;
                 // The view must be registered with the FDT manager first. If that fails, Init
                 // returns false before any screen, applet item manager or invoke id is set up.
                 isSucess = this.objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);

@@ -437,15 +437,15 @@ namespace HART264
         {
             // When an enable item exists its registration result replaces the value item's, so the
             // return value reflects the last registration attempted.
-            bool blWDTFound = true;
+            bool blnRegisterStatus = true;
             
             try
             {
                 if (svItemValue != null)
                 {
-                    blWDTFound = svItems.Register(svItemValue);
+                    blnRegisterStatus = svItems.Register(svItemValue);
 
-                    if (blWDTFound)
+                    if (blnRegisterStatus)
                     {
                         // Reading the current value does not set blnValueChanged, so the overview
                         // call below updates the tree only if a change arrived earlier.
@@ -455,9 +455,9 @@ namespace HART264
 
                 if (svItemEnable != null)
                 {
-                    blWDTFound = svItems.Register(svItemEnable);
+                    blnRegisterStatus = svItems.Register(svItemEnable);
 
-                    if (blWDTFound)
+                    if (blnRegisterStatus)
                     {
                         object tmpVal = svItems.GetItemCurrentValue(svItemEnable);
                         // Requires DiagRadTreeNode to be set before Register; the enable value
@@ -478,7 +478,7 @@ namespace HART264
                 }
                 blnRegister = false;
 
-                return blWDTFound;
+                return blnRegisterStatus;
             }
             catch (System.NullReferenceException ex)
             {
@@ -490,7 +490,7 @@ namespace HART264
 
                 objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Critical, 
                     ex.Message + ex.StackTrace);
-                return blWDTFound;
+                return blnRegisterStatus;
             }
         }
 

@@ -886,14 +886,14 @@ namespace HART264
 		{
 		    try
             {
-                ViewResult va = ViewResult.Failed;
+                ViewResult viewResult = ViewResult.Failed;
 			    // objDlg is taken from the new item set so later errors go to this view's dialog;
 			    // the shared Dlg instance is only a fallback.
 			    this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 this.objDlg = this.svItems.Dialog;
 			    if(!svItems.RegisterFDTItems())
 			    {
-				    return va;
+				    return viewResult;
 			    }
                 // When called off the UI thread, the event subscriptions are queued and may be
                 // attached only after this method has returned.
@@ -907,7 +907,7 @@ namespace HART264
                 }
                 if (!this.RegisterSVDObjects())
                 {
-                    return va;
+                    return viewResult;
                 }
                 // Captions, widths and visibility are applied before the lock state, both on the
                 // UI thread.

@@ -295,10 +295,10 @@ namespace HART264
         /// </summary>
         private ListViewItem FindListViewItem(string sName)
         {
-            IEnumerator _ListView = this.prntlstviewDiagnosisRec.Items.GetEnumerator();
-            while (_ListView.MoveNext())
+            IEnumerator objItemEnumerator = this.prntlstviewDiagnosisRec.Items.GetEnumerator();
+            while (objItemEnumerator.MoveNext())
             {
-                ListViewItem tmpListViewItem = (ListViewItem)_ListView.Current;
+                ListViewItem tmpListViewItem = (ListViewItem)objItemEnumerator.Current;
                 if (tmpListViewItem.SubItems[1].Text.Equals(sName))
                 {
                     return tmpListViewItem;

@@ -594,9 +594,9 @@ namespace HART264
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            DTGSVItem objSVItem1 = this.svItems.GetItemByHandle(lAppletItemHandle);
-            object itemValue = svItems.GetItemCurrentValue(objSVItem1);
-            switch (objSVItem1.ItemName)
+            DTGSVItem objSVItem = this.svItems.GetItemByHandle(lAppletItemHandle);
+            object itemValue = svItems.GetItemCurrentValue(objSVItem);
+            switch (objSVItem.ItemName)
             {
                 case "&&private&&Connect":
                     {
@@ -655,12 +655,12 @@ namespace HART264
                     {
                         // Items of the default item type are forwarded to the sequence of the same
                         // name. The notification is dropped when no such sequence exists.
-                        if (objSVItem1.ItemType == default(DTGSVItemType))
+                        if (objSVItem.ItemType == default(DTGSVItemType))
                         {
-                            DTGSequence objSeqRef = sequenceManager.GetSequenceByIdentifier(objSVItem1.ItemName);
+                            DTGSequence objSeqRef = sequenceManager.GetSequenceByIdentifier(objSVItem.ItemName);
                             if (objSeqRef != null)
                             {
-                                objSeqRef.RaiseEvent(objSVItem1.ItemName, itemValue, lStateInfo, bShadowValue);
+                                objSeqRef.RaiseEvent(objSVItem.ItemName, itemValue, lStateInfo, bShadowValue);
                             }
                         }
 

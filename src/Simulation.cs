@@ -1243,10 +1243,10 @@ namespace HART264
                 blnSeqCompFromCal = true;
                 return;
             }
-            string strGUI = e.Object;
+            string strSequence = e.Object;
             // Only SetLevelCurr is tracked. An Apply completion is just recorded, while an OK,
             // Cancel or Close completion may close the view.
-            if (string.Compare(strGUI, "SetLevelCurr") == 0)
+            if (string.Compare(strSequence, "SetLevelCurr") == 0)
             {
                 if (blnSeqRunApply || blnSeqAbortApply)
                 {
@@ -1283,8 +1283,8 @@ namespace HART264
         {
             if (objAlwaysView.SimNotAllowed)
                 return;
-            string strGUI = e.Object;
-            if (String.Compare(strGUI, "SetLevelCurr") == 0)
+            string strSequence = e.Object;
+            if (String.Compare(strSequence, "SetLevelCurr") == 0)
             {
                 GeneralCodes gcRetVal;
                 if (blnSeqRunApply || blnSeqCompApply)

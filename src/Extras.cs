@@ -801,7 +801,7 @@ namespace HART264
                 //Retrieving the Applet Item Manager from the FDTManagerRef
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 //Registering the host with the controlitemhandler
-                dtgCtrlItemHandler1.Register(objAppManager, (IResource)this);
+                dtgCtrlItemHandler1.Register(objAppManager, this);
                 //Registering the controls with the Applet Item Manager
                 GeneralCodes retStartForm = objAppManager.fncStartFormbyRef(ref objIView, this.GetType().FullName);
                 if (retStartForm != GeneralCodes.OK)

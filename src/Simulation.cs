@@ -1135,7 +1135,7 @@ namespace HART264
                             // The value from before this edit is kept so that a SetLevelCurr abort
                             // can put it back into levelCurrTemp.
                             dblTempValue = Convert.ToDouble(svItems.GetItemOldValue("levelCurrTemp"), objAlwaysView.CurrentFrameCulture);
-                            ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                            txtCurrentOutput1.CommitParameterChange();
                             // The committed text box value is copied from levelCurrTemp to
                             // levelCurr before the SetLevelCurr sequence is started.
                             ResultCode = svItems.PutItemValue("levelCurr", svItems.GetItemCurrentValue("levelCurrTemp"));
@@ -1556,7 +1556,7 @@ namespace HART264
                     gcRetVal = GeneralCodes.OK;
                     objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
                 }
-                ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                txtCurrentOutput1.CommitParameterChange();
                 if (gcRetVal != GeneralCodes.OK)
                 {
                     objAlwaysView.CommunicationActive(false);
@@ -1584,7 +1584,7 @@ namespace HART264
             }
             if (gcRetVal == GeneralCodes.OK)
             {
-                ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                txtCurrentOutput1.CommitParameterChange();
             }
             gcRetVal = svItems.PutItemValue("levelCurr.Min", 3.5);
         }

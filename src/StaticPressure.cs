@@ -266,7 +266,7 @@ namespace HART264
         if (svItems != null)
         {
           PutValuesBack();
-          svItems.AppletItemManager.fncUnRegisterView((IView)this);
+          svItems.AppletItemManager.fncUnRegisterView(this);
           svItems.Dispose();
           svItems = null;
         }

@@ -379,13 +379,13 @@ namespace HART264
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ((DRAVEVIO.DTM500.Library.ConnectionState)(5));
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Disconnected;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ((DRAVEVIO.DTM500.Library.DataSource)(0));
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ((DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus)(0));
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.Normal;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dtgStatusBar1.InstanceDataSet = ((DRAVEVIO.DTM500.Library.InstanceDataSet)(3));
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.NotAvailable;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 0);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
             this.dtgStatusBar1.Name = "dtgStatusBar1";

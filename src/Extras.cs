@@ -1242,7 +1242,7 @@ namespace HART264
         {
             if (e.SeqState == Sequence.RUNNING)
                 writeActive = true;
-            else if ((e.SeqState == (Sequence)(ushort)GeneralCodes.OK) && writeActive)
+            else if ((e.SeqState == Sequence.COMPLETE) && writeActive)
             {
                 sequenceManager.UnRegisterSequence(seqDownload.Identifier);
             }

@@ -920,9 +920,9 @@ namespace HART264
         {
             try
             {
-                String strDllName = svItems.FetchHelpFileName();
+                String strHelpFileName = svItems.FetchHelpFileName();
                 // get an instance of the language utility dll and call show help 
-                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strDllName);
+                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFileName);
             }
             catch (NullReferenceException ex)
             {

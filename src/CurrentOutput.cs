@@ -865,8 +865,7 @@ namespace HART264
                     if (blnCallFromFrame)
                     {
                         objAlwaysView.StartSequence(sequence, "FROMFDT", GUI.GUI_FDT);
-                        bool result1 = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence);
-                        result = result1 ? GeneralCodes.OK : GeneralCodes.Error;
+                        result = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence) ? GeneralCodes.OK : GeneralCodes.Error;
                     }
                     else if (blnadjustclick)
                     {

@@ -1238,16 +1238,16 @@ namespace HART264
             // be written.
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
-            double intvalue4mA = 0;
+            double dblValue4mA = 0;
             GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
-            intvalue4mA = 4.0;
+            dblValue4mA = 4.0;
 
             // The zero trim becomes the sequence the adjust button runs while 4 mA is selected.
             strDownload = "SetMeasPvCurrLevelZero";
-            result = svItems.PutItemValue("levelCurr", intvalue4mA);
+            result = svItems.PutItemValue("levelCurr", dblValue4mA);
 
 
             if (result == GeneralCodes.OK)
@@ -1289,16 +1289,16 @@ namespace HART264
             };
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
-            double intvalue20mA = 0.0;
+            double dblValue20mA = 0.0;
             GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
-            intvalue20mA = 20.0;
+            dblValue20mA = 20.0;
 
             // The gain trim becomes the sequence the adjust button runs while 20 mA is selected.
             strDownload = "SetMeasPvCurrLevelGain";
-            result = svItems.PutItemValue("levelCurr", intvalue20mA);
+            result = svItems.PutItemValue("levelCurr", dblValue20mA);
 
 
             if (result == GeneralCodes.OK)

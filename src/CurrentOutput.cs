@@ -166,7 +166,7 @@ namespace HART264
         /// <summary>
         /// 
         /// </summary>
-        private int intHolder = 0;
+        private int intPreviousMode = 0;
 
         /// <summary>
         /// Releases the resources given to components of the class.
@@ -457,7 +457,7 @@ namespace HART264
 
             // When the page is visible, the request goes through the frame. The callback is kept,
             // blnCallFromFrame routes DownloadToDevice to it, and this page's record handlers and
-            // records are removed first. Otherwise intHolder 1 makes an abort re-check standard
+            // records are removed first. Otherwise intPreviousMode 1 makes an abort re-check standard
             // mode.
             if (GUIVisible)
             {
@@ -468,7 +468,7 @@ namespace HART264
             }
             else
             {
-                this.intHolder = 1;
+                this.intPreviousMode = 1;
             }
 
             // This uses the same 0, 0, 3.5 order as selecting standard mode. 0 is the levelCurr
@@ -769,12 +769,12 @@ namespace HART264
         /// <param name="e"></param>
         private void objAlwaysView_SeqAbort(object sender, CustomEventArgs e)
         {
-            // intHolder holds the mode that was selected before the current one. A radio handler
+            // intPreviousMode holds the mode that was selected before the current one. A radio handler
             // stores 1, 2 or 3 when its radio loses the check, and BringDeviceInNormal stores 1
             // when it runs without the page visible. On an aborted sequence that earlier radio is
             // checked again. blnMode1 is set first so that the two CheckedChanged events this
             // raises do not send another sequence.
-            switch (intHolder)
+            switch (intPreviousMode)
             {
                 case 1:
                     if (!radioStandardMode.Checked)
@@ -1174,7 +1174,7 @@ namespace HART264
             // mode being left and returns.
             if (!radioStandardMode.Checked)
             {
-                intHolder = 1;
+                intPreviousMode = 1;
                 return;
             };
             objAlwaysView.CommunicationActive(true);
@@ -1231,7 +1231,7 @@ namespace HART264
             // As in standard mode, the radio losing the check records 2 and returns.
             if (!radioAdjustment_4_mA.Checked)
             {
-                intHolder = 2;
+                intPreviousMode = 2;
                 return;
             };
             // The indicator is set here and cleared by SeqComplete, or at once if levelCurr cannot
@@ -1284,7 +1284,7 @@ namespace HART264
             // The radio losing the check records 3 and returns.
             if (!radioAdjustment_20_mA.Checked)
             {
-                intHolder = 3;
+                intPreviousMode = 3;
                 return;
             };
             objAlwaysView.CommunicationActive(true);

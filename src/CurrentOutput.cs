@@ -156,12 +156,12 @@ namespace HART264
         /// <summary>
         /// boolean flag for radio button click.
         /// </summary>
-        private bool blnMode1 = false;
+        private bool blnFirstRestoreEvent = false;
 
         /// <summary>
         /// boolean flag for radio button click.
         /// </summary>
-        private bool blnMode2 = false;
+        private bool blnSecondRestoreEvent = false;
 
         /// <summary>
         /// 
@@ -772,28 +772,28 @@ namespace HART264
             // intPreviousMode holds the mode that was selected before the current one. A radio handler
             // stores 1, 2 or 3 when its radio loses the check, and BringDeviceInNormal stores 1
             // when it runs without the page visible. On an aborted sequence that earlier radio is
-            // checked again. blnMode1 is set first so that the two CheckedChanged events this
+            // checked again. blnFirstRestoreEvent is set first so that the two CheckedChanged events this
             // raises do not send another sequence.
             switch (intPreviousMode)
             {
                 case 1:
                     if (!radioStandardMode.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioStandardMode.Checked = true;
                     }
                     break;
                 case 2:
                     if (!radioAdjustment_4_mA.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioAdjustment_4_mA.Checked = true;
                     }
                     break;
                 case 3:
                     if (!radioAdjustment_20_mA.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioAdjustment_20_mA.Checked = true;
                     }
                     break;
@@ -1150,21 +1150,21 @@ namespace HART264
         private void radioStdMode_CheckedChanged(object sender, EventArgs e)
         {
 
-            // blnMode1 and blnMode2 mark a check change made by objAlwaysView_SeqAbort. Setting
+            // blnFirstRestoreEvent and blnSecondRestoreEvent mark a check change made by objAlwaysView_SeqAbort. Setting
             // one radio's Checked raises CheckedChanged on the radio losing the check and on the
-            // one gaining it. The first handler to run turns blnMode1 into blnMode2. The second
-            // clears blnMode2 and sets the enable state, and at 4 mA or 20 mA the trim sequence,
+            // one gaining it. The first handler to run turns blnFirstRestoreEvent into blnSecondRestoreEvent. The second
+            // clears blnSecondRestoreEvent and sets the enable state, and at 4 mA or 20 mA the trim sequence,
             // for its own mode. Neither of them writes levelCurr.
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 txtMeasuredCurrent.Enabled = false;
                 btnAdjust.Enabled = false;
                 return;
@@ -1212,19 +1212,19 @@ namespace HART264
 
         private void radio4mA_CheckedChanged(object sender, EventArgs e)
         {
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
                 strDownload = "SetMeasPvCurrLevelZero";
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 return;
             }
 
@@ -1265,19 +1265,19 @@ namespace HART264
 
         private void radio20mA_CheckedChanged(object sender, EventArgs e)
         {
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
                 strDownload = "SetMeasPvCurrLevelGain";
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 return;
             }
 

@@ -833,8 +833,7 @@ namespace HART264
                 this.Visible = false;
                 this.objFDTManagerRef = dtm as IFDTManagerCallback;
                 bool blnInvokeSVAppletRegisterViewResult = false;
-                IDTMStartAlwaysCallback objStartAlwaysViewHandle = objFDTManagerRef.FetchStartAlwaysView();
-                this.objAlwaysView = (IAlwaysView)objStartAlwaysViewHandle;
+                this.objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
                 ApplyResources();
                 this.objIView = this;
                 // If the frame does not register the view, Init fails before any items or events

@@ -156,17 +156,17 @@ namespace HART264
         /// <summary>
         /// boolean flag for radio button click.
         /// </summary>
-        private bool blnMode1 = false;
+        private bool blnFirstRestoreEvent = false;
 
         /// <summary>
         /// boolean flag for radio button click.
         /// </summary>
-        private bool blnMode2 = false;
+        private bool blnSecondRestoreEvent = false;
 
         /// <summary>
         /// 
         /// </summary>
-        private int intHolder = 0;
+        private int intPreviousMode = 0;
 
         /// <summary>
         /// Releases the resources given to components of the class.
@@ -457,7 +457,7 @@ namespace HART264
 
             // When the page is visible, the request goes through the frame. The callback is kept,
             // blnCallFromFrame routes DownloadToDevice to it, and this page's record handlers and
-            // records are removed first. Otherwise intHolder 1 makes an abort re-check standard
+            // records are removed first. Otherwise intPreviousMode 1 makes an abort re-check standard
             // mode.
             if (GUIVisible)
             {
@@ -468,7 +468,7 @@ namespace HART264
             }
             else
             {
-                this.intHolder = 1;
+                this.intPreviousMode = 1;
             }
 
             // This uses the same 0, 0, 3.5 order as selecting standard mode. 0 is the levelCurr
@@ -769,31 +769,31 @@ namespace HART264
         /// <param name="e"></param>
         private void objAlwaysView_SeqAbort(object sender, CustomEventArgs e)
         {
-            // intHolder holds the mode that was selected before the current one. A radio handler
+            // intPreviousMode holds the mode that was selected before the current one. A radio handler
             // stores 1, 2 or 3 when its radio loses the check, and BringDeviceInNormal stores 1
             // when it runs without the page visible. On an aborted sequence that earlier radio is
-            // checked again. blnMode1 is set first so that the two CheckedChanged events this
+            // checked again. blnFirstRestoreEvent is set first so that the two CheckedChanged events this
             // raises do not send another sequence.
-            switch (intHolder)
+            switch (intPreviousMode)
             {
                 case 1:
                     if (!radioStandardMode.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioStandardMode.Checked = true;
                     }
                     break;
                 case 2:
                     if (!radioAdjustment_4_mA.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioAdjustment_4_mA.Checked = true;
                     }
                     break;
                 case 3:
                     if (!radioAdjustment_20_mA.Checked)
                     {
-                        blnMode1 = true;
+                        blnFirstRestoreEvent = true;
                         radioAdjustment_20_mA.Checked = true;
                     }
                     break;
@@ -865,8 +865,7 @@ namespace HART264
                     if (blnCallFromFrame)
                     {
                         objAlwaysView.StartSequence(sequence, "FROMFDT", GUI.GUI_FDT);
-                        bool result1 = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence);
-                        result = result1 ? GeneralCodes.OK : GeneralCodes.Error;
+                        result = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence) ? GeneralCodes.OK : GeneralCodes.Error;
                     }
                     else if (blnadjustclick)
                     {
@@ -1151,21 +1150,21 @@ namespace HART264
         private void radioStdMode_CheckedChanged(object sender, EventArgs e)
         {
 
-            // blnMode1 and blnMode2 mark a check change made by objAlwaysView_SeqAbort. Setting
+            // blnFirstRestoreEvent and blnSecondRestoreEvent mark a check change made by objAlwaysView_SeqAbort. Setting
             // one radio's Checked raises CheckedChanged on the radio losing the check and on the
-            // one gaining it. The first handler to run turns blnMode1 into blnMode2. The second
-            // clears blnMode2 and sets the enable state, and at 4 mA or 20 mA the trim sequence,
+            // one gaining it. The first handler to run turns blnFirstRestoreEvent into blnSecondRestoreEvent. The second
+            // clears blnSecondRestoreEvent and sets the enable state, and at 4 mA or 20 mA the trim sequence,
             // for its own mode. Neither of them writes levelCurr.
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 txtMeasuredCurrent.Enabled = false;
                 btnAdjust.Enabled = false;
                 return;
@@ -1175,7 +1174,7 @@ namespace HART264
             // mode being left and returns.
             if (!radioStandardMode.Checked)
             {
-                intHolder = 1;
+                intPreviousMode = 1;
                 return;
             };
             objAlwaysView.CommunicationActive(true);
@@ -1213,42 +1212,42 @@ namespace HART264
 
         private void radio4mA_CheckedChanged(object sender, EventArgs e)
         {
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
                 strDownload = "SetMeasPvCurrLevelZero";
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 return;
             }
 
             // As in standard mode, the radio losing the check records 2 and returns.
             if (!radioAdjustment_4_mA.Checked)
             {
-                intHolder = 2;
+                intPreviousMode = 2;
                 return;
             };
             // The indicator is set here and cleared by SeqComplete, or at once if levelCurr cannot
             // be written.
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
-            double intvalue4mA = 0;
+            double dblValue4mA = 0;
             GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
-            intvalue4mA = 4.0;
+            dblValue4mA = 4.0;
 
             // The zero trim becomes the sequence the adjust button runs while 4 mA is selected.
             strDownload = "SetMeasPvCurrLevelZero";
-            result = svItems.PutItemValue("levelCurr", intvalue4mA);
+            result = svItems.PutItemValue("levelCurr", dblValue4mA);
 
 
             if (result == GeneralCodes.OK)
@@ -1266,40 +1265,40 @@ namespace HART264
 
         private void radio20mA_CheckedChanged(object sender, EventArgs e)
         {
-            if (blnMode1)
+            if (blnFirstRestoreEvent)
             {
-                blnMode1 = false;
-                blnMode2 = true;
+                blnFirstRestoreEvent = false;
+                blnSecondRestoreEvent = true;
                 return;
             }
 
-            if (blnMode2)
+            if (blnSecondRestoreEvent)
             {
                 txtMeasuredCurrent.Enabled = true;
                 btnAdjust.Enabled = true;
                 strDownload = "SetMeasPvCurrLevelGain";
-                blnMode2 = false;
+                blnSecondRestoreEvent = false;
                 return;
             }
 
             // The radio losing the check records 3 and returns.
             if (!radioAdjustment_20_mA.Checked)
             {
-                intHolder = 3;
+                intPreviousMode = 3;
                 return;
             };
             objAlwaysView.CommunicationActive(true);
             blnadjustclick = false;
-            double intvalue20mA = 0.0;
+            double dblValue20mA = 0.0;
             GeneralCodes result = GeneralCodes.Error;
             this.btnAdjust.Enabled = true;
             this.txtMeasuredCurrent.Enabled = true;
 
-            intvalue20mA = 20.0;
+            dblValue20mA = 20.0;
 
             // The gain trim becomes the sequence the adjust button runs while 20 mA is selected.
             strDownload = "SetMeasPvCurrLevelGain";
-            result = svItems.PutItemValue("levelCurr", intvalue20mA);
+            result = svItems.PutItemValue("levelCurr", dblValue20mA);
 
 
             if (result == GeneralCodes.OK)

@@ -379,13 +379,13 @@ namespace HART264
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ((DRAVEVIO.DTM500.Library.ConnectionState)(5));
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Disconnected;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ((DRAVEVIO.DTM500.Library.DataSource)(0));
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ((DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus)(0));
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.Normal;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dtgStatusBar1.InstanceDataSet = ((DRAVEVIO.DTM500.Library.InstanceDataSet)(3));
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.NotAvailable;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 0);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
             this.dtgStatusBar1.Name = "dtgStatusBar1";
@@ -801,7 +801,7 @@ namespace HART264
                 //Retrieving the Applet Item Manager from the FDTManagerRef
                 objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 //Registering the host with the controlitemhandler
-                dtgCtrlItemHandler1.Register(objAppManager, (IResource)this);
+                dtgCtrlItemHandler1.Register(objAppManager, this);
                 //Registering the controls with the Applet Item Manager
                 GeneralCodes retStartForm = objAppManager.fncStartFormbyRef(ref objIView, this.GetType().FullName);
                 if (retStartForm != GeneralCodes.OK)
@@ -920,9 +920,9 @@ namespace HART264
         {
             try
             {
-                String strDllName = svItems.FetchHelpFileName();
+                String strHelpFileName = svItems.FetchHelpFileName();
                 // get an instance of the language utility dll and call show help 
-                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strDllName);
+                objHelp.ShowHelp(this, objAlwaysView.GetCountryCode, strHelpFileName);
             }
             catch (NullReferenceException ex)
             {
@@ -1242,7 +1242,7 @@ namespace HART264
         {
             if (e.SeqState == Sequence.RUNNING)
                 writeActive = true;
-            else if ((e.SeqState == (Sequence)(ushort)GeneralCodes.OK) && writeActive)
+            else if ((e.SeqState == Sequence.COMPLETE) && writeActive)
             {
                 sequenceManager.UnRegisterSequence(seqDownload.Identifier);
             }

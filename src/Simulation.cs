@@ -594,9 +594,9 @@ namespace HART264
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            DTGSVItem objSVItem1 = this.svItems.GetItemByHandle(lAppletItemHandle);
-            object itemValue = svItems.GetItemCurrentValue(objSVItem1);
-            switch (objSVItem1.ItemName)
+            DTGSVItem objSVItem = this.svItems.GetItemByHandle(lAppletItemHandle);
+            object itemValue = svItems.GetItemCurrentValue(objSVItem);
+            switch (objSVItem.ItemName)
             {
                 case "&&private&&Connect":
                     {
@@ -655,12 +655,12 @@ namespace HART264
                     {
                         // Items of the default item type are forwarded to the sequence of the same
                         // name. The notification is dropped when no such sequence exists.
-                        if (objSVItem1.ItemType == default(DTGSVItemType))
+                        if (objSVItem.ItemType == default(DTGSVItemType))
                         {
-                            DTGSequence objSeqRef = sequenceManager.GetSequenceByIdentifier(objSVItem1.ItemName);
+                            DTGSequence objSeqRef = sequenceManager.GetSequenceByIdentifier(objSVItem.ItemName);
                             if (objSeqRef != null)
                             {
-                                objSeqRef.RaiseEvent(objSVItem1.ItemName, itemValue, lStateInfo, bShadowValue);
+                                objSeqRef.RaiseEvent(objSVItem.ItemName, itemValue, lStateInfo, bShadowValue);
                             }
                         }
 
@@ -833,8 +833,7 @@ namespace HART264
                 this.Visible = false;
                 this.objFDTManagerRef = dtm as IFDTManagerCallback;
                 bool blnInvokeSVAppletRegisterViewResult = false;
-                IDTMStartAlwaysCallback objStartAlwaysViewHandle = objFDTManagerRef.FetchStartAlwaysView();
-                this.objAlwaysView = (IAlwaysView)objStartAlwaysViewHandle;
+                this.objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
                 ApplyResources();
                 this.objIView = this;
                 // If the frame does not register the view, Init fails before any items or events
@@ -1135,7 +1134,7 @@ namespace HART264
                             // The value from before this edit is kept so that a SetLevelCurr abort
                             // can put it back into levelCurrTemp.
                             dblTempValue = Convert.ToDouble(svItems.GetItemOldValue("levelCurrTemp"), objAlwaysView.CurrentFrameCulture);
-                            ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                            txtCurrentOutput1.CommitParameterChange();
                             // The committed text box value is copied from levelCurrTemp to
                             // levelCurr before the SetLevelCurr sequence is started.
                             ResultCode = svItems.PutItemValue("levelCurr", svItems.GetItemCurrentValue("levelCurrTemp"));
@@ -1243,10 +1242,10 @@ namespace HART264
                 blnSeqCompFromCal = true;
                 return;
             }
-            string strGUI = e.Object;
+            string strSequence = e.Object;
             // Only SetLevelCurr is tracked. An Apply completion is just recorded, while an OK,
             // Cancel or Close completion may close the view.
-            if (string.Compare(strGUI, "SetLevelCurr") == 0)
+            if (string.Compare(strSequence, "SetLevelCurr") == 0)
             {
                 if (blnSeqRunApply || blnSeqAbortApply)
                 {
@@ -1283,8 +1282,8 @@ namespace HART264
         {
             if (objAlwaysView.SimNotAllowed)
                 return;
-            string strGUI = e.Object;
-            if (String.Compare(strGUI, "SetLevelCurr") == 0)
+            string strSequence = e.Object;
+            if (String.Compare(strSequence, "SetLevelCurr") == 0)
             {
                 GeneralCodes gcRetVal;
                 if (blnSeqRunApply || blnSeqCompApply)
@@ -1556,7 +1555,7 @@ namespace HART264
                     gcRetVal = GeneralCodes.OK;
                     objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
                 }
-                ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                txtCurrentOutput1.CommitParameterChange();
                 if (gcRetVal != GeneralCodes.OK)
                 {
                     objAlwaysView.CommunicationActive(false);
@@ -1584,7 +1583,7 @@ namespace HART264
             }
             if (gcRetVal == GeneralCodes.OK)
             {
-                ((IRegUnregister)txtCurrentOutput1).CommitParameterChange();
+                txtCurrentOutput1.CommitParameterChange();
             }
             gcRetVal = svItems.PutItemValue("levelCurr.Min", 3.5);
         }

@@ -456,7 +456,7 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, objNullRefExp.Message + objNullRefExp.StackTrace);
 				return ViewResult.Failed;
 			}
 		}
@@ -499,7 +499,7 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, objNullRefExp.Message + objNullRefExp.StackTrace);
 				return ViewResult.Failed;
 			}
 		}
@@ -659,7 +659,7 @@ namespace HART264
 					this.objDlg = Dlg.GetInstance;
 				}
 
-				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, (string)(objNullRefExp.Message + objNullRefExp.StackTrace));
+				this.objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, objNullRefExp.Message + objNullRefExp.StackTrace);
 			}
 		}
 

@@ -431,7 +431,7 @@ namespace HART264
 					return ViewResult.OK;
 				}
 
-				object objectValue = this.svItems.GetItemCurrentValue(objConcernedSVItem);
+				object objValue = this.svItems.GetItemCurrentValue(objConcernedSVItem);
 	
 				switch (objConcernedSVItem.ItemName)
 				{
@@ -439,7 +439,7 @@ namespace HART264
 					case "&&private&&PreparetoReleaseComm":
 						// The release item is registered as an integer, so any nonzero value reads
 						// as true: 1 closes the ActiveX, and 0 leaves the view open.
-						bool blnPrepareToRelease = Convert.ToBoolean(objectValue, this.objAlwaysView.CurrentFrameCulture);
+						bool blnPrepareToRelease = Convert.ToBoolean(objValue, this.objAlwaysView.CurrentFrameCulture);
 						if (blnPrepareToRelease)
 						{
 							this.svItems.CloseActivex(this.strInvokeID);

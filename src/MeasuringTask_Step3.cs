@@ -134,7 +134,7 @@ namespace HART264
             double upperLevel = Convert.ToDouble(svItems.GetItemCurrentValue(UpperLevelItem.ItemName), objAlwaysView.CurrentFrameCulture);
             // Shown in the user's height unit, since both levels are still unconverted here.
             txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", upperLevel - lowerLevel);
-            UpdateValues(this, new ValueChangedEventArgs((int)0, 0, false));
+            UpdateValues(this, new ValueChangedEventArgs(0, 0, false));
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace HART264
             // A false value, including the reset, does nothing.
             if (Convert.ToBoolean(svItems.GetItemCurrentValue(EasySetupCalculationUpdate.ItemName), objAlwaysView.CurrentFrameCulture))
             {
-                UpdateValues(this, new ValueChangedEventArgs((int)0, 0, false));
+                UpdateValues(this, new ValueChangedEventArgs(0, 0, false));
                 svItems.PutItemValue(EasySetupCalculationUpdate.ItemName, false);
             }
         }

@@ -482,7 +482,7 @@ namespace HART264
 
                 // Any non-zero code means the sequence did not start. The three cases only differ
                 // in the message and its severity.
-                if (ErrCode != 0)
+                if (ErrCode != GeneralCodes.OK)
                 {
                     if (ErrCode == GeneralCodes.SequenceNotNeeded)
                     {

@@ -617,7 +617,7 @@ namespace HART264
             #region Txt26LowerValue
 
             //Transmitter value at 0% 
-            double lowerRangeValue = ((height + lowerLevel) * density - (height + lowerLevel) * gasDensity) * 9.8066501617431640 / 100.0;
+            double lowerRangeValue = ((height + lowerLevel) * density - (height + lowerLevel) * gasDensity) * DTMConstants.ACCELERELATION_OF_GRAVITY / 100.0;
 
             // The line above gives pressure in mbar. Heights are in metres and densities in kg/m³,
             // so (h + level)·(ρ − ρgas)·g is in Pa, and dividing by 100 gives mbar. Example:
@@ -638,7 +638,7 @@ namespace HART264
             #region txt26UpperValue
 
             //Transmitter at 100 %
-            double upperRangeValue = ((height + upperLevel) * density - (height + upperLevel) * gasDensity) * 9.8066501617431640 / 100.0;
+            double upperRangeValue = ((height + upperLevel) * density - (height + upperLevel) * gasDensity) * DTMConstants.ACCELERELATION_OF_GRAVITY / 100.0;
             // Same formula as the lower value, using the upper level. With the numbers above and
             // an upper level of 2 m: 2.5 · 998.8 · 9.80665 / 100 ≈ 244.8721 mbar, so the span
             // shown below is ≈ 195.8977 mbar. That equals (upper − lower level) · (ρ − ρgas) · g /

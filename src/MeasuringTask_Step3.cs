@@ -905,15 +905,15 @@ namespace HART264
             {
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 
-                bool FrameExists = false;
+                bool blnRegister = false;
 
                 IDTMStartAlwaysCallback objStartAlwaysView = objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)objStartAlwaysView;
 
                 //Register and Start the provided view's function with this activeX control
                 objIView = this;
-                FrameExists = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
-                if (! FrameExists)
+                blnRegister = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
+                if (! blnRegister)
                 {
                     DebugTrace.LogError(strComponentName, "Returning since not registered.");
                     return false;

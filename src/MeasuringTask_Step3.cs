@@ -655,11 +655,11 @@ namespace HART264
             txt26Span.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", upperRangeValue - lowerRangeValue);
 
             //Measuring span
-            double txt26MeasuringSpan = upperLevel - lowerLevel;
+            double measuringSpan = upperLevel - lowerLevel;
             // Computed in metres, then converted back to the height unit chosen by the user for
             // display.
-            txt26MeasuringSpan = Helper.ChangeHeightUnitValue(txt26MeasuringSpan, PtrbHeightUnit.Meter, (PtrbHeightUnit)heightUnit);
-            txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", txt26MeasuringSpan);
+            measuringSpan = Helper.ChangeHeightUnitValue(measuringSpan, PtrbHeightUnit.Meter, (PtrbHeightUnit)heightUnit);
+            txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", measuringSpan);
 
         }
         #endregion

@@ -591,11 +591,11 @@ namespace HART264
                 SetControlWidth();
                 try
                 {
-                    string m_filename = string.Empty;
+                    string strFileName = string.Empty;
                     // Built with the platform's separator, so the path resolves on any system.
-                    m_filename = System.IO.Path.Combine(objDlg.GetInstallationRoot, "Resources", "display_264xx_models.gif");
+                    strFileName = System.IO.Path.Combine(objDlg.GetInstallationRoot, "Resources", "display_264xx_models.gif");
                    
-                    pictureBox1.Image = Image.FromFile(m_filename);
+                    pictureBox1.Image = Image.FromFile(strFileName);
                 }
                 catch (System.IO.FileNotFoundException e1)
                 {

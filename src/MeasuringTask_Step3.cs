@@ -134,7 +134,7 @@ namespace HART264
             double upperLevel = Convert.ToDouble(svItems.GetItemCurrentValue(UpperLevelItem.ItemName), objAlwaysView.CurrentFrameCulture);
             // Shown in the user's height unit, since both levels are still unconverted here.
             txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", upperLevel - lowerLevel);
-            UpdateValues(this, new ValueChangedEventArgs((int)0, 0, false));
+            UpdateValues(this, new ValueChangedEventArgs(0, 0, false));
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace HART264
             // A false value, including the reset, does nothing.
             if (Convert.ToBoolean(svItems.GetItemCurrentValue(EasySetupCalculationUpdate.ItemName), objAlwaysView.CurrentFrameCulture))
             {
-                UpdateValues(this, new ValueChangedEventArgs((int)0, 0, false));
+                UpdateValues(this, new ValueChangedEventArgs(0, 0, false));
                 svItems.PutItemValue(EasySetupCalculationUpdate.ItemName, false);
             }
         }
@@ -482,7 +482,7 @@ namespace HART264
 
                 // Any non-zero code means the sequence did not start. The three cases only differ
                 // in the message and its severity.
-                if (ErrCode != 0)
+                if (ErrCode != GeneralCodes.OK)
                 {
                     if (ErrCode == GeneralCodes.SequenceNotNeeded)
                     {
@@ -617,7 +617,7 @@ namespace HART264
             #region Txt26LowerValue
 
             //Transmitter value at 0% 
-            double lowerRangeValue = ((height + lowerLevel) * density - (height + lowerLevel) * gasDensity) * 9.8066501617431640 / 100.0;
+            double lowerRangeValue = ((height + lowerLevel) * density - (height + lowerLevel) * gasDensity) * DTMConstants.ACCELERELATION_OF_GRAVITY / 100.0;
 
             // The line above gives pressure in mbar. Heights are in metres and densities in kg/m³,
             // so (h + level)·(ρ − ρgas)·g is in Pa, and dividing by 100 gives mbar. Example:
@@ -638,7 +638,7 @@ namespace HART264
             #region txt26UpperValue
 
             //Transmitter at 100 %
-            double upperRangeValue = ((height + upperLevel) * density - (height + upperLevel) * gasDensity) * 9.8066501617431640 / 100.0;
+            double upperRangeValue = ((height + upperLevel) * density - (height + upperLevel) * gasDensity) * DTMConstants.ACCELERELATION_OF_GRAVITY / 100.0;
             // Same formula as the lower value, using the upper level. With the numbers above and
             // an upper level of 2 m: 2.5 · 998.8 · 9.80665 / 100 ≈ 244.8721 mbar, so the span
             // shown below is ≈ 195.8977 mbar. That equals (upper − lower level) · (ρ − ρgas) · g /
@@ -655,11 +655,11 @@ namespace HART264
             txt26Span.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", upperRangeValue - lowerRangeValue);
 
             //Measuring span
-            double txt26MeasuringSpan = upperLevel - lowerLevel;
+            double measuringSpan = upperLevel - lowerLevel;
             // Computed in metres, then converted back to the height unit chosen by the user for
             // display.
-            txt26MeasuringSpan = Helper.ChangeHeightUnitValue(txt26MeasuringSpan, PtrbHeightUnit.Meter, (PtrbHeightUnit)heightUnit);
-            txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", txt26MeasuringSpan);
+            measuringSpan = Helper.ChangeHeightUnitValue(measuringSpan, PtrbHeightUnit.Meter, (PtrbHeightUnit)heightUnit);
+            txt26MeasHeight.Text = string.Format(objAlwaysView.CurrentFrameCulture, "{0:F4}", measuringSpan);
 
         }
         #endregion
@@ -905,15 +905,15 @@ namespace HART264
             {
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 
-                bool FrameExists = false;
+                bool blnRegister = false;
 
                 IDTMStartAlwaysCallback objStartAlwaysView = objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)objStartAlwaysView;
 
                 //Register and Start the provided view's function with this activeX control
                 objIView = this;
-                FrameExists = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
-                if (! FrameExists)
+                blnRegister = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
+                if (! blnRegister)
                 {
                     DebugTrace.LogError(strComponentName, "Returning since not registered.");
                     return false;

@@ -28,7 +28,7 @@ namespace HART264
 		DTGSVItems svItems;
 		bool blnDisposed;
 		IDlg objDlg;
-		int intValue;
+		int intMaxWPUnit;
 		string strComponentName = "Parameterize_SensorSetup";
 		#endregion
 		
@@ -766,15 +766,15 @@ namespace HART264
 				switch(itemName)
 				{
 					case "MAX_WP_UNIT":
-                        // intValue holds the unit seen at the previous notification, so the
+                        // intMaxWPUnit holds the unit seen at the previous notification, so the
                         // conversion runs from that unit to the new one and the stored unit is
                         // updated before converting.
-                        int oldVal = intValue;
-						intValue = Convert.ToInt32(val, objAlwaysView.CurrentFrameCulture);
-						if(intValue != oldVal)
+                        int oldVal = intMaxWPUnit;
+						intMaxWPUnit = Convert.ToInt32(val, objAlwaysView.CurrentFrameCulture);
+						if(intMaxWPUnit != oldVal)
 						{
 							//convert pressure 
-							ConvertPressure(intValue,oldVal);
+							ConvertPressure(intMaxWPUnit,oldVal);
 						}
 						break;
 				}
@@ -806,7 +806,7 @@ namespace HART264
 				if(svItems.Register(DataTypeId.Float, "MAX_WP_VALUE", false, DTGSVItemType.Global) == null)
 					return returnResult;
 				// The unit at registration, so that the first unit change converts from it.
-				intValue = Convert.ToInt32(svItems.GetItemCurrentValue("MAX_WP_UNIT"), objAlwaysView.CurrentFrameCulture);
+				intMaxWPUnit = Convert.ToInt32(svItems.GetItemCurrentValue("MAX_WP_UNIT"), objAlwaysView.CurrentFrameCulture);
 				if(objAlwaysView != null)
 				{
 					objAlwaysView.Culture += ApplyResources;

@@ -719,18 +719,18 @@ namespace HART264
 		/// ConvertPressure converts the max working pressure value from the previous unit
 		/// to the newly selected unit.
 		/// </summary>
-		/// <param name="toValue">The toValue value.</param>
-		/// <param name="fromValue">The fromValue value.</param>
-		void ConvertPressure(int toValue, int fromValue)
+		/// <param name="toUnit">The toUnit value.</param>
+		/// <param name="fromUnit">The fromUnit value.</param>
+		void ConvertPressure(int toUnit, int fromUnit)
 		{			
 			// Skipping equal units avoids a read and write for a notification that changed
 			// nothing.
-			if (toValue == fromValue) 
+			if (toUnit == fromUnit) 
 				return;
 			// The stored value is read back, converted and written over itself, so it stays in
 			// step with the unit now selected.
 			double valToConvert = Convert.ToDouble(svItems.GetItemCurrentValue("MAX_WP_VALUE",false), objAlwaysView.CurrentFrameCulture);
-			valToConvert = Helper.ChangeUnitValueHart(valToConvert, fromValue, toValue );
+			valToConvert = Helper.ChangeUnitValueHart(valToConvert, fromUnit, toUnit );
 			svItems.PutItemValue("MAX_WP_VALUE", valToConvert);
 		}
 		#endregion private methods

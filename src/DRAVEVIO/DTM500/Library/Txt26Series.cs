@@ -363,15 +363,15 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         static bool IsNumber(string strNumber)
         {
-            Regex objValidator = new Regex("[^0-9.-]");
-            Regex objValidator1 = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
-            Regex objValidator2 = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
+            Regex objInvalidChar = new Regex("[^0-9.-]");
+            Regex objTwoPoints = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
+            Regex objTwoMinus = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
             String decmalnumber = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
             String number = "^([-]|[0-9])[0-9]*$";
-            Regex anotherValidator = new Regex("(" + decmalnumber + ")" + "|" +
+            Regex objNumberFormat = new Regex("(" + decmalnumber + ")" + "|" +
             "(" + number + ")");
-            if (!objValidator.IsMatch(strNumber) && (!objValidator1.IsMatch(strNumber)) && (!objValidator2.IsMatch(strNumber))
-            && anotherValidator.IsMatch(strNumber))
+            if (!objInvalidChar.IsMatch(strNumber) && (!objTwoPoints.IsMatch(strNumber)) && (!objTwoMinus.IsMatch(strNumber))
+            && objNumberFormat.IsMatch(strNumber))
             {
                 return true;
             }

@@ -54,7 +54,7 @@ namespace DRAVEVIO.DTM500.Library
         private System.Globalization.CultureInfo objFrameCutlure;
 
         private bool blnFDTLock;
-        private string strOldVal;
+        private string strRevertText;
         #endregion
 
         #region Constructor /Destructor
@@ -76,7 +76,7 @@ namespace DRAVEVIO.DTM500.Library
             strToolTipTextID = String.Empty;
             strCurrentValue = String.Empty;
             strOldValue = String.Empty;
-            strOldVal = String.Empty;
+            strRevertText = String.Empty;
             enmUnitType = FormatId.NONE;
             enmTxtType = FormatId.NONE;
 
@@ -239,7 +239,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Every write, including UpdateText and DiscardParameterChange, also updates
-        /// strCurrentValue and strOldVal.
+        /// strCurrentValue and strRevertText.
         /// </summary>
         public override string Text
         {
@@ -252,7 +252,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 base.Text = value;
                 this.strCurrentValue = value;
-                this.strOldVal = value;
+                this.strRevertText = value;
             }
         }
 
@@ -341,7 +341,7 @@ namespace DRAVEVIO.DTM500.Library
 
         #region private functions
         /// <summary>
-        /// strOldVal is the last text written to the field or that passed this check on leaving, and
+        /// strRevertText is the last text written to the field or that passed this check on leaving, and
         /// it is what an invalid entry reverts to. It is separate from strOldValue, the committed
         /// baseline used for the change icon.
         /// </summary>
@@ -349,10 +349,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (IsNumber(this.Text) == false)
             {
-                this.Text = strOldVal;
+                this.Text = strRevertText;
                 return;
             }
-            strOldVal = this.Text;
+            strRevertText = this.Text;
 
         }
         /// <summary>

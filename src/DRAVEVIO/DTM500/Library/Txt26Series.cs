@@ -723,9 +723,7 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     return ViewResult.Failed;
                 }
-                var cultCode = 0;
-                cultCode = Convert.ToInt32(dbValue);
-                this.objFrameCutlure = new System.Globalization.CultureInfo(cultCode);
+                this.objFrameCutlure = new System.Globalization.CultureInfo(Convert.ToInt32(dbValue));
             }
             else if (lAppletItemHandle == intMyUnitHandle)
             {

@@ -559,8 +559,8 @@ namespace BRIROTEC
 					int SelectedIndex = -1;
 					//Return-Wert für default.
 					//Einträge in der Combo hinzufügen.
-					int k1 = 0;
-					// k1 counts only shown entries, so SelectedIndex is a position in the visible
+					int intShownIndex = 0;
+					// intShownIndex counts only shown entries, so SelectedIndex is a position in the visible
 					// list. Example: limits {1,0,1} and a value equal to enmData[2].Value give
 					// SelectedIndex 1.
 					for (int i = enmData.GetLowerBound(0), j = enmData.GetUpperBound(0); i <= j; i++)
@@ -577,9 +577,9 @@ namespace BRIROTEC
 							}
 							if (intNewValue == enmData[i].Value)
 							{
-								SelectedIndex = k1;
+								SelectedIndex = intShownIndex;
 							}
-							k1++;
+							intShownIndex++;
 						}
 					}
 

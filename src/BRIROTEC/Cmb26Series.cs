@@ -666,7 +666,7 @@ namespace BRIROTEC
 
 			while (enumerator.MoveNext())
 			{
-				string strComboItem = ((object)base.SelectedItem).ToString().Trim();
+				string strComboItem = base.SelectedItem.ToString().Trim();
 				if (strComboItem == ((ItemList)enumerator.Current).Resource.Trim())
 				{
 					//aktuelle Index in der Liste als int zurückgeben

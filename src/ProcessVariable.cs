@@ -230,7 +230,7 @@ namespace HART264
                     case "&&private&&Connect":
                         // The connect item is an INT, so any non-zero value counts as connected.
                         // Only MAINTENANCE and SERVICE users get the controls enabled.
-                        blnConnected = ((bool)Convert.ToBoolean(tempValue, objAlwaysView.CurrentFrameCulture));
+                        blnConnected = Convert.ToBoolean(tempValue, objAlwaysView.CurrentFrameCulture);
                         if ((intUserLevel == APPLEVEL.MAINTENANCE) || (intUserLevel == APPLEVEL.SERVICE))
                         {
                             UpdateGuiForUserLevel(true, intUserLevel);

@@ -788,8 +788,8 @@ namespace HART264
                 txtNewPV.CommitParameterChange();
                 // The typed value is committed into PV_BIAS_VALUE_TEMP first, then copied rounded
                 // to four places: 12.345678 becomes 12.3457.
-                double wHartValue = Convert.ToDouble(svItems.GetItemCurrentValue("PV_BIAS_VALUE_TEMP"), objAlwaysView.CurrentFrameCulture);
-                svItems.PutItemValue("PV_BIAS_VALUE", Math.Round(wHartValue, 4));               
+                double dblBiasValue = Convert.ToDouble(svItems.GetItemCurrentValue("PV_BIAS_VALUE_TEMP"), objAlwaysView.CurrentFrameCulture);
+                svItems.PutItemValue("PV_BIAS_VALUE", Math.Round(dblBiasValue, 4));               
             }
             else
             {

@@ -284,7 +284,7 @@ namespace HART264
         /// The managers must exist before registration. A failure of the FDT items or either unit
         /// item is fatal, but a failure of the Connect item is only logged. SetAlwaysView must be
         /// called first, because later lines use objAlwaysView without a null check; a
-        /// NullReferenceException there returns FATAL.
+        /// NullReferenceException there returns Failed.
         /// </summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
@@ -438,8 +438,8 @@ namespace HART264
         }
         /// <summary>
         /// An empty name returns Error. Any other result comes from Force. The two codes
-        /// named in the messages below are reported as INFO; every other failure is reported as a
-        /// WARNING.
+        /// named in the messages below are reported as Information; every other failure is reported as a
+        /// Warning.
         /// </summary>
         private GeneralCodes DownloadToDevice(string sequence)
         { 
@@ -837,7 +837,7 @@ namespace HART264
             }
         }
         /// <summary>
-        /// The read is marked active on STARTED, not RUNNING. Completion work runs only when that
+        /// The read is marked active on START, not RUNNING. Completion work runs only when that
         /// state was seen first.
         /// </summary>
         private void seqUpload_SequenceStateChanged(object sender, SequenceStateEventArgs e)

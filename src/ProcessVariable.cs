@@ -230,7 +230,7 @@ namespace HART264
                     case "&&private&&Connect":
                         // The connect item is an INT, so any non-zero value counts as connected.
                         // Only MAINTENANCE and SERVICE users get the controls enabled.
-                        blnConnected = ((bool)Convert.ToBoolean(tempValue, objAlwaysView.CurrentFrameCulture));
+                        blnConnected = Convert.ToBoolean(tempValue, objAlwaysView.CurrentFrameCulture);
                         if ((intUserLevel == APPLEVEL.MAINTENANCE) || (intUserLevel == APPLEVEL.SERVICE))
                         {
                             UpdateGuiForUserLevel(true, intUserLevel);
@@ -284,7 +284,7 @@ namespace HART264
         /// The managers must exist before registration. A failure of the FDT items or either unit
         /// item is fatal, but a failure of the Connect item is only logged. SetAlwaysView must be
         /// called first, because later lines use objAlwaysView without a null check; a
-        /// NullReferenceException there returns FATAL.
+        /// NullReferenceException there returns Failed.
         /// </summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
@@ -438,8 +438,8 @@ namespace HART264
         }
         /// <summary>
         /// An empty name returns Error. Any other result comes from Force. The two codes
-        /// named in the messages below are reported as INFO; every other failure is reported as a
-        /// WARNING.
+        /// named in the messages below are reported as Information; every other failure is reported as a
+        /// Warning.
         /// </summary>
         private GeneralCodes DownloadToDevice(string sequence)
         { 
@@ -788,8 +788,8 @@ namespace HART264
                 txtNewPV.CommitParameterChange();
                 // The typed value is committed into PV_BIAS_VALUE_TEMP first, then copied rounded
                 // to four places: 12.345678 becomes 12.3457.
-                double wHartValue = Convert.ToDouble(svItems.GetItemCurrentValue("PV_BIAS_VALUE_TEMP"), objAlwaysView.CurrentFrameCulture);
-                svItems.PutItemValue("PV_BIAS_VALUE", Math.Round(wHartValue, 4));               
+                double dblBiasValue = Convert.ToDouble(svItems.GetItemCurrentValue("PV_BIAS_VALUE_TEMP"), objAlwaysView.CurrentFrameCulture);
+                svItems.PutItemValue("PV_BIAS_VALUE", Math.Round(dblBiasValue, 4));               
             }
             else
             {
@@ -837,7 +837,7 @@ namespace HART264
             }
         }
         /// <summary>
-        /// The read is marked active on STARTED, not RUNNING. Completion work runs only when that
+        /// The read is marked active on START, not RUNNING. Completion work runs only when that
         /// state was seen first.
         /// </summary>
         private void seqUpload_SequenceStateChanged(object sender, SequenceStateEventArgs e)

@@ -28,7 +28,7 @@ namespace HART264
 		DTGSVItems svItems;
 		bool blnDisposed;
 		IDlg objDlg;
-		int intValue;
+		int intMaxWPUnit;
 		string strComponentName = "Parameterize_SensorSetup";
 		#endregion
 		
@@ -719,18 +719,18 @@ namespace HART264
 		/// ConvertPressure converts the max working pressure value from the previous unit
 		/// to the newly selected unit.
 		/// </summary>
-		/// <param name="toValue">The toValue value.</param>
-		/// <param name="fromValue">The fromValue value.</param>
-		void ConvertPressure(int toValue, int fromValue)
+		/// <param name="toUnit">The toUnit value.</param>
+		/// <param name="fromUnit">The fromUnit value.</param>
+		void ConvertPressure(int toUnit, int fromUnit)
 		{			
 			// Skipping equal units avoids a read and write for a notification that changed
 			// nothing.
-			if (toValue == fromValue) 
+			if (toUnit == fromUnit) 
 				return;
 			// The stored value is read back, converted and written over itself, so it stays in
 			// step with the unit now selected.
 			double valToConvert = Convert.ToDouble(svItems.GetItemCurrentValue("MAX_WP_VALUE",false), objAlwaysView.CurrentFrameCulture);
-			valToConvert = Helper.ChangeUnitValueHart(valToConvert, fromValue, toValue );
+			valToConvert = Helper.ChangeUnitValueHart(valToConvert, fromUnit, toUnit );
 			svItems.PutItemValue("MAX_WP_VALUE", valToConvert);
 		}
 		#endregion private methods
@@ -766,15 +766,15 @@ namespace HART264
 				switch(itemName)
 				{
 					case "MAX_WP_UNIT":
-                        // intValue holds the unit seen at the previous notification, so the
+                        // intMaxWPUnit holds the unit seen at the previous notification, so the
                         // conversion runs from that unit to the new one and the stored unit is
                         // updated before converting.
-                        int oldVal = intValue;
-						intValue = Convert.ToInt32(val, objAlwaysView.CurrentFrameCulture);
-						if(intValue != oldVal)
+                        int oldVal = intMaxWPUnit;
+						intMaxWPUnit = Convert.ToInt32(val, objAlwaysView.CurrentFrameCulture);
+						if(intMaxWPUnit != oldVal)
 						{
 							//convert pressure 
-							ConvertPressure(intValue,oldVal);
+							ConvertPressure(intMaxWPUnit,oldVal);
 						}
 						break;
 				}
@@ -806,7 +806,7 @@ namespace HART264
 				if(svItems.Register(DataTypeId.Float, "MAX_WP_VALUE", false, DTGSVItemType.Global) == null)
 					return returnResult;
 				// The unit at registration, so that the first unit change converts from it.
-				intValue = Convert.ToInt32(svItems.GetItemCurrentValue("MAX_WP_UNIT"), objAlwaysView.CurrentFrameCulture);
+				intMaxWPUnit = Convert.ToInt32(svItems.GetItemCurrentValue("MAX_WP_UNIT"), objAlwaysView.CurrentFrameCulture);
 				if(objAlwaysView != null)
 				{
 					objAlwaysView.Culture += ApplyResources;

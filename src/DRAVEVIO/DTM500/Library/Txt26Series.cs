@@ -54,7 +54,7 @@ namespace DRAVEVIO.DTM500.Library
         private System.Globalization.CultureInfo objFrameCutlure;
 
         private bool blnFDTLock;
-        private string strOldVal;
+        private string strRevertText;
         #endregion
 
         #region Constructor /Destructor
@@ -76,7 +76,7 @@ namespace DRAVEVIO.DTM500.Library
             strToolTipTextID = String.Empty;
             strCurrentValue = String.Empty;
             strOldValue = String.Empty;
-            strOldVal = String.Empty;
+            strRevertText = String.Empty;
             enmUnitType = FormatId.NONE;
             enmTxtType = FormatId.NONE;
 
@@ -239,7 +239,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Every write, including UpdateText and DiscardParameterChange, also updates
-        /// strCurrentValue and strOldVal.
+        /// strCurrentValue and strRevertText.
         /// </summary>
         public override string Text
         {
@@ -252,7 +252,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 base.Text = value;
                 this.strCurrentValue = value;
-                this.strOldVal = value;
+                this.strRevertText = value;
             }
         }
 
@@ -341,7 +341,7 @@ namespace DRAVEVIO.DTM500.Library
 
         #region private functions
         /// <summary>
-        /// strOldVal is the last text written to the field or that passed this check on leaving, and
+        /// strRevertText is the last text written to the field or that passed this check on leaving, and
         /// it is what an invalid entry reverts to. It is separate from strOldValue, the committed
         /// baseline used for the change icon.
         /// </summary>
@@ -349,10 +349,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (IsNumber(this.Text) == false)
             {
-                this.Text = strOldVal;
+                this.Text = strRevertText;
                 return;
             }
-            strOldVal = this.Text;
+            strRevertText = this.Text;
 
         }
         /// <summary>
@@ -363,15 +363,15 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         static bool IsNumber(string strNumber)
         {
-            Regex objValidator = new Regex("[^0-9.-]");
-            Regex objValidator1 = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
-            Regex objValidator2 = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
+            Regex objInvalidChar = new Regex("[^0-9.-]");
+            Regex objTwoPoints = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
+            Regex objTwoMinus = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
             String decmalnumber = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
             String number = "^([-]|[0-9])[0-9]*$";
-            Regex anotherValidator = new Regex("(" + decmalnumber + ")" + "|" +
+            Regex objNumberFormat = new Regex("(" + decmalnumber + ")" + "|" +
             "(" + number + ")");
-            if (!objValidator.IsMatch(strNumber) && (!objValidator1.IsMatch(strNumber)) && (!objValidator2.IsMatch(strNumber))
-            && anotherValidator.IsMatch(strNumber))
+            if (!objInvalidChar.IsMatch(strNumber) && (!objTwoPoints.IsMatch(strNumber)) && (!objTwoMinus.IsMatch(strNumber))
+            && objNumberFormat.IsMatch(strNumber))
             {
                 return true;
             }
@@ -723,9 +723,7 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     return ViewResult.Failed;
                 }
-                var cultCode = 0;
-                cultCode = Convert.ToInt32(dbValue);
-                this.objFrameCutlure = new System.Globalization.CultureInfo(cultCode);
+                this.objFrameCutlure = new System.Globalization.CultureInfo(Convert.ToInt32(dbValue));
             }
             else if (lAppletItemHandle == intMyUnitHandle)
             {

@@ -142,9 +142,9 @@ namespace HART264
                   currentRecord.DoAction(RecordState.RECORD_PROCESSED);
               }
           }
-          catch (Exception rcoce)
+          catch (Exception ex)
           {
-              DTGDebuggerHelper.GetInstance.DTGTraceMessage("Record Manager",Severity.Error,rcoce.Message);
+              DTGDebuggerHelper.GetInstance.DTGTraceMessage("Record Manager",Severity.Error,ex.Message);
               if(null!=currentRecord)
                   currentRecord.DoAction(RecordState.RECORD_PROCESSED);
           }      

@@ -37,7 +37,7 @@ namespace HART264
             // density: SGU (water at 60 degF), g/cm3, kg/m3, lb/gal, lb/ft3, g/ml, kg/l, g/l, lb/in3, short ton/yd3
             { 90, new double[] { 2, 999.012, 0 } },
             { 91, new double[] { 2, 1000, 0 } },
-            { 92, new double[] { 2, 1, 0 } },
+            { (int)PtrbDensityUnit.KilogramPerCubicMeter, new double[] { 2, 1, 0 } },
             { 93, new double[] { 2, 119.826427, 0 } },
             { 94, new double[] { 2, 16.01846337, 0 } },
             { 95, new double[] { 2, 1000, 0 } },

@@ -656,12 +656,12 @@ namespace HART264
         private System.Windows.Forms.ColumnHeader clmCondition;
         private System.Windows.Forms.ColumnHeader clmPosCause;
         private System.Windows.Forms.ColumnHeader clmSugAction;
-        private System.Windows.Forms.ColumnHeader clmTimeStamp;
+        private System.Windows.Forms.ColumnHeader clmCount;
         private System.Windows.Forms.CheckBox chkStartProtolRec;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label lblClrDgnHistory;
-        private System.Windows.Forms.ColumnHeader clmCount;
+        private System.Windows.Forms.ColumnHeader clmTimeStamp;
 
         private void InitializeComponent()
         {
@@ -676,8 +676,8 @@ namespace HART264
             this.clmCondition = new System.Windows.Forms.ColumnHeader();
             this.clmPosCause = new System.Windows.Forms.ColumnHeader();
             this.clmSugAction = new System.Windows.Forms.ColumnHeader();
-            this.clmTimeStamp = new System.Windows.Forms.ColumnHeader();
             this.clmCount = new System.Windows.Forms.ColumnHeader();
+            this.clmTimeStamp = new System.Windows.Forms.ColumnHeader();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
@@ -739,8 +739,8 @@ namespace HART264
             this.clmCondition,
             this.clmPosCause,
             this.clmSugAction,
-            this.clmTimeStamp,
-            this.clmCount});
+            this.clmCount,
+            this.clmTimeStamp});
             this.prntlstviewDiagnosisRec.FitToPage = true;
             this.prntlstviewDiagnosisRec.GridLines = true;
             this.prntlstviewDiagnosisRec.Location = new System.Drawing.Point(8, 43);
@@ -768,13 +768,13 @@ namespace HART264
             // 
             this.clmSugAction.Width = 162;
             // 
-            // clmTimeStamp
-            // 
-            this.clmTimeStamp.Width = 97;
-            // 
             // clmCount
             // 
-            this.clmCount.Width = 158;
+            this.clmCount.Width = 97;
+            // 
+            // clmTimeStamp
+            // 
+            this.clmTimeStamp.Width = 158;
             // 
             // btnPrint
             // 

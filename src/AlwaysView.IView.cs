@@ -217,11 +217,11 @@ namespace HART264
                             break;
 						// value is change for Software Revision
 						case "pbSoftwareRevisionHART":
-							int intCurrMenu = intSwRev;
+							int intOldSwRev = intSwRev;
 							intSwRev = Convert.ToInt16(objValue, objCurrentFrameCulture);
 							// Menus are rebuilt only when the revision differs from the cached
 							// one. The cached intSwRev also chooses the second upload sequence.
-							if (intSwRev == intCurrMenu)
+							if (intSwRev == intOldSwRev)
 							{
 								break;
 							}

@@ -190,19 +190,19 @@ namespace HART264
 							break;
 
 						case "ptrbSensorTemperatureValueUnit":
-							int prevUnit = Convert.ToInt32(objValue, objCurrentFrameCulture);
+							int intNewTempUnit = Convert.ToInt32(objValue, objCurrentFrameCulture);
 							// With the default unit nothing is converted. For any other unit, the
 							// stored min and max are converted from TEMPDEFAULTVALUE to the new
 							// unit.
-							if (prevUnit == TEMPDEFAULTVALUE)
+							if (intNewTempUnit == TEMPDEFAULTVALUE)
 							{
 								break;
 							}
 							double dblLowVal = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbSensorTemperatureValue.min", false), objCurrentFrameCulture);
-							dblLowVal = Helper.ChangeUnitValueHart(dblLowVal, TEMPDEFAULTVALUE, prevUnit);
+							dblLowVal = Helper.ChangeUnitValueHart(dblLowVal, TEMPDEFAULTVALUE, intNewTempUnit);
 							objSVItems.PutItemValue("ptrbSensorTemperatureValue.min", dblLowVal);
 							double dblHighVal = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbSensorTemperatureValue.max", false), objCurrentFrameCulture);
-							dblHighVal = Helper.ChangeUnitValueHart(dblHighVal, TEMPDEFAULTVALUE, prevUnit);
+							dblHighVal = Helper.ChangeUnitValueHart(dblHighVal, TEMPDEFAULTVALUE, intNewTempUnit);
 							objSVItems.PutItemValue("ptrbSensorTemperatureValue.max", dblHighVal);
 							break;
 

@@ -159,12 +159,12 @@ namespace HART264
 							break;
 
 						case "&&private_Fdt&&Locked":
-							bool bBoolval = Convert.ToBoolean(objValue, objCurrentFrameCulture);
+							bool blnLocked = Convert.ToBoolean(objValue, objCurrentFrameCulture);
 							// The skin event j fires only when the lock state actually flips: 1
 							// for locked, 0 for unlocked.
-							if (blnFDTLock != bBoolval)
+							if (blnFDTLock != blnLocked)
 							{
-								blnFDTLock = bBoolval;
+								blnFDTLock = blnLocked;
 								if (blnFDTLock == true)
 								{
 									// this will call a method in parameter view which will turn the screen skin as Grey

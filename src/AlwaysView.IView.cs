@@ -67,13 +67,13 @@ namespace HART264
                         if ((lStateInfo & 8) != 8)
                         {
                             // gets the applet handle of frame's tag
-                            int intTagApplItemHandle = objSVItems.GetItemByName("&&private_PM&&TagName").ItemHandle;
+                            int intFrameTagApplItemHandle = objSVItems.GetItemByName("&&private_PM&&TagName").ItemHandle;
 
                             // gets the applet handle of DTM tag
-                            int intFrameTagApplItemHandle = objSVItems.GetItemByName("tag").ItemHandle;
+                            int intTagApplItemHandle = objSVItems.GetItemByName("tag").ItemHandle;
 
                             // calls to funcionality to copy strings between DTM region and frame region
-                            CopyStringsBetweenAppletItems(intTagApplItemHandle, intFrameTagApplItemHandle, true, true);
+                            CopyStringsBetweenAppletItems(intFrameTagApplItemHandle, intTagApplItemHandle, true, true);
                         }
                         break;
 

@@ -95,12 +95,12 @@ namespace HART264
                         if ((lStateInfo & 8) != 8)
                         {
                             // gets the applet hadle of frame's Descriptor
-                            int intDescriptorApplItemHandle1 = objSVItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle;
+                            int intFrameDescriptorHandle = objSVItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle;
 
                             // gets the applet hadle of DTM Descriptor
-                            int intFrameDescriptorApplItemHandle1 = objSVItems.GetItemByName("pbDescriptor").ItemHandle;
+                            int intDescriptorHandle = objSVItems.GetItemByName("pbDescriptor").ItemHandle;
 
-                            CopyStringsBetweenAppletItems(intDescriptorApplItemHandle1, intFrameDescriptorApplItemHandle1, true, false);
+                            CopyStringsBetweenAppletItems(intFrameDescriptorHandle, intDescriptorHandle, true, false);
                         }
                         break;
 				}

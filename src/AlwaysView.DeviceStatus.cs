@@ -25,8 +25,8 @@ namespace HART264
             }
             if (!upload.Equals("FROMFDT"))
             {
-                GeneralCodes GC = seqSimDownload.Force();
-                DebugTrace.LogError(COMPONENT_NAME, "In StartSequence: " + GC.ToString());
+                GeneralCodes enmResult = seqSimDownload.Force();
+                DebugTrace.LogError(COMPONENT_NAME, "In StartSequence: " + enmResult.ToString());
             }
         }
 

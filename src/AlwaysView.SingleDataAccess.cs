@@ -20,10 +20,10 @@ namespace HART264
                 if (objSVItems != null)
                 {
                     // get the communication status.
-                    double iMenuStatus = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&Menu_State&&Connect"), objCurrentFrameCulture);
+                    double dblMenuStatus = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&Menu_State&&Connect"), objCurrentFrameCulture);
 
                     // if menu status is active 
-                    if (((int)iMenuStatus & (int)MenuStatusMasks.IsActive) != 0)
+                    if (((int)dblMenuStatus & (int)MenuStatusMasks.IsActive) != 0)
                     {
                         // comm established , so return true
                         return true;

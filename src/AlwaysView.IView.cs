@@ -262,7 +262,7 @@ namespace HART264
 							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, 12, intNewUnit);
 							GeneralCodes enumMax = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn0", Math.Round(dblLimitMax, 4));
 							GeneralCodes enumMax100 = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn100", Math.Round(dblLimitMax, 4));
-							if (enumMax != 0 || enumMax100 != 0)
+							if (enumMax != GeneralCodes.OK || enumMax100 != GeneralCodes.OK)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to set the Max limit !"));
 							}
@@ -277,7 +277,7 @@ namespace HART264
 							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, 12, intNewUnit);
 							GeneralCodes enuMin = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn0", Math.Round(dblLimitMin, 4));
 							GeneralCodes enuMin100 = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn100", Math.Round(dblLimitMin, 4));
-							if (enuMin != 0 || enuMin100 != 0)
+							if (enuMin != GeneralCodes.OK || enuMin100 != GeneralCodes.OK)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to convert"));
 							}
@@ -304,7 +304,7 @@ namespace HART264
 								blnUploadAdjust = false;
 								blnRead = false;
 								// if adjust is not success
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									DebugTrace.LogError(COMPONENT_NAME, "Failed to do Upload Adjust");
 									break;
@@ -337,7 +337,7 @@ namespace HART264
 								}
 								enmResult = objSeq.Start();
 
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									if (blnCommActive == true)
 									{
@@ -368,7 +368,7 @@ namespace HART264
 								objSequenceManager.UnRegisterSequence(strSecondReadSequence);
 								CallFDTItemListChanged();
 								// if adjust is not succes
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									DebugTrace.LogError(COMPONENT_NAME, "Failed to do Upload Adjust");
 								}
@@ -416,7 +416,7 @@ namespace HART264
 								blnEasySetupAdjust = false;
 								blnEasySetupRead = false;
 								CallFDTItemListChanged();
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, "Failed to do EASYSETUP_UPLOAD Adjust");
 								}

@@ -290,14 +290,14 @@ namespace HART264
 							// triggers Adjust once. blnUploadAdjust stays set during Adjust, so a
 							// nested notification with state 0 raised from inside it does not
 							// adjust again.
-							if ((int)dblState == 0x40)
+							if ((int)dblState == (int)Sequence.RUNNING)
 							{
 								blnRead = true;
 
 								// Communication active start animation
 								SetCommunicationActive(true);
 							}
-							else if (((int)dblState == 0) && (blnRead == true && blnUploadAdjust == false))
+							else if (((int)dblState == (int)Sequence.COMPLETE) && (blnRead == true && blnUploadAdjust == false))
 							{
 								blnUploadAdjust = true;
 								GeneralCodes enmResult = objSequenceManager.GetSequenceByIdentifier("UPLOAD").Adjust();
@@ -353,11 +353,11 @@ namespace HART264
 						case "&&Sequence_State&&UPLOAD_GAUG_ONE_SW2":
 							double dblDoneState = Convert.ToDouble(objValue, objCurrentFrameCulture);
 
-							if ((int)dblDoneState == 0x40)
+							if ((int)dblDoneState == (int)Sequence.RUNNING)
 							{
 								blnReadForSecond = true;
 							}
-							else if (((int)dblDoneState == 0) && (blnReadForSecond == true && blnSecUploadAdjust == false))
+							else if (((int)dblDoneState == (int)Sequence.COMPLETE) && (blnReadForSecond == true && blnSecUploadAdjust == false))
 							{
 								// Same read-then-adjust guard as UPLOAD. Unregistering and the
 								// item-list call happen whether or not Adjust succeeded.
@@ -405,11 +405,11 @@ namespace HART264
 							// Same read-then-adjust pattern as UPLOAD, keyed on the
 							// "EasySetup_Upload" identifier. It reports the result through the
 							// dialog instead of the trace.
-							if ((int)dblEasySetupState == 0x40)
+							if ((int)dblEasySetupState == (int)Sequence.RUNNING)
 							{
 								blnEasySetupRead = true;
 							}
-							else if (((int)dblEasySetupState == 0) && (blnEasySetupRead == true && blnEasySetupAdjust == false))
+							else if (((int)dblEasySetupState == (int)Sequence.COMPLETE) && (blnEasySetupRead == true && blnEasySetupAdjust == false))
 							{
 								blnEasySetupAdjust = true;
 								GeneralCodes enmResult = objSequenceManager.GetSequenceByIdentifier("EasySetup_Upload").Adjust();

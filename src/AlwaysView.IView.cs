@@ -108,7 +108,7 @@ namespace HART264
 				// Only items of the single-data-access group (36, the frame's item list) drive the
 				// frame's item-list notification. With bit 16 set, the call is postponed through
 				// blnFDTItemListCall.
-				if (lUserlong == 36)
+				if (lUserlong == Constants.SVDGROUP_SINGLEDATAACCESS)
 				{
 					// if adjust is from downloading Databse
 					if ((lStateInfo & 8) == 8)

@@ -259,7 +259,7 @@ namespace HART264
 							// decimals, so 1.234567 is stored as 1.2346. The same limit goes to
 							// both ScaleIn0 and ScaleIn100.
 							double dblLimitMax = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbUpperSensorLimit"), objCurrentFrameCulture);
-							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, 12, intNewUnit);
+							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, (int)PtrbUnit.Kilopascal, intNewUnit);
 							GeneralCodes enumMax = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn0", Math.Round(dblLimitMax, 4));
 							GeneralCodes enumMax100 = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn100", Math.Round(dblLimitMax, 4));
 							if (enumMax != GeneralCodes.OK || enumMax100 != GeneralCodes.OK)
@@ -274,7 +274,7 @@ namespace HART264
 								break;
 							}
 							double dblLimitMin = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbLowerSensorLimit"), objCurrentFrameCulture);
-							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, 12, intNewUnit);
+							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, (int)PtrbUnit.Kilopascal, intNewUnit);
 							GeneralCodes enuMin = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn0", Math.Round(dblLimitMin, 4));
 							GeneralCodes enuMin100 = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn100", Math.Round(dblLimitMin, 4));
 							if (enuMin != GeneralCodes.OK || enuMin100 != GeneralCodes.OK)

@@ -210,13 +210,19 @@ namespace HART264
             return true;
         }
 
-        private void CopyStringsBetweenAppletItems(int iResult, int iSource, bool bSync, bool bTag)
+        private void CopyStringsBetweenAppletItems(int iSource, int iTarget, bool bSync, bool bTag)
         {
             try
             {
                 string value = string.Empty;
-                string resultValue = string.Empty;
                 string sourceValue = string.Empty;
+                string targetValue = string.Empty;
+
+                objAppletItemManager.fncGetAsString(iTarget, ref value, false);
+                if (!string.IsNullOrEmpty(value))
+                {
+                    targetValue = StripASCIIZeros(value);
+                }
 
                 objAppletItemManager.fncGetAsString(iSource, ref value, false);
                 if (!string.IsNullOrEmpty(value))
@@ -224,19 +230,13 @@ namespace HART264
                     sourceValue = StripASCIIZeros(value);
                 }
 
-                objAppletItemManager.fncGetAsString(iResult, ref value, false);
-                if (!string.IsNullOrEmpty(value))
-                {
-                    resultValue = StripASCIIZeros(value);
-                }
-
-                if (resultValue.Trim() != sourceValue.Trim())
+                if (sourceValue.Trim() != targetValue.Trim())
                 {
                     if (bSync)
                     {
-                        resultValue = ChopString(resultValue, bTag);
+                        sourceValue = ChopString(sourceValue, bTag);
                     }
-                    GeneralCodes result = objAppletItemManager.fncPutValueAsString(iSource, resultValue);
+                    GeneralCodes result = objAppletItemManager.fncPutValueAsString(iTarget, sourceValue);
                     DebugTrace.LogError(COMPONENT_NAME, "In CopyStringsBetweenAppletItems: " + result.ToString());
                 }
             }

@@ -140,12 +140,12 @@ namespace HART264
                 }
                 bool blnEnableWrite = true;
                 double dblValue;
-	            bool inCloseConfBlock = false;
+	            bool blnRegistered = false;
 	            DTGSVItem objSVItem = objSVItems.GetItemByName("ptrbDamping");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "ptrbDamping", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -153,18 +153,18 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbDamping"), objCurrentFrameCulture);
 		            if (dblValue < 0d || dblValue > 32d)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("ptrbDamping"));		
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
 
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("ptrbLowFlowCutOff");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "ptrbLowFlowCutOff", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -172,18 +172,18 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbLowFlowCutOff"), objCurrentFrameCulture);
 		            if (dblValue < 10d || dblValue > 20d)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("ptrbLowFlowCutOff"));
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
 
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("LIMIT_DOUBLE_POLY");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "LIMIT_DOUBLE_POLY", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -191,7 +191,7 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("LIMIT_DOUBLE_POLY"), objCurrentFrameCulture);
 		            if (dblValue < 0d || dblValue > 1d)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("LIMIT_DOUBLE_POLY"));
 	            }
 
@@ -199,12 +199,12 @@ namespace HART264
 	            // the sensor limits in the PV unit of the range (NotifyChanged converts them from kPa)
 	            double dblLowerSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&CurrentLimitMin&&ptrbScaleIn0"), objCurrentFrameCulture);
 	            double dblUpperSensorLimit = Convert.ToDouble(objSVItems.GetItemCurrentValue("&&CurrentLimitMax&&ptrbScaleIn0"), objCurrentFrameCulture);
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("ptrbScaleIn100");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "ptrbScaleIn100", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -212,18 +212,18 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbScaleIn100"), objCurrentFrameCulture);
 		            if (dblValue < dblLowerSensorLimit || dblValue > dblUpperSensorLimit)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("ptrbScaleIn100"));
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
 
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("ptrbScaleIn0");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "ptrbScaleIn0", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -231,18 +231,18 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbScaleIn0"), objCurrentFrameCulture);
 		            if (dblValue < dblLowerSensorLimit || dblValue > dblUpperSensorLimit)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("ptrbScaleIn0"));
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
 
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("OUTPUT_PERCENT");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "OUTPUT_PERCENT", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -250,18 +250,18 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("OUTPUT_PERCENT"), objCurrentFrameCulture);
 		            if (dblValue < 0d || dblValue > 100d)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("OUTPUT_PERCENT"));
 	            }
 
 	            if (!(blnEnableWrite)) return blnEnableWrite;
 
-	            inCloseConfBlock = false;
+	            blnRegistered = false;
 	            objSVItem = objSVItems.GetItemByName("levelCurr");
 	            if (objSVItem == null)
 	            {
 		            objSVItem = objSVItems.Register(DataTypeId.Float, "levelCurr", false, DTGSVItemType.Both);
-		            inCloseConfBlock = true;
+		            blnRegistered = true;
 	            }
 
 	            if (objSVItem != null)
@@ -269,7 +269,7 @@ namespace HART264
 		            dblValue = Convert.ToDouble(objSVItems.GetItemCurrentValue("levelCurr"), objCurrentFrameCulture);
 		            if (dblValue < 3.5d || dblValue > 22.5d)
 			            blnEnableWrite = false;
-		            if (inCloseConfBlock)
+		            if (blnRegistered)
 			            objSVItems.UnRegister(objSVItems.GetItemByName("levelCurr"));
 	            }
 	            

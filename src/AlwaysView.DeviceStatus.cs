@@ -481,12 +481,12 @@ namespace HART264
             objSequenceManager.RegisterSequence("EasySetup_Upload");
             objSequenceManager.RegisterSequence("Identify_Upload");
 
-            seqParam1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
+            seqParamGaugSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
             seqParam2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
             seqParam3 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
             seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
 
-            seqParam1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam1_SequenceStateChanged);
+            seqParamGaugSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugSW1_SequenceStateChanged);
             seqParam2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam2_SequenceStateChanged);
             seqParam3.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam3_SequenceStateChanged);
             seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
@@ -686,37 +686,37 @@ namespace HART264
                 }
             }
         }
-        private void seqParam1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamGaugSW1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam1UploadReadActive = true;
+                    blnParamGaugSW1UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam1UploadReadActive == true && blnParam1UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamGaugSW1UploadReadActive == true && blnParamGaugSW1UploadadjustInReadActive == false)
                 {
-                    blnParam1UploadadjustInReadActive = true;
-                    seqParam1.Adjust();
-                    blnParam1UploadadjustInReadActive = false;
-                    blnParam1UploadReadActive = false;
+                    blnParamGaugSW1UploadadjustInReadActive = true;
+                    seqParamGaugSW1.Adjust();
+                    blnParamGaugSW1UploadadjustInReadActive = false;
+                    blnParamGaugSW1UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamGaugSW1 != null)
                 {
-                    seqParam1.DOAction(Sequence.FAILED);
+                    seqParamGaugSW1.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamGaugSW1 != null)
                 {
-                    seqParam1.DOAction(Sequence.FAILED);
+                    seqParamGaugSW1.DOAction(Sequence.FAILED);
                 }
             }
         }

@@ -350,9 +350,9 @@ namespace HART264
         private bool blnFDTLock;
 
         /// <summary>
-        ///     The Param Sequence 1
+        ///     The PARAM_UPLOAD_GAUG_SW1 sequence
         /// </summary>
-        private DTGSequence seqParam1;
+        private DTGSequence seqParamGaugSW1;
 
         /// <summary>
         ///     The Param Sequence 2
@@ -471,9 +471,9 @@ namespace HART264
         private bool blnHandleParamDownload;
 
         /// <summary>
-        ///     Is param 1 being read.
+        ///     Is PARAM_UPLOAD_GAUG_SW1 being read.
         /// </summary>
-        private bool blnParam1UploadReadActive;
+        private bool blnParamGaugSW1UploadReadActive;
 
         /// <summary>
         ///     Is param 2 being read.
@@ -491,9 +491,9 @@ namespace HART264
         private bool blnParam4UploadReadActive;
 
         /// <summary>
-        ///     Is param 1 upload being read valid.
+        ///     Is PARAM_UPLOAD_GAUG_SW1 upload being read valid.
         /// </summary>
-        private bool blnParam1UploadadjustInReadActive;
+        private bool blnParamGaugSW1UploadadjustInReadActive;
 
         /// <summary>
         ///     Is param 2 upload being read valid.

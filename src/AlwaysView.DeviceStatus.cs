@@ -482,12 +482,12 @@ namespace HART264
             objSequenceManager.RegisterSequence("Identify_Upload");
 
             seqParamGaugSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
-            seqParam2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
+            seqParamDiffSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
             seqParam3 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
             seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
 
             seqParamGaugSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugSW1_SequenceStateChanged);
-            seqParam2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam2_SequenceStateChanged);
+            seqParamDiffSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW1_SequenceStateChanged);
             seqParam3.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam3_SequenceStateChanged);
             seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
 

@@ -7,29 +7,29 @@ namespace HART264
     {
             #region Methods
             /// <summary>
-            /// When Param2 Upload (Start Always) is completed
+            /// When PARAM_UPLOAD_DIFF_SW1 Upload (Start Always) is completed
             /// </summary>
             /// <param name="sender">object</param>
             /// <param name="e">Event handler</param>
-            private void seqParam2_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+            private void seqParamDiffSW1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
             {
                     try
                     {
                         // During startup of the DTM, When the Sequence status changes to Running state then only we have to enable the committ flag.
                         if (e.SeqState == Sequence.RUNNING)
                         {
-                            blnParam2UploadReadActive = true;
+                            blnParamDiffSW1UploadReadActive = true;
                         }
                         // During startup of the DTM, When the Sequence status changes to Completed state then only we need to call the adjust function.
-                        else if ((e.SeqState == Sequence.COMPLETE) && (blnParam2UploadReadActive == true)
-                                && (blnParam2UploadadjustInReadActive == false))
+                        else if ((e.SeqState == Sequence.COMPLETE) && (blnParamDiffSW1UploadReadActive == true)
+                                && (blnParamDiffSW1UploadadjustInReadActive == false))
                         {
-                            blnParam2UploadadjustInReadActive = true;
+                            blnParamDiffSW1UploadadjustInReadActive = true;
                             #region Adjust Function
                             // Mainly Sequence status will be Updated Here
-                            seqParam2.Adjust();
-                            blnParam2UploadadjustInReadActive = false;
-                            blnParam2UploadReadActive = false;
+                            seqParamDiffSW1.Adjust();
+                            blnParamDiffSW1UploadadjustInReadActive = false;
+                            blnParamDiffSW1UploadReadActive = false;
                             #endregion
 
                             CallFDTItemListChanged();
@@ -38,17 +38,17 @@ namespace HART264
                                 SetCommunicationActive(false);
                             }
                         }
-                        else if (e.SeqState != Sequence.COMPLETE && seqParam2 != null)
+                        else if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW1 != null)
                         {
-                            seqParam2.DOAction(Sequence.FAILED);
+                            seqParamDiffSW1.DOAction(Sequence.FAILED);
                         }
                     }
                     catch (Exception ex)
                     {
                         DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                        if (e.SeqState != Sequence.COMPLETE && seqParam2 != null)
+                        if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW1 != null)
                         {
-                            seqParam2.DOAction(Sequence.FAILED);
+                            seqParamDiffSW1.DOAction(Sequence.FAILED);
                         }
                     }
             }

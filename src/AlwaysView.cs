@@ -355,9 +355,9 @@ namespace HART264
         private DTGSequence seqParamGaugSW1;
 
         /// <summary>
-        ///     The Param Sequence 2
+        ///     The PARAM_UPLOAD_DIFF_SW1 sequence
         /// </summary>
-        private DTGSequence seqParam2;
+        private DTGSequence seqParamDiffSW1;
 
         /// <summary>
         ///     The Param Sequence 3
@@ -476,9 +476,9 @@ namespace HART264
         private bool blnParamGaugSW1UploadReadActive;
 
         /// <summary>
-        ///     Is param 2 being read.
+        ///     Is PARAM_UPLOAD_DIFF_SW1 being read.
         /// </summary>
-        private bool blnParam2UploadReadActive;
+        private bool blnParamDiffSW1UploadReadActive;
 
         /// <summary>
         ///     Is param 3 being read.
@@ -496,9 +496,9 @@ namespace HART264
         private bool blnParamGaugSW1UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 2 upload being read valid.
+        ///     Is PARAM_UPLOAD_DIFF_SW1 upload being read valid.
         /// </summary>
-        private bool blnParam2UploadadjustInReadActive;
+        private bool blnParamDiffSW1UploadadjustInReadActive;
 
         /// <summary>
         ///     Is param 3 upload being read valid.

@@ -483,12 +483,12 @@ namespace HART264
 
             seqParamGaugSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
             seqParamDiffSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
-            seqParam3 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
+            seqParamDiffSW2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
             seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
 
             seqParamGaugSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugSW1_SequenceStateChanged);
             seqParamDiffSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW1_SequenceStateChanged);
-            seqParam3.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam3_SequenceStateChanged);
+            seqParamDiffSW2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW2_SequenceStateChanged);
             seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
 
             objSequenceManager.RegisterSequence("UPLOAD_DIFF_SW2");
@@ -754,37 +754,37 @@ namespace HART264
                 }
             }
         }
-        private void seqParam3_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamDiffSW2_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam3UploadReadActive = true;
+                    blnParamDiffSW2UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam3UploadReadActive == true && blnParam3UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamDiffSW2UploadReadActive == true && blnParamDiffSW2UploadadjustInReadActive == false)
                 {
-                    blnParam3UploadadjustInReadActive = true;
-                    seqParam3.Adjust();
-                    blnParam3UploadadjustInReadActive = false;
-                    blnParam3UploadReadActive = false;
+                    blnParamDiffSW2UploadadjustInReadActive = true;
+                    seqParamDiffSW2.Adjust();
+                    blnParamDiffSW2UploadadjustInReadActive = false;
+                    blnParamDiffSW2UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW2 != null)
                 {
-                    seqParam3.DOAction(Sequence.FAILED);
+                    seqParamDiffSW2.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW2 != null)
                 {
-                    seqParam3.DOAction(Sequence.FAILED);
+                    seqParamDiffSW2.DOAction(Sequence.FAILED);
                 }
             }
         }

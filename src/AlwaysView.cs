@@ -360,9 +360,9 @@ namespace HART264
         private DTGSequence seqParamDiffSW1;
 
         /// <summary>
-        ///     The Param Sequence 3
+        ///     The PARAM_UPLOAD_DIFF_SW2 sequence
         /// </summary>
-        private DTGSequence seqParam3;
+        private DTGSequence seqParamDiffSW2;
 
         /// <summary>
         ///     The Param Sequence 4
@@ -481,9 +481,9 @@ namespace HART264
         private bool blnParamDiffSW1UploadReadActive;
 
         /// <summary>
-        ///     Is param 3 being read.
+        ///     Is PARAM_UPLOAD_DIFF_SW2 being read.
         /// </summary>
-        private bool blnParam3UploadReadActive;
+        private bool blnParamDiffSW2UploadReadActive;
 
         /// <summary>
         ///     Is param 4 being read.
@@ -501,9 +501,9 @@ namespace HART264
         private bool blnParamDiffSW1UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 3 upload being read valid.
+        ///     Is PARAM_UPLOAD_DIFF_SW2 upload being read valid.
         /// </summary>
-        private bool blnParam3UploadadjustInReadActive;
+        private bool blnParamDiffSW2UploadadjustInReadActive;
 
         /// <summary>
         ///     Is param 4 upload being read valid.

@@ -484,12 +484,12 @@ namespace HART264
             seqParamGaugSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
             seqParamDiffSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
             seqParamDiffSW2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
-            seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
+            seqParamGaugOneSW2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
 
             seqParamGaugSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugSW1_SequenceStateChanged);
             seqParamDiffSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW1_SequenceStateChanged);
             seqParamDiffSW2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW2_SequenceStateChanged);
-            seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
+            seqParamGaugOneSW2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugOneSW2_SequenceStateChanged);
 
             objSequenceManager.RegisterSequence("UPLOAD_DIFF_SW2");
             objSequenceManager.RegisterSequence("UPLOAD_GAUG_ONE_SW2");
@@ -720,37 +720,37 @@ namespace HART264
                 }
             }
         }
-        private void seqParam4_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamGaugOneSW2_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam4UploadReadActive = true;
+                    blnParamGaugOneSW2UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam4UploadReadActive == true && blnParam4UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamGaugOneSW2UploadReadActive == true && blnParamGaugOneSW2UploadadjustInReadActive == false)
                 {
-                    blnParam4UploadadjustInReadActive = true;
-                    seqParam4.Adjust();
-                    blnParam4UploadadjustInReadActive = false;
-                    blnParam4UploadReadActive = false;
+                    blnParamGaugOneSW2UploadadjustInReadActive = true;
+                    seqParamGaugOneSW2.Adjust();
+                    blnParamGaugOneSW2UploadadjustInReadActive = false;
+                    blnParamGaugOneSW2UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamGaugOneSW2 != null)
                 {
-                    seqParam4.DOAction(Sequence.FAILED);
+                    seqParamGaugOneSW2.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamGaugOneSW2 != null)
                 {
-                    seqParam4.DOAction(Sequence.FAILED);
+                    seqParamGaugOneSW2.DOAction(Sequence.FAILED);
                 }
             }
         }

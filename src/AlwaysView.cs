@@ -365,9 +365,9 @@ namespace HART264
         private DTGSequence seqParamDiffSW2;
 
         /// <summary>
-        ///     The Param Sequence 4
+        ///     The PARAM_UPLOAD_GAUG_ONE_SW2 sequence
         /// </summary>
-        private DTGSequence seqParam4;
+        private DTGSequence seqParamGaugOneSW2;
 
         /// <summary>
         ///     The Param Sequence Next Sequence1
@@ -486,9 +486,9 @@ namespace HART264
         private bool blnParamDiffSW2UploadReadActive;
 
         /// <summary>
-        ///     Is param 4 being read.
+        ///     Is PARAM_UPLOAD_GAUG_ONE_SW2 being read.
         /// </summary>
-        private bool blnParam4UploadReadActive;
+        private bool blnParamGaugOneSW2UploadReadActive;
 
         /// <summary>
         ///     Is PARAM_UPLOAD_GAUG_SW1 upload being read valid.
@@ -506,9 +506,9 @@ namespace HART264
         private bool blnParamDiffSW2UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 4 upload being read valid.
+        ///     Is PARAM_UPLOAD_GAUG_ONE_SW2 upload being read valid.
         /// </summary>
-        private bool blnParam4UploadadjustInReadActive;
+        private bool blnParamGaugOneSW2UploadadjustInReadActive;
 
         /// <summary>
         ///     Was the readpv upload valid.

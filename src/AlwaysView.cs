@@ -829,13 +829,13 @@ namespace HART264
         }
 
         /// <summary>
-        ///     The m_strParamDownloadSequence.
+        ///     The m_strParamUploadSequence.
         /// </summary>
         /// <value>
         ///     The parameterize upload sequence.
         /// </value>
         /// <summary>
-        /// The strParamDownloadSequence.
+        /// The strParamUploadSequence.
         /// </summary>
         /// <value>
         /// The parameterize upload sequence.
@@ -846,14 +846,14 @@ namespace HART264
             {
                 // This returns string.Empty rather than null until the setter is used, because the
                 // backing field starts empty.
-                return strParamDownloadSequence;
+                return strParamUploadSequence;
             }
 
             set
             {
                 // The value is stored exactly as given, so null is accepted and then returned by
                 // the getter.
-                strParamDownloadSequence = value;
+                strParamUploadSequence = value;
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace HART264
         /// Starting as string.Empty keeps ParameterizeUploadSequence non-null until a caller sets
         /// it.
         /// </summary>
-        private string strParamDownloadSequence = string.Empty;
+        private string strParamUploadSequence = string.Empty;
         private string strUpload = string.Empty;
 
         #endregion

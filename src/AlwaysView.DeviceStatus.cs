@@ -25,8 +25,8 @@ namespace HART264
             }
             if (!upload.Equals("FROMFDT"))
             {
-                GeneralCodes GC = seqSimDownload.Force();
-                DebugTrace.LogError(COMPONENT_NAME, "In StartSequence: " + GC.ToString());
+                GeneralCodes enmResult = seqSimDownload.Force();
+                DebugTrace.LogError(COMPONENT_NAME, "In StartSequence: " + enmResult.ToString());
             }
         }
 
@@ -481,15 +481,15 @@ namespace HART264
             objSequenceManager.RegisterSequence("EasySetup_Upload");
             objSequenceManager.RegisterSequence("Identify_Upload");
 
-            seqParam1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
-            seqParam2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
-            seqParam3 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
-            seqParam4 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
+            seqParamGaugSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_SW1");
+            seqParamDiffSW1 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW1");
+            seqParamDiffSW2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_DIFF_SW2");
+            seqParamGaugOneSW2 = objSequenceManager.RegisterSequence("PARAM_UPLOAD_GAUG_ONE_SW2");
 
-            seqParam1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam1_SequenceStateChanged);
-            seqParam2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam2_SequenceStateChanged);
-            seqParam3.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam3_SequenceStateChanged);
-            seqParam4.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParam4_SequenceStateChanged);
+            seqParamGaugSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugSW1_SequenceStateChanged);
+            seqParamDiffSW1.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW1_SequenceStateChanged);
+            seqParamDiffSW2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamDiffSW2_SequenceStateChanged);
+            seqParamGaugOneSW2.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqParamGaugOneSW2_SequenceStateChanged);
 
             objSequenceManager.RegisterSequence("UPLOAD_DIFF_SW2");
             objSequenceManager.RegisterSequence("UPLOAD_GAUG_ONE_SW2");
@@ -686,105 +686,105 @@ namespace HART264
                 }
             }
         }
-        private void seqParam1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamGaugSW1_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam1UploadReadActive = true;
+                    blnParamGaugSW1UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam1UploadReadActive == true && blnParam1UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamGaugSW1UploadReadActive == true && blnParamGaugSW1UploadadjustInReadActive == false)
                 {
-                    blnParam1UploadadjustInReadActive = true;
-                    seqParam1.Adjust();
-                    blnParam1UploadadjustInReadActive = false;
-                    blnParam1UploadReadActive = false;
+                    blnParamGaugSW1UploadadjustInReadActive = true;
+                    seqParamGaugSW1.Adjust();
+                    blnParamGaugSW1UploadadjustInReadActive = false;
+                    blnParamGaugSW1UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamGaugSW1 != null)
                 {
-                    seqParam1.DOAction(Sequence.FAILED);
+                    seqParamGaugSW1.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam1 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamGaugSW1 != null)
                 {
-                    seqParam1.DOAction(Sequence.FAILED);
+                    seqParamGaugSW1.DOAction(Sequence.FAILED);
                 }
             }
         }
-        private void seqParam4_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamGaugOneSW2_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam4UploadReadActive = true;
+                    blnParamGaugOneSW2UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam4UploadReadActive == true && blnParam4UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamGaugOneSW2UploadReadActive == true && blnParamGaugOneSW2UploadadjustInReadActive == false)
                 {
-                    blnParam4UploadadjustInReadActive = true;
-                    seqParam4.Adjust();
-                    blnParam4UploadadjustInReadActive = false;
-                    blnParam4UploadReadActive = false;
+                    blnParamGaugOneSW2UploadadjustInReadActive = true;
+                    seqParamGaugOneSW2.Adjust();
+                    blnParamGaugOneSW2UploadadjustInReadActive = false;
+                    blnParamGaugOneSW2UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamGaugOneSW2 != null)
                 {
-                    seqParam4.DOAction(Sequence.FAILED);
+                    seqParamGaugOneSW2.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam4 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamGaugOneSW2 != null)
                 {
-                    seqParam4.DOAction(Sequence.FAILED);
+                    seqParamGaugOneSW2.DOAction(Sequence.FAILED);
                 }
             }
         }
-        private void seqParam3_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        private void seqParamDiffSW2_SequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
             {
                 if (e.SeqState == Sequence.START)
                 {
-                    blnParam3UploadReadActive = true;
+                    blnParamDiffSW2UploadReadActive = true;
                 }
-                else if (e.SeqState == Sequence.COMPLETE && blnParam3UploadReadActive == true && blnParam3UploadadjustInReadActive == false)
+                else if (e.SeqState == Sequence.COMPLETE && blnParamDiffSW2UploadReadActive == true && blnParamDiffSW2UploadadjustInReadActive == false)
                 {
-                    blnParam3UploadadjustInReadActive = true;
-                    seqParam3.Adjust();
-                    blnParam3UploadadjustInReadActive = false;
-                    blnParam3UploadReadActive = false;
+                    blnParamDiffSW2UploadadjustInReadActive = true;
+                    seqParamDiffSW2.Adjust();
+                    blnParamDiffSW2UploadadjustInReadActive = false;
+                    blnParamDiffSW2UploadReadActive = false;
                     CallFDTItemListChanged();
                     if (blnCommActive == true)
                     {
                         SetCommunicationActive(false);
                     }
                 }
-                else if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
+                else if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW2 != null)
                 {
-                    seqParam3.DOAction(Sequence.FAILED);
+                    seqParamDiffSW2.DOAction(Sequence.FAILED);
                 }
             }
             catch (Exception ex)
             {
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message);
-                if (e.SeqState != Sequence.COMPLETE && seqParam3 != null)
+                if (e.SeqState != Sequence.COMPLETE && seqParamDiffSW2 != null)
                 {
-                    seqParam3.DOAction(Sequence.FAILED);
+                    seqParamDiffSW2.DOAction(Sequence.FAILED);
                 }
             }
         }

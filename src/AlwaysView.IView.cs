@@ -67,13 +67,13 @@ namespace HART264
                         if ((lStateInfo & 8) != 8)
                         {
                             // gets the applet handle of frame's tag
-                            int intTagApplItemHandle = objSVItems.GetItemByName("&&private_PM&&TagName").ItemHandle;
+                            int intFrameTagApplItemHandle = objSVItems.GetItemByName("&&private_PM&&TagName").ItemHandle;
 
                             // gets the applet handle of DTM tag
-                            int intFrameTagApplItemHandle = objSVItems.GetItemByName("tag").ItemHandle;
+                            int intTagApplItemHandle = objSVItems.GetItemByName("tag").ItemHandle;
 
                             // calls to funcionality to copy strings between DTM region and frame region
-                            CopyStringsBetweenAppletItems(intTagApplItemHandle, intFrameTagApplItemHandle, true, true);
+                            CopyStringsBetweenAppletItems(intFrameTagApplItemHandle, intTagApplItemHandle, true, true);
                         }
                         break;
 
@@ -95,12 +95,12 @@ namespace HART264
                         if ((lStateInfo & 8) != 8)
                         {
                             // gets the applet hadle of frame's Descriptor
-                            int intDescriptorApplItemHandle1 = objSVItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle;
+                            int intFrameDescriptorHandle = objSVItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle;
 
                             // gets the applet hadle of DTM Descriptor
-                            int intFrameDescriptorApplItemHandle1 = objSVItems.GetItemByName("pbDescriptor").ItemHandle;
+                            int intDescriptorHandle = objSVItems.GetItemByName("pbDescriptor").ItemHandle;
 
-                            CopyStringsBetweenAppletItems(intDescriptorApplItemHandle1, intFrameDescriptorApplItemHandle1, true, false);
+                            CopyStringsBetweenAppletItems(intFrameDescriptorHandle, intDescriptorHandle, true, false);
                         }
                         break;
 				}
@@ -108,7 +108,7 @@ namespace HART264
 				// Only items of the single-data-access group (36, the frame's item list) drive the
 				// frame's item-list notification. With bit 16 set, the call is postponed through
 				// blnFDTItemListCall.
-				if (lUserlong == 36)
+				if (lUserlong == Constants.SVDGROUP_SINGLEDATAACCESS)
 				{
 					// if adjust is from downloading Databse
 					if ((lStateInfo & 8) == 8)
@@ -159,12 +159,12 @@ namespace HART264
 							break;
 
 						case "&&private_Fdt&&Locked":
-							bool bBoolval = Convert.ToBoolean(objValue, objCurrentFrameCulture);
+							bool blnLocked = Convert.ToBoolean(objValue, objCurrentFrameCulture);
 							// The skin event j fires only when the lock state actually flips: 1
 							// for locked, 0 for unlocked.
-							if (blnFDTLock != bBoolval)
+							if (blnFDTLock != blnLocked)
 							{
-								blnFDTLock = bBoolval;
+								blnFDTLock = blnLocked;
 								if (blnFDTLock == true)
 								{
 									// this will call a method in parameter view which will turn the screen skin as Grey
@@ -190,19 +190,19 @@ namespace HART264
 							break;
 
 						case "ptrbSensorTemperatureValueUnit":
-							int prevUnit = Convert.ToInt32(objValue, objCurrentFrameCulture);
+							int intNewTempUnit = Convert.ToInt32(objValue, objCurrentFrameCulture);
 							// With the default unit nothing is converted. For any other unit, the
 							// stored min and max are converted from TEMPDEFAULTVALUE to the new
 							// unit.
-							if (prevUnit == TEMPDEFAULTVALUE)
+							if (intNewTempUnit == TEMPDEFAULTVALUE)
 							{
 								break;
 							}
 							double dblLowVal = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbSensorTemperatureValue.min", false), objCurrentFrameCulture);
-							dblLowVal = Helper.ChangeUnitValueHart(dblLowVal, TEMPDEFAULTVALUE, prevUnit);
+							dblLowVal = Helper.ChangeUnitValueHart(dblLowVal, TEMPDEFAULTVALUE, intNewTempUnit);
 							objSVItems.PutItemValue("ptrbSensorTemperatureValue.min", dblLowVal);
 							double dblHighVal = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbSensorTemperatureValue.max", false), objCurrentFrameCulture);
-							dblHighVal = Helper.ChangeUnitValueHart(dblHighVal, TEMPDEFAULTVALUE, prevUnit);
+							dblHighVal = Helper.ChangeUnitValueHart(dblHighVal, TEMPDEFAULTVALUE, intNewTempUnit);
 							objSVItems.PutItemValue("ptrbSensorTemperatureValue.max", dblHighVal);
 							break;
 
@@ -217,11 +217,11 @@ namespace HART264
                             break;
 						// value is change for Software Revision
 						case "pbSoftwareRevisionHART":
-							int intCurrMenu = intSwRev;
+							int intOldSwRev = intSwRev;
 							intSwRev = Convert.ToInt16(objValue, objCurrentFrameCulture);
 							// Menus are rebuilt only when the revision differs from the cached
 							// one. The cached intSwRev also chooses the second upload sequence.
-							if (intSwRev == intCurrMenu)
+							if (intSwRev == intOldSwRev)
 							{
 								break;
 							}
@@ -259,10 +259,10 @@ namespace HART264
 							// decimals, so 1.234567 is stored as 1.2346. The same limit goes to
 							// both ScaleIn0 and ScaleIn100.
 							double dblLimitMax = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbUpperSensorLimit"), objCurrentFrameCulture);
-							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, 12, intNewUnit);
+							dblLimitMax = Helper.ChangeUnitValueHart(dblLimitMax, (int)PtrbUnit.Kilopascal, intNewUnit);
 							GeneralCodes enumMax = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn0", Math.Round(dblLimitMax, 4));
 							GeneralCodes enumMax100 = objSVItems.PutItemValue("&&CurrentLimitMax&&ptrbScaleIn100", Math.Round(dblLimitMax, 4));
-							if (enumMax != 0 || enumMax100 != 0)
+							if (enumMax != GeneralCodes.OK || enumMax100 != GeneralCodes.OK)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to set the Max limit !"));
 							}
@@ -274,10 +274,10 @@ namespace HART264
 								break;
 							}
 							double dblLimitMin = Convert.ToDouble(objSVItems.GetItemCurrentValue("ptrbLowerSensorLimit"), objCurrentFrameCulture);
-							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, 12, intNewUnit);
+							dblLimitMin = Helper.ChangeUnitValueHart(dblLimitMin, (int)PtrbUnit.Kilopascal, intNewUnit);
 							GeneralCodes enuMin = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn0", Math.Round(dblLimitMin, 4));
 							GeneralCodes enuMin100 = objSVItems.PutItemValue("&&CurrentLimitMin&&ptrbScaleIn100", Math.Round(dblLimitMin, 4));
-							if (enuMin != 0 || enuMin100 != 0)
+							if (enuMin != GeneralCodes.OK || enuMin100 != GeneralCodes.OK)
 							{
 								objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, LoadResString("Not able to convert"));
 							}
@@ -290,21 +290,21 @@ namespace HART264
 							// triggers Adjust once. blnUploadAdjust stays set during Adjust, so a
 							// nested notification with state 0 raised from inside it does not
 							// adjust again.
-							if ((int)dblState == 0x40)
+							if ((int)dblState == (int)Sequence.RUNNING)
 							{
 								blnRead = true;
 
 								// Communication active start animation
 								SetCommunicationActive(true);
 							}
-							else if (((int)dblState == 0) && (blnRead == true && blnUploadAdjust == false))
+							else if (((int)dblState == (int)Sequence.COMPLETE) && (blnRead == true && blnUploadAdjust == false))
 							{
 								blnUploadAdjust = true;
 								GeneralCodes enmResult = objSequenceManager.GetSequenceByIdentifier("UPLOAD").Adjust();
 								blnUploadAdjust = false;
 								blnRead = false;
 								// if adjust is not success
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									DebugTrace.LogError(COMPONENT_NAME, "Failed to do Upload Adjust");
 									break;
@@ -337,7 +337,7 @@ namespace HART264
 								}
 								enmResult = objSeq.Start();
 
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									if (blnCommActive == true)
 									{
@@ -353,11 +353,11 @@ namespace HART264
 						case "&&Sequence_State&&UPLOAD_GAUG_ONE_SW2":
 							double dblDoneState = Convert.ToDouble(objValue, objCurrentFrameCulture);
 
-							if ((int)dblDoneState == 0x40)
+							if ((int)dblDoneState == (int)Sequence.RUNNING)
 							{
 								blnReadForSecond = true;
 							}
-							else if (((int)dblDoneState == 0) && (blnReadForSecond == true && blnSecUploadAdjust == false))
+							else if (((int)dblDoneState == (int)Sequence.COMPLETE) && (blnReadForSecond == true && blnSecUploadAdjust == false))
 							{
 								// Same read-then-adjust guard as UPLOAD. Unregistering and the
 								// item-list call happen whether or not Adjust succeeded.
@@ -368,7 +368,7 @@ namespace HART264
 								objSequenceManager.UnRegisterSequence(strSecondReadSequence);
 								CallFDTItemListChanged();
 								// if adjust is not succes
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									DebugTrace.LogError(COMPONENT_NAME, "Failed to do Upload Adjust");
 								}
@@ -405,18 +405,18 @@ namespace HART264
 							// Same read-then-adjust pattern as UPLOAD, keyed on the
 							// "EasySetup_Upload" identifier. It reports the result through the
 							// dialog instead of the trace.
-							if ((int)dblEasySetupState == 0x40)
+							if ((int)dblEasySetupState == (int)Sequence.RUNNING)
 							{
 								blnEasySetupRead = true;
 							}
-							else if (((int)dblEasySetupState == 0) && (blnEasySetupRead == true && blnEasySetupAdjust == false))
+							else if (((int)dblEasySetupState == (int)Sequence.COMPLETE) && (blnEasySetupRead == true && blnEasySetupAdjust == false))
 							{
 								blnEasySetupAdjust = true;
 								GeneralCodes enmResult = objSequenceManager.GetSequenceByIdentifier("EasySetup_Upload").Adjust();
 								blnEasySetupAdjust = false;
 								blnEasySetupRead = false;
 								CallFDTItemListChanged();
-								if (enmResult != 0)
+								if (enmResult != GeneralCodes.OK)
 								{
 									objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, "Failed to do EASYSETUP_UPLOAD Adjust");
 								}

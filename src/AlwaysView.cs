@@ -350,24 +350,24 @@ namespace HART264
         private bool blnFDTLock;
 
         /// <summary>
-        ///     The Param Sequence 1
+        ///     The PARAM_UPLOAD_GAUG_SW1 sequence
         /// </summary>
-        private DTGSequence seqParam1;
+        private DTGSequence seqParamGaugSW1;
 
         /// <summary>
-        ///     The Param Sequence 2
+        ///     The PARAM_UPLOAD_DIFF_SW1 sequence
         /// </summary>
-        private DTGSequence seqParam2;
+        private DTGSequence seqParamDiffSW1;
 
         /// <summary>
-        ///     The Param Sequence 3
+        ///     The PARAM_UPLOAD_DIFF_SW2 sequence
         /// </summary>
-        private DTGSequence seqParam3;
+        private DTGSequence seqParamDiffSW2;
 
         /// <summary>
-        ///     The Param Sequence 4
+        ///     The PARAM_UPLOAD_GAUG_ONE_SW2 sequence
         /// </summary>
-        private DTGSequence seqParam4;
+        private DTGSequence seqParamGaugOneSW2;
 
         /// <summary>
         ///     The Param Sequence Next Sequence1
@@ -471,44 +471,44 @@ namespace HART264
         private bool blnHandleParamDownload;
 
         /// <summary>
-        ///     Is param 1 being read.
+        ///     Is PARAM_UPLOAD_GAUG_SW1 being read.
         /// </summary>
-        private bool blnParam1UploadReadActive;
+        private bool blnParamGaugSW1UploadReadActive;
 
         /// <summary>
-        ///     Is param 2 being read.
+        ///     Is PARAM_UPLOAD_DIFF_SW1 being read.
         /// </summary>
-        private bool blnParam2UploadReadActive;
+        private bool blnParamDiffSW1UploadReadActive;
 
         /// <summary>
-        ///     Is param 3 being read.
+        ///     Is PARAM_UPLOAD_DIFF_SW2 being read.
         /// </summary>
-        private bool blnParam3UploadReadActive;
+        private bool blnParamDiffSW2UploadReadActive;
 
         /// <summary>
-        ///     Is param 4 being read.
+        ///     Is PARAM_UPLOAD_GAUG_ONE_SW2 being read.
         /// </summary>
-        private bool blnParam4UploadReadActive;
+        private bool blnParamGaugOneSW2UploadReadActive;
 
         /// <summary>
-        ///     Is param 1 upload being read valid.
+        ///     Is PARAM_UPLOAD_GAUG_SW1 upload being read valid.
         /// </summary>
-        private bool blnParam1UploadadjustInReadActive;
+        private bool blnParamGaugSW1UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 2 upload being read valid.
+        ///     Is PARAM_UPLOAD_DIFF_SW1 upload being read valid.
         /// </summary>
-        private bool blnParam2UploadadjustInReadActive;
+        private bool blnParamDiffSW1UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 3 upload being read valid.
+        ///     Is PARAM_UPLOAD_DIFF_SW2 upload being read valid.
         /// </summary>
-        private bool blnParam3UploadadjustInReadActive;
+        private bool blnParamDiffSW2UploadadjustInReadActive;
 
         /// <summary>
-        ///     Is param 4 upload being read valid.
+        ///     Is PARAM_UPLOAD_GAUG_ONE_SW2 upload being read valid.
         /// </summary>
-        private bool blnParam4UploadadjustInReadActive;
+        private bool blnParamGaugOneSW2UploadadjustInReadActive;
 
         /// <summary>
         ///     Was the readpv upload valid.
@@ -829,13 +829,13 @@ namespace HART264
         }
 
         /// <summary>
-        ///     The m_strParamDownloadSequence.
+        ///     The m_strParamUploadSequence.
         /// </summary>
         /// <value>
         ///     The parameterize upload sequence.
         /// </value>
         /// <summary>
-        /// The strParamDownloadSequence.
+        /// The strParamUploadSequence.
         /// </summary>
         /// <value>
         /// The parameterize upload sequence.
@@ -846,14 +846,14 @@ namespace HART264
             {
                 // This returns string.Empty rather than null until the setter is used, because the
                 // backing field starts empty.
-                return strParamDownloadSequence;
+                return strParamUploadSequence;
             }
 
             set
             {
                 // The value is stored exactly as given, so null is accepted and then returned by
                 // the getter.
-                strParamDownloadSequence = value;
+                strParamUploadSequence = value;
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace HART264
         /// Starting as string.Empty keeps ParameterizeUploadSequence non-null until a caller sets
         /// it.
         /// </summary>
-        private string strParamDownloadSequence = string.Empty;
+        private string strParamUploadSequence = string.Empty;
         private string strUpload = string.Empty;
 
         #endregion

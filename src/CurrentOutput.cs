@@ -864,7 +864,7 @@ namespace HART264
                     // outcome.
                     if (blnCallFromFrame)
                     {
-                        objAlwaysView.StartSequence(sequence, "FROMFDT", GUI.GUI_FDT);
+                        objAlwaysView.StartSequence(sequence, "FROMFDT", GUI.Calibration);
                         result = this.objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence) ? GeneralCodes.OK : GeneralCodes.Error;
                     }
                     else if (blnadjustclick)
@@ -883,7 +883,7 @@ namespace HART264
                     }
                     else
                     {
-                        objAlwaysView.StartSequence(sequence, string.Empty, GUI.GUI_FDT);
+                        objAlwaysView.StartSequence(sequence, string.Empty, GUI.Calibration);
                         result = GeneralCodes.OK;
                     }
                     // Only a failure to start is reported here. Later outcomes arrive through

@@ -46,12 +46,8 @@ namespace HART264
     }
     public enum GUI 
     {
-        Simulaiton=0,
+        Simulation=0,
         Calibration = 1,
-        None = 2,
-        Simulation = Simulaiton,
-        Sim = Simulaiton,
-        GUI_FDT = Calibration,
-        DEVICE_GUI = None
+        None = 2
     }
 }

@@ -453,7 +453,7 @@ namespace HART264
                     if (string.Compare(sequence, "Write_PV_ZERO_Value") == 0 || string.Compare(sequence, "Write_OP_PERC_LOW") == 0)
                     {
                         blnExecute_2Clicked = false;
-                        objAlwaysView.StartSequence(sequence, "READ_PRIMARY_VALUE_RANGE", GUI.DEVICE_GUI);
+                        objAlwaysView.StartSequence(sequence, "READ_PRIMARY_VALUE_RANGE", GUI.None);
                         return GeneralCodes.OK;
                     }
 

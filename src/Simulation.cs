@@ -1141,7 +1141,7 @@ namespace HART264
                             if (ResultCode == GeneralCodes.OK)
                             {
                                 ResultCode = GeneralCodes.OK;
-                                objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
+                                objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Simulation);
                                 if (ResultCode != GeneralCodes.OK)
                                 {
                                     DebugTrace.LogError(strComponentName, " Error in Starting Sequence");
@@ -1546,14 +1546,14 @@ namespace HART264
                     // When the frame closes the view, the sequence is also requested through the
                     // FDT manager with a fresh GUID as its id. Communication is marked inactive at
                     // once rather than on completion.
-                    objAlwaysView.StartSequence("SetLevelCurr", "FROMFDT", GUI.Sim);
+                    objAlwaysView.StartSequence("SetLevelCurr", "FROMFDT", GUI.Simulation);
                     objFDTManagerRef.NormalSequenceRequest(Guid.NewGuid().ToString(), "SetLevelCurr");
                     objAlwaysView.CommunicationActive(false);
                 }
                 else
                 {
                     gcRetVal = GeneralCodes.OK;
-                    objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Sim);
+                    objAlwaysView.StartSequence("SetLevelCurr", "", GUI.Simulation);
                 }
                 txtCurrentOutput1.CommitParameterChange();
                 if (gcRetVal != GeneralCodes.OK)

@@ -602,9 +602,9 @@ namespace HART264
                     steamDensity = objSVItems.Register(DataTypeId.Float, "SteamDensity", false, DTGSVItemType.SVDONLY);
                     condensateDensity = objSVItems.Register(DataTypeId.Float, "CondensateDensity", false, DTGSVItemType.SVDONLY);
 
-                    HighUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "HightUnit", false, DTGSVItemType.SVDONLY);
-                    oldHeightUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(HighUnitItem.ItemName), objCurrentFrameCulture);
-                    HighUnitItem.ValueChanged += new EventHandler<ValueChangedEventArgs>(HighUnitItem_ValueChanged);
+                    HeightUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "HightUnit", false, DTGSVItemType.SVDONLY);
+                    oldHeightUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(HeightUnitItem.ItemName), objCurrentFrameCulture);
+                    HeightUnitItem.ValueChanged += new EventHandler<ValueChangedEventArgs>(HeightUnitItem_ValueChanged);
                     HeightItem = objSVItems.Register(DataTypeId.Float, "Height", false, DTGSVItemType.SVDONLY);
 
                     TempUnitItem = objSVItems.Register(DataTypeId.UNSIGNED16, "TempUnit", false, DTGSVItemType.SVDONLY);
@@ -664,13 +664,13 @@ namespace HART264
             /// </summary>
             /// <param name="sender">object</param>
             /// <param name="e">Event handler</param>
-            private void HighUnitItem_ValueChanged(object sender, ValueChangedEventArgs e)
+            private void HeightUnitItem_ValueChanged(object sender, ValueChangedEventArgs e)
             {
                 try
                 {
-                    if (HighUnitItem != null && HeightItem != null && LowerLevelItem != null && UpperLevelItem != null)
+                    if (HeightUnitItem != null && HeightItem != null && LowerLevelItem != null && UpperLevelItem != null)
                     {
-                        int currentHeightUnitValue = Convert.ToInt32(objSVItems.GetItemCurrentValue(HighUnitItem.ItemName), objCurrentFrameCulture);
+                        int currentHeightUnitValue = Convert.ToInt32(objSVItems.GetItemCurrentValue(HeightUnitItem.ItemName), objCurrentFrameCulture);
 
                         double changedHeightValue;
                         changedHeightValue = Convert.ToDouble(objSVItems.GetItemCurrentValue(HeightItem.ItemName), objCurrentFrameCulture);

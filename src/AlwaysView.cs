@@ -175,9 +175,9 @@ namespace HART264
         private int oldDensityUnit;
 
         /// <summary>
-        ///     This DTGSVItem object will hold unit for High Unit
+        ///     This DTGSVItem object will hold the height unit
         /// </summary>
-        private DTGSVItem HighUnitItem;
+        private DTGSVItem HeightUnitItem;
 
         /// <summary>
         ///     This DTGSVItem object will hold HeightItem

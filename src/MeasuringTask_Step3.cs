@@ -31,7 +31,7 @@ namespace HART264
         private DTGSVItem LowerRangeItem;
         private DTGSVItem ptrbMinSpanItem;
         private DTGSVItem DensityUnitItem;
-        private DTGSVItem HighUnitItem;
+        private DTGSVItem HeightUnitItem;
         private DTGSVItem EasySetupCalculationUpdate;
 
         private DTGSequenceManager sequenceManager;
@@ -128,7 +128,7 @@ namespace HART264
             // values untouched.
             if (Helper.EasySetupCurrentLevelGui != (short)EasySetupCurrentLevelGui.Measuring_OnlyLevel)
                 return;
-            if (UpperLevelItem == null || LowerLevelItem == null || HighUnitItem == null)
+            if (UpperLevelItem == null || LowerLevelItem == null || HeightUnitItem == null)
                 return;
             double lowerLevel = Convert.ToDouble(svItems.GetItemCurrentValue(LowerLevelItem.ItemName), objAlwaysView.CurrentFrameCulture);
             double upperLevel = Convert.ToDouble(svItems.GetItemCurrentValue(UpperLevelItem.ItemName), objAlwaysView.CurrentFrameCulture);
@@ -444,8 +444,8 @@ namespace HART264
             if (DensityUnitItem == null)
                 return false;
 
-            HighUnitItem = svItems.Register(DataTypeId.Int, "HightUnit", false, DTGSVItemType.ApplItem);
-            if (HighUnitItem == null)
+            HeightUnitItem = svItems.Register(DataTypeId.Int, "HightUnit", false, DTGSVItemType.ApplItem);
+            if (HeightUnitItem == null)
                 return false;
 
             EasySetupCalculationUpdate = svItems.Register(DataTypeId.BOOLEAN, "EasySetupCalculationUpdate", false, DTGSVItemType.ApplItem);
@@ -588,7 +588,7 @@ namespace HART264
 
             // Until RegisterSVDObjects has run, these items are null and change events must be
             // ignored.
-            if (GasDensityItem == null || UpperLevelItem == null || LowerLevelItem == null || DensityItem == null || HeightItem == null || DensityUnitItem == null || HighUnitItem == null)
+            if (GasDensityItem == null || UpperLevelItem == null || LowerLevelItem == null || DensityItem == null || HeightItem == null || DensityUnitItem == null || HeightUnitItem == null)
                 return;
 
             #region Variables
@@ -598,7 +598,7 @@ namespace HART264
             double density = Convert.ToDouble(svItems.GetItemCurrentValue(DensityItem.ItemName), objAlwaysView.CurrentFrameCulture);
             double gasDensity = Convert.ToDouble(svItems.GetItemCurrentValue(GasDensityItem.ItemName), objAlwaysView.CurrentFrameCulture);
             int densityUnit = Convert.ToInt32(svItems.GetItemCurrentValue(DensityUnitItem.ItemName), objAlwaysView.CurrentFrameCulture);
-            int heightUnit = Convert.ToInt32(svItems.GetItemCurrentValue(HighUnitItem.ItemName), objAlwaysView.CurrentFrameCulture);
+            int heightUnit = Convert.ToInt32(svItems.GetItemCurrentValue(HeightUnitItem.ItemName), objAlwaysView.CurrentFrameCulture);
 
             density = Helper.ChangeUnitValueHart(density, densityUnit, (int)PtrbDensityUnit.KilogramPerCubicMeter);
             gasDensity = Helper.ChangeUnitValueHart(gasDensity, densityUnit, (int)PtrbDensityUnit.KilogramPerCubicMeter);
